@@ -1,0 +1,10 @@
+using Gma.QrCodeNet.Encoding;
+namespace GalteVan
+{
+    public class ReportParaPDF
+    {
+        public ReportParaPDF()
+        {
+        }
+    }
+}
