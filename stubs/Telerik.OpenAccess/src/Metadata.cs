@@ -104,7 +104,19 @@ namespace Telerik.OpenAccess.Metadata
         public readonly List<MapaCampo> Campos = new List<MapaCampo>();
         public readonly List<MapaRelacao> Referencias = new List<MapaRelacao>();
         public readonly List<MapaRelacao> Colecoes = new List<MapaRelacao>();
+        private Dictionary<string, MapaCampo> porColuna;
         public MapaClasse(Type tipo, string tabela) { Tipo = tipo; Tabela = tabela; }
+
+        public MapaCampo CampoDe(string coluna)
+        {
+            if (porColuna == null)
+            {
+                porColuna = new Dictionary<string, MapaCampo>(StringComparer.OrdinalIgnoreCase);
+                foreach (MapaCampo c in Campos) porColuna[c.Coluna] = c;
+            }
+            MapaCampo r;
+            return porColuna.TryGetValue(coluna, out r) ? r : null;
+        }
 
         /// <summary>Columns written: the fields, then reference columns that no field maps.</summary>
         public IEnumerable<string> Colunas()

@@ -330,7 +330,7 @@ namespace Telerik.OpenAccess
 
         private MapaCampo Campo(MapaClasse m, string coluna)
         {
-            return m.Campos.FirstOrDefault(c => c.Coluna.Equals(coluna, StringComparison.OrdinalIgnoreCase));
+            return m.CampoDe(coluna);
         }
 
         private Type TipoColuna(MapaClasse m, string coluna)
