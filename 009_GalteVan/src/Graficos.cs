@@ -210,6 +210,8 @@ namespace GalteVan
                 prefixoTORTEZA = value;
             }
         }
+        /// <summary>PrefixoTORTEZA under its older name.</summary>
+        public string PrefixoCDT { get { return PrefixoTORTEZA; } set { PrefixoTORTEZA = value; } }
         public string CaminhoTema
         {
             get

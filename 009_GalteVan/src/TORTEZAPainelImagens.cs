@@ -1,5 +1,3 @@
-using GalteVan.BLL;
-using GalteVan.DAL;
 using System;
 using System.Collections.Generic;
 using System.Linq;

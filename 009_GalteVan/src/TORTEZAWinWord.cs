@@ -1,4 +1,3 @@
-using GalteVan.BLL;
 using System;
 using System.Runtime.InteropServices; 
 using System.Windows.Forms;     

@@ -178,6 +178,8 @@ namespace GalteVan.quabetro {
     }
     public string Papel { get { return papel; } set { papel = value; } }
     public int Orientacao { get { return orientacao; } set { orientacao = value; } }
+    /// <summary>Values of Orientacao (0 = from the page size).</summary>
+    public static class TipoOrientacao { public const int RETRATO = 1; public const int PAISAGEM = 2; }
     public int MargemEsq { get { return margemEsq; } set { margemEsq = value; } }
     public int MargemSup { get { return margemSup; } set { margemSup = value; } }
     public int MargemDir { get { return margemDir; } set { margemDir = value; } }
