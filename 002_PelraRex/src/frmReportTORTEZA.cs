@@ -321,7 +321,7 @@ namespace PelraRex
                 String pasta = Path.GetDirectoryName(Application.ExecutablePath.ToLower().Replace("evoldx", "").Replace("bin", "")) + "\\";
                 if (!Directory.Exists(pasta))
                 {
-                    pasta = "c:/torteza/";
+                    pasta = Funcoes.pastaTORTEZA;
                 }
                 IniFile ini = new IniFile(pasta + "CydaRia.ini");
 
@@ -544,7 +544,7 @@ namespace PelraRex
             if (this.listaRel.Count == 0) return;
             // Works in a fixed local temp folder per CodigoPasta, and each page is uploaded right
             // after it is written.
-            String pasta = "c:/temp/"+ dicionario["CodigoPasta"] + "/";
+            String pasta = Path.GetTempPath() + dicionario["CodigoPasta"] + "/";
             Directory.CreateDirectory(pasta);
             foreach (var item in this.listaRel)
             {
@@ -598,8 +598,9 @@ namespace PelraRex
             this.pagAtual = 1;
             for (int i = 0; i < this.paginas; i++)
             {
-                arquivoAtual = Configuracoes.ativo.CaminhoImagens + "/" + dicionario["CodigoPasta"] + "/" + dicionario["Codigo"] + "_" + Path.GetFileNameWithoutExtension(rel._NomeArquivo) + "_trab.bmp";
+                arquivoAtual = Configuracoes.ativo.CaminhoImagens + "/" + dicionario["CodigoPasta"] + "/" + dicionario["Codigo"] + "_" + Path.GetFileNameWithoutExtension(rel._NomeArquivo) + (this.paginas == 1 ? "" : String.Format("_Pg{0}", this.pagAtual)) + "_trab.bmp";
                 Exportar( ImageFormat.Bmp);
+                pagAtual++;
             }
         }
 
@@ -829,7 +830,7 @@ namespace PelraRex
         public void btnVisual_Click(object sender, EventArgs e)
         {
             if (rel == null) return;
-            VisualizarImpressao vi = new VisualizarImpressao();
+            ImpressaoHelper vi = new ImpressaoHelper();
             vi.PastaAvulsa = pastaPac;
             atualizaRelatorioAtual();
             // If "Codigo" is missing or not numeric, codigo stays 0 and the dictionary is written
@@ -854,7 +855,7 @@ namespace PelraRex
         public void btnImprimir_Click(object sender, EventArgs e)
         {
             if (rel == null) return;
-            VisualizarImpressao vi = new VisualizarImpressao();
+            ImpressaoHelper vi = new ImpressaoHelper();
             vi.PastaAvulsa = pastaPac;
             atualizaRelatorioAtual();
             int codigo = 0;
@@ -971,12 +972,12 @@ namespace PelraRex
             g.DrawImage(x, left, top, imagemLargura, imagemAltura);
             g.DrawRectangle(Pens.White, left, top, imagemLargura, imagemAltura);
             x.Dispose();
-            if (!File.Exists("c:\\temp\\"))
+            if (!File.Exists(Path.GetTempPath()))
             {
-                Directory.CreateDirectory("c:\\temp\\");
+                Directory.CreateDirectory(Path.GetTempPath());
             }
             // enviarDIcom reads this same path, so the save must come first.
-            imag.Save("c:\\temp\\filmeEvolDX.bmp", ImageFormat.Bmp);
+            imag.Save(Path.GetTempPath() + "filmeEvolDX.bmp", ImageFormat.Bmp);
             if (enviarDIcom())
             {
                 msg += "Enviado com sucesso: ";
@@ -1007,7 +1008,7 @@ namespace PelraRex
             {
                 // DicomDP.exe is expected next to the running executable. Any exception from the
                 // call is reported as the DICOM component not being installed.
-                return dry.EnviarDicomPrint("c:\\temp\\filmeEvolDX.bmp", "815239121", 1, Configuracoes.ativo.AdminUser, Configuracoes.ativo.getAdminPass(), Path.GetDirectoryName(Application.ExecutablePath) + "\\DicomDP.exe");
+                return dry.EnviarDicomPrint(Path.GetTempPath() + "filmeEvolDX.bmp", "815239121", 1, Configuracoes.ativo.AdminUser, Configuracoes.ativo.getAdminPass(), Path.GetDirectoryName(Application.ExecutablePath) + "\\DicomDP.exe");
             }
             catch (Exception e)
             {

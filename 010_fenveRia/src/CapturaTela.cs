@@ -13,14 +13,14 @@ namespace fenveRia
 {
     /// <summary>
     /// Records the whole screen or one window to MP4 through the VisioForge VideoCapture control. A
-    /// file named "video*.cdt" created in c:\temp stops the recording and ends the process.
+    /// file named "video*.cdt" created in the temp folder stops the recording and ends the process.
     /// </summary>
     public class CapturaTela
     {
         FileSystemWatcher fileSystemWatcher;
         private VisioForge.Controls.UI.WinForms.VideoCapture VideoCapture1;
         string nomeArquivo;
-        private string pastaMonitorar = "c:\\temp";
+        private string pastaMonitorar = Path.GetTempPath();
 
         public CapturaTela()
         {
@@ -31,9 +31,9 @@ namespace fenveRia
                 // A leftover stop file is removed before watching starts. If it stayed, writing it
                 // again would overwrite it and raise Changed instead of Created, so the recording
                 // would never stop.
-                if (File.Exists("c:\\temp\\video.cdt"))
+                if (File.Exists(Path.GetTempPath() + "video.cdt"))
                 {
-                    File.Delete("c:\\temp\\video.cdt");
+                    File.Delete(Path.GetTempPath() + "video.cdt");
                 }
                 fileSystemWatcher = new FileSystemWatcher();
                 fileSystemWatcher.BeginInit();

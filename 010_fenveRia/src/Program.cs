@@ -90,7 +90,8 @@ namespace fenveRia
                 return;
             }
             // The form is built for every remaining operation, unknown ones included.
-            frmReportCDT rel1 = new frmReportCDT(args[1]);
+            frmReportTORTEZA rel1 = new frmReportTORTEZA(args[1]);
+            rel1.atribuirEvol();
             // "exe" just shows the form. The others need args[2], the layout name without ".rel".
             if (operacao != "exe")
             {
@@ -139,7 +140,7 @@ namespace fenveRia
                     // Exceptions escaping the viewer are swallowed, and the process just ends.
                     try
                     {
-                        Application.Run(rel1.getVisualizar(args[1]));
+                        rel1.getVisualizar(args[1]);
                     }
                     catch (Exception ex)
                     {
@@ -151,7 +152,7 @@ namespace fenveRia
                 {
                     try
                     {
-                        Application.Run(rel1.getImprimir(args[1]));
+                        rel1.getImprimir(args[1]);
                     }
                     catch (Exception ex)
                     {
