@@ -8,14 +8,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Telerik.WinControls.Enumerations;
 
 namespace Telerik.WinControls.UI.Data
 {
     public class PositionChangedEventArgs : EventArgs
     {
-        public PositionChangedEventArgs(int position) { Position = position; }
-        public int Position { get; }
     }
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
 }
@@ -60,7 +57,6 @@ namespace Telerik.WinControls.UI
 
     public class RadButton : Button, ISupportInitialize
     {
-        public string ThemeName { get; set; }
         public ContentAlignment ImageAlignment { get => ImageAlign; set => ImageAlign = value; }
         public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         public void BeginInit() { }
@@ -69,22 +65,18 @@ namespace Telerik.WinControls.UI
 
     public class RadLabel : Label, ISupportInitialize
     {
-        public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class RadCheckBox : CheckBox, ISupportInitialize
     {
-        public string ThemeName { get; set; }
-        public ToggleState ToggleState { get => Checked ? ToggleState.On : ToggleState.Off; set => Checked = value == ToggleState.On; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class RadRadioButton : RadioButton, ISupportInitialize
     {
-        public string ThemeName { get; set; }
         public bool IsChecked { get => Checked; set => Checked = value; }
         public void BeginInit() { }
         public void EndInit() { }
@@ -92,7 +84,6 @@ namespace Telerik.WinControls.UI
 
     public class RadDateTimePicker : DateTimePicker, ISupportInitialize
     {
-        public string ThemeName { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
         public DateTime NullDate { get; set; }
         public void BeginInit() { }
@@ -101,7 +92,6 @@ namespace Telerik.WinControls.UI
 
     public class RadPanel : Panel, ISupportInitialize
     {
-        public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -116,7 +106,6 @@ namespace Telerik.WinControls.UI
             fechar.Click += (s, e) => FindForm()?.Close();
             Controls.Add(fechar);
         }
-        public string ThemeName { get; set; }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -139,7 +128,6 @@ namespace Telerik.WinControls.UI
         readonly Action<int, RadItem> incluir;
         readonly Action<int> remover;
         internal RadItemOwnerCollection(Action<int, RadItem> incluir, Action<int> remover) { this.incluir = incluir; this.remover = remover; }
-        public void AddRange(params RadItem[] itens) { foreach (var i in itens) Add(i); }
         protected override void InsertItem(int index, RadItem item) { base.InsertItem(index, item); incluir(index, item); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); remover(index); }
         protected override void ClearItems() { while (Count > 0) RemoveAt(Count - 1); }
@@ -157,7 +145,6 @@ namespace Telerik.WinControls.UI
             }, i => base.Items.RemoveAt(i));
         }
         public new RadItemOwnerCollection Items { get; }
-        public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -180,7 +167,6 @@ namespace Telerik.WinControls.UI
             }, i => Controls.RemoveAt(i));
         }
         public RadItemOwnerCollection Items { get; }
-        public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -211,7 +197,6 @@ namespace Telerik.WinControls.UI
         public object Tag { get; set; }
         /// <summary>Set by the designer on the item first shown: it becomes the list's selection.</summary>
         public bool Selected { get; set; }
-        public object DataBoundItem { get; internal set; }
         public override string ToString() => Text;
     }
 
@@ -219,7 +204,6 @@ namespace Telerik.WinControls.UI
     {
         readonly ComboBox dono;
         internal RadListDataItemCollection(ComboBox dono) { this.dono = dono; }
-        public void AddRange(IEnumerable<RadListDataItem> itens) { foreach (var i in itens) Add(i); }
         public void Add(string texto) => Add(new RadListDataItem(texto));
         protected override void InsertItem(int index, RadListDataItem item)
         {
@@ -248,7 +232,6 @@ namespace Telerik.WinControls.UI
         public string AutoCompleteDisplayMember { get; set; }
         public string AutoCompleteValueMember { get; set; }
         public bool ShowImageInEditorArea { get; set; }
-        public string ThemeName { get; set; }
         public new event PositionChangedEventHandler SelectedIndexChanged;
 
         public new object DataSource
@@ -261,7 +244,7 @@ namespace Telerik.WinControls.UI
                 Items.Clear();
                 if (value != null)
                     foreach (var o in Membros.Lista(value))
-                        Items.Add(new RadListDataItem(Convert.ToString(Membros.Ler(o, DisplayMember)), Membros.Ler(o, ValueMember)) { DataBoundItem = o });
+                        Items.Add(new RadListDataItem(Convert.ToString(Membros.Ler(o, DisplayMember)), Membros.Ler(o, ValueMember)));
                 EndUpdate();
                 SelectedIndex = Items.Count > 0 ? 0 : -1;
             }
@@ -288,7 +271,7 @@ namespace Telerik.WinControls.UI
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(SelectedIndex));
+            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
@@ -325,7 +308,6 @@ namespace Telerik.WinControls.UI
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
         public string ParentIDMember { get; set; } = "";
-        public string ThemeName { get; set; }
         public new RadTreeNode SelectedNode { get => base.SelectedNode as RadTreeNode; set => base.SelectedNode = value; }
 
         public object DataSource

@@ -12,17 +12,15 @@ using System.Xml.Linq;
 
 namespace Telerik.WinControls.UI.Docking
 {
-    public enum DockState { Docked, TabbedDocument, Hidden, AutoHide, Floating }
-    public enum SplitPanelSizeMode { Auto, Absolute, Relative, Fill }
-    public enum DockWindowInsertOrder { Default, InFront, ToBack }
-    [Flags] public enum DocumentStripButtons { None = 0, Close = 1, ActiveWindowList = 2, All = 3 }
+    internal enum DockState { Docked, TabbedDocument, Hidden, Floating }
+    public enum SplitPanelSizeMode { Auto, Fill }
+    public enum DockWindowInsertOrder { Default, InFront }
+    public enum DocumentStripButtons { None }
 
     public class SplitPanelSizeInfo
     {
         public SplitPanelSizeMode SizeMode { get; set; }
-        public Size AbsoluteSize { get; set; }
-        public SizeF RelativeRatio { get; set; }
-        public Size SplitterCorrection { get; set; }
+        internal Size AbsoluteSize { get; set; }
     }
 
     public class DocumentManager
@@ -39,13 +37,11 @@ namespace Telerik.WinControls.UI.Docking
 
     public class FloatingWindowEventArgs : EventArgs
     {
-        public FloatingWindowEventArgs(FloatingWindow window) { Window = window; }
-        public FloatingWindow Window { get; }
     }
     public delegate void FloatingWindowEventHandler(object sender, FloatingWindowEventArgs e);
 
     /// <summary>Form holding a floated window; closing it docks the window back.</summary>
-    public class FloatingWindow : Form
+    class FloatingWindow : Form
     {
         internal readonly ToolTabStrip Faixa = new ToolTabStrip { Dock = DockStyle.Fill };
         internal FloatingWindow() { Controls.Add(Faixa); FormBorderStyle = FormBorderStyle.SizableToolWindow; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual; }
@@ -57,7 +53,7 @@ namespace Telerik.WinControls.UI.Docking
         internal DockTabStrip Faixa;
         internal int Posicao;
         internal RadDock Doca;
-        public DockState DockState { get; internal set; }
+        internal DockState DockState { get; set; }
         public Size DefaultFloatingSize { get; set; }
         public DocumentStripButtons DocumentButtons { get; set; }
 
@@ -78,13 +74,12 @@ namespace Telerik.WinControls.UI.Docking
     public class DocumentWindow : DockWindow { public DocumentWindow() { DockState = DockState.TabbedDocument; } }
 
     /// <summary>A panel of a RadSplitContainer: a tab strip or another container.</summary>
-    public interface ISplitPanel { SplitPanelSizeInfo SizeInfo { get; } }
+    interface ISplitPanel { SplitPanelSizeInfo SizeInfo { get; } }
 
     public class DockTabStrip : TabControl, ISplitPanel, ISupportInitialize
     {
         public SplitPanelSizeInfo SizeInfo { get; } = new SplitPanelSizeInfo();
         public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
         RadDock Doca() { for (Control c = Parent; c != null; c = c.Parent) if (c is RadDock d) return d; return (FindForm() as FloatingWindow)?.Tag as RadDock; }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); Parent?.PerformLayout(); }
         protected override void OnControlRemoved(ControlEventArgs e) { base.OnControlRemoved(e); Parent?.PerformLayout(); }
@@ -112,17 +107,24 @@ namespace Telerik.WinControls.UI.Docking
         public Orientation Orientation { get; set; } = Orientation.Vertical;
         public int SplitterWidth { get; set; } = 4;
         public RadElement RootElement { get; } = new RadElement();
-        public string ThemeName { get; set; }
 
         static bool Ocupado(Control c) => c is DockTabStrip t ? t.TabCount > 0 : c is RadSplitContainer s && s.Paineis().Any();
-        internal IEnumerable<Control> Paineis() => Controls.Cast<Control>().Where(c => c is ISplitPanel && Ocupado(c)).Reverse();
+        internal IEnumerable<Control> Paineis() => Controls.Cast<Control>().Where(c => c is ISplitPanel && Ocupado(c));
         bool Horizontal => Orientation == Orientation.Vertical;
-        int Medida(Control c) { var a = ((ISplitPanel)c).SizeInfo.AbsoluteSize; int m = Horizontal ? a.Width : a.Height; return m > 0 ? m : Horizontal ? c.Width : c.Height; }
+        /// <summary>A panel's size along the row: the size it had when first laid out, or the one dragged or loaded since.</summary>
+        int Medida(Control c)
+        {
+            var info = ((ISplitPanel)c).SizeInfo;
+            if (info.AbsoluteSize.IsEmpty) info.AbsoluteSize = c.Size;
+            return Horizontal ? info.AbsoluteSize.Width : info.AbsoluteSize.Height;
+        }
 
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); Parent?.PerformLayout(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); PerformLayout(); }
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            if (!IsHandleCreated) return;
             foreach (Control c in Controls) if (c is ISplitPanel) c.Visible = Ocupado(c);
             var p = Paineis().ToList();
             if (p.Count == 0) return;
@@ -177,6 +179,7 @@ namespace Telerik.WinControls.UI.Docking
     public class RadDock : RadSplitContainer
     {
         DockWindow ativa;
+        bool carregando;
         readonly List<DockWindow> fora = new List<DockWindow>();
         public DocumentContainer MainDocumentContainer { get; set; }
         public DocumentManager DocumentManager { get; } = new DocumentManager();
@@ -186,7 +189,7 @@ namespace Telerik.WinControls.UI.Docking
         public event FloatingWindowEventHandler FloatingWindowCreated;
 
         /// <summary>Every window of the dock: docked, hidden or floating.</summary>
-        public IEnumerable<DockWindow> DockWindows => Janelas(this).Concat(fora).Distinct();
+        internal IEnumerable<DockWindow> DockWindows => Janelas(this).Concat(fora).Distinct();
         static IEnumerable<DockWindow> Janelas(Control c) =>
             c.Controls.Cast<Control>().SelectMany(f => f is DockWindow w ? new[] { w } : Janelas(f));
 
@@ -215,7 +218,7 @@ namespace Telerik.WinControls.UI.Docking
 
         internal void Ativou(DockWindow w)
         {
-            if (ativa == w) return;
+            if (ativa == w || carregando) return;
             ativa = w;
             ActiveWindowChanged?.Invoke(this, new DockWindowEventArgs(w));
         }
@@ -223,7 +226,7 @@ namespace Telerik.WinControls.UI.Docking
         void MudarEstado(DockWindow w, DockState estado)
         {
             w.DockState = estado;
-            DockStateChanged?.Invoke(this, new DockWindowEventArgs(w));
+            if (!carregando) DockStateChanged?.Invoke(this, new DockWindowEventArgs(w));
         }
 
         /// <summary>Takes a window off its strip, remembering the strip and place it came from.</summary>
@@ -253,7 +256,7 @@ namespace Telerik.WinControls.UI.Docking
         internal void Flutuar(ToolWindow w, Rectangle? lugar)
         {
             var f = new FloatingWindow { Text = w.Text, Owner = FindForm(), Tag = this };
-            FloatingWindowCreated?.Invoke(this, new FloatingWindowEventArgs(f));
+            FloatingWindowCreated?.Invoke(this, new FloatingWindowEventArgs());
             var tamanho = w.DefaultFloatingSize.IsEmpty ? w.Size : w.DefaultFloatingSize;
             Tirar(w);
             f.Bounds = lugar ?? new Rectangle(MousePosition, tamanho);
@@ -277,7 +280,7 @@ namespace Telerik.WinControls.UI.Docking
             var paineis = new List<Control>();
             void Juntar(Control c) { foreach (Control f in c.Controls) if (f is ISplitPanel) { paineis.Add(f); Juntar(f); } }
             Juntar(this);
-            new XElement("RadDock",
+            new XElement("RadDock", new XAttribute("Ativa", ativa?.Name ?? ""),
                 paineis.Where(p => p.Name != "").Select(p => new XElement("Painel", new XAttribute("Nome", p.Name),
                     new XAttribute("Largura", p.Width), new XAttribute("Altura", p.Height))),
                 DockWindows.Where(w => w.Name != "").Select(w =>
@@ -299,24 +302,33 @@ namespace Telerik.WinControls.UI.Docking
                 if (Controls.Find((string)p.Attribute("Nome"), true).FirstOrDefault() is ISplitPanel painel)
                     painel.SizeInfo.AbsoluteSize = new Size((int)p.Attribute("Largura"), (int)p.Attribute("Altura"));
             var janelas = xml.Elements("Janela").Select(j => (j, w: GetWindow<DockWindow>((string)j.Attribute("Nome")))).Where(x => x.w != null).ToList();
-            foreach (var (j, w) in janelas)
+            var antes = janelas.ToDictionary(x => x.w, x => x.w.DockState);
+            carregando = true;
+            try
             {
-                Tirar(w);
-                w.DockState = DockState.Hidden;
-                if (Controls.Find((string)j.Attribute("Faixa"), true).FirstOrDefault() is DockTabStrip faixa) { w.Faixa = faixa; w.Posicao = (int)j.Attribute("Posicao"); }
-            }
-            foreach (var (j, w) in janelas.OrderBy(x => x.w.Posicao))
-            {
-                var estado = (DockState)Enum.Parse(typeof(DockState), (string)j.Attribute("Estado"));
-                if (estado == DockState.Floating && w is ToolWindow tw)
+                foreach (var (j, w) in janelas)
                 {
-                    var l = ((string)j.Attribute("Lugar")).Split(',').Select(int.Parse).ToArray();
-                    Flutuar(tw, new Rectangle(l[0], l[1], l[2], l[3]));
+                    Tirar(w);
+                    w.DockState = DockState.Hidden;
+                    if (Controls.Find((string)j.Attribute("Faixa"), true).FirstOrDefault() is DockTabStrip faixa) { w.Faixa = faixa; w.Posicao = (int)j.Attribute("Posicao"); }
                 }
-                else if (estado != DockState.Hidden) ActivateWindow(w);
+                foreach (var (j, w) in janelas.OrderBy(x => x.w.Posicao))
+                {
+                    var estado = (DockState)Enum.Parse(typeof(DockState), (string)j.Attribute("Estado"));
+                    if (estado == DockState.Floating && w is ToolWindow tw)
+                    {
+                        var l = ((string)j.Attribute("Lugar")).Split(',').Select(int.Parse).ToArray();
+                        Flutuar(tw, new Rectangle(l[0], l[1], l[2], l[3]));
+                    }
+                    else if (estado != DockState.Hidden) ActivateWindow(w);
+                }
+                foreach (var (j, w) in janelas)
+                    if ((bool)j.Attribute("Ativa") && w.Parent is TabControl t) t.SelectedTab = w;
             }
-            var ativas = janelas.Where(x => (bool)x.j.Attribute("Ativa") && x.w.DockState != DockState.Hidden).Select(x => x.w).ToList();
-            foreach (var w in ativas) ActivateWindow(w);
+            finally { carregando = false; }
+            foreach (var x in janelas) if (antes[x.w] != x.w.DockState) DockStateChanged?.Invoke(this, new DockWindowEventArgs(x.w));
+            var ativaSalva = GetWindow<DockWindow>((string)xml.Attribute("Ativa") ?? "");
+            if (ativaSalva != null && ativaSalva.DockState != DockState.Hidden) ActivateWindow(ativaSalva);
             PerformLayout();
         }
     }

@@ -12,7 +12,6 @@ namespace Telerik.WinControls
     public enum GradientStyles { Solid, Linear }
     public enum ImageScaling { None, SizeToFit }
     public enum RadDropDownStyle { DropDown, DropDownList }
-    public enum ElementVisibility { Visible, Hidden, Collapsed }
 
     /// <summary>Names a property that ResetValue clears.</summary>
     public class RadProperty
@@ -32,15 +31,10 @@ namespace Telerik.WinControls
         public Image Image { get => imagem; set { imagem = value; Mudou?.Invoke(); } }
         public string ToolTipText { get; set; } = "";
         public ContentAlignment ImageAlignment { get; set; } = ContentAlignment.MiddleLeft;
-        public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleLeft;
         public Padding Margin { get; set; }
         public Padding Padding { get; set; }
         public Size MinSize { get; set; }
         public bool AutoSize { get; set; }
-        public ElementVisibility Visibility { get; set; }
-        public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public object Tag { get; set; }
         public string Name { get; set; }
         public RadElement ScreenTip { get; set; }
         public event EventHandler Click;
@@ -75,7 +69,8 @@ namespace Telerik.WinControls.Data
 
 namespace Telerik.WinControls.Enumerations
 {
-    public enum ToggleState { Off, On, Indeterminate }
+    /// <summary>Toggle states; the callers name only the namespace.</summary>
+    internal enum ToggleState { Off, On }
 }
 
 namespace Telerik.WinControls.UI.Localization

@@ -72,12 +72,7 @@ namespace Telerik.WinControls.UI
     public class GridViewImageColumn : GridViewDataColumn
     {
         public GridViewImageColumn() : this("") { }
-        public GridViewImageColumn(string fieldName) : base(new DataGridViewImageColumn { DefaultCellStyle = { NullValue = null } }, fieldName) { }
-        public ImageLayout ImageLayout
-        {
-            get => ((DataGridViewImageColumn)Coluna).ImageLayout == DataGridViewImageCellLayout.Zoom ? ImageLayout.Zoom : ImageLayout.None;
-            set => ((DataGridViewImageColumn)Coluna).ImageLayout = value == ImageLayout.Zoom || value == ImageLayout.Stretch ? DataGridViewImageCellLayout.Zoom : DataGridViewImageCellLayout.Normal;
-        }
+        public GridViewImageColumn(string fieldName) : base(new DataGridViewImageColumn(), fieldName) { }
     }
     /// <summary>A button in each cell; clicking it raises CommandCellClick.</summary>
     public class GridViewCommandColumn : GridViewDataColumn
@@ -85,8 +80,6 @@ namespace Telerik.WinControls.UI
         internal Image Imagem;
         public GridViewCommandColumn() : this("") { }
         public GridViewCommandColumn(string fieldName) : base(new DataGridViewButtonColumn(), fieldName) { }
-        public bool UseDefaultText { get => ((DataGridViewButtonColumn)Coluna).UseColumnTextForButtonValue; set => ((DataGridViewButtonColumn)Coluna).UseColumnTextForButtonValue = value; }
-        public string DefaultText { get => ((DataGridViewButtonColumn)Coluna).Text; set => ((DataGridViewButtonColumn)Coluna).Text = value; }
     }
 
     public class GridViewColumnCollection : Collection<GridViewDataColumn>
@@ -135,8 +128,6 @@ namespace Telerik.WinControls.UI
         readonly GridViewRowInfo linha;
         readonly GridViewDataColumn coluna;
         internal GridViewCellInfo(GridViewRowInfo linha, GridViewDataColumn coluna) { this.linha = linha; this.coluna = coluna; }
-        public GridViewDataColumn ColumnInfo => coluna;
-        public GridViewRowInfo RowInfo => linha;
         /// <summary>The cell's value; setting it also sets the bound object's member, as a bound grid does.</summary>
         public object Value
         {
@@ -155,7 +146,6 @@ namespace Telerik.WinControls.UI
         internal GridViewCellInfoCollection(GridViewRowInfo linha) { this.linha = linha; }
         public GridViewCellInfo this[int index] => new GridViewCellInfo(linha, linha.Grade.MasterTemplate.Columns[index]);
         public GridViewCellInfo this[string name] => new GridViewCellInfo(linha, linha.Grade.MasterTemplate.Columns[name] ?? throw new ArgumentException("Coluna não existe: " + name));
-        public int Count => linha.Grade.MasterTemplate.Columns.Count;
     }
 
     public class GridViewRowInfo
@@ -169,8 +159,7 @@ namespace Telerik.WinControls.UI
         }
         public object DataBoundItem { get; }
         public GridViewCellInfoCollection Cells { get; }
-        public object Tag { get; set; }
-        public int Index => Linha.Index;
+        internal int Index => Linha.Index;
         public bool IsSelected
         {
             get => Linha.Selected;
@@ -184,7 +173,7 @@ namespace Telerik.WinControls.UI
                 Linha.Selected = value;
             }
         }
-        public bool IsCurrent { get => Grade.CurrentRow == this; set { if (value) IsSelected = true; } }
+        public bool IsCurrent { get => Grade.CurrentRow == Linha; set { if (value) IsSelected = true; } }
     }
 
     public class GridViewRowCollection : IEnumerable<GridViewRowInfo>
@@ -222,15 +211,9 @@ namespace Telerik.WinControls.UI
 
     public class GridViewCellEventArgs : EventArgs
     {
-        public GridViewCellEventArgs(GridViewRowInfo row, GridViewColumn column)
-        {
-            Row = row; Column = column;
-        }
-        public GridViewRowInfo Row { get; }
-        public GridViewColumn Column { get; }
-        public int RowIndex => Row?.Index ?? -1;
-        public int ColumnIndex => Column?.Index ?? -1;
-        public object Value => Row != null && Column is GridViewDataColumn c ? Row.Cells[c.Index].Value : null;
+        readonly GridViewColumn coluna;
+        public GridViewCellEventArgs(GridViewColumn column) { coluna = column; }
+        public int ColumnIndex => coluna?.Index ?? -1;
     }
     public delegate void GridViewCellEventHandler(object sender, GridViewCellEventArgs e);
 
@@ -246,7 +229,6 @@ namespace Telerik.WinControls.UI
         public CellFormattingEventArgs(GridDataCellElement cellElement) { CellElement = cellElement; }
         public GridDataCellElement CellElement { get; }
         public GridViewDataColumn Column => CellElement.ColumnInfo;
-        public GridViewRowInfo Row => CellElement.RowInfo;
     }
     public delegate void CellFormattingEventHandler(object sender, CellFormattingEventArgs e);
 
@@ -274,13 +256,14 @@ namespace Telerik.WinControls.UI
         GridRowElement linhaFormatada;
         bool religando;
         readonly ToolTip dica = new ToolTip { OwnerDraw = true };
+        static readonly Bitmap Vazia = new Bitmap(1, 1);
         RadOffice2007ScreenTipElement dicaAtual;
 
         public RadGridView()
         {
             MasterTemplate = new GridViewTemplate(this);
             Rows = new GridViewRowCollection(this);
-            AutoGenerateColumns = false;
+            base.AutoGenerateColumns = false;
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -294,17 +277,11 @@ namespace Telerik.WinControls.UI
         public GridViewTemplate MasterTemplate { get; }
         public new GridViewRowCollection Rows { get; }
         internal DataGridViewRowCollection BaseRows => base.Rows;
-        public new GridViewColumnCollection Columns => MasterTemplate.Columns;
         public bool ShowGroupPanel { get; set; }
-        public string ThemeName { get; set; }
         public RadElement RootElement { get; } = new RadElement();
-        public new bool AutoGenerateColumns { get => MasterTemplate?.AutoGenerateColumns ?? false; set { if (MasterTemplate != null) MasterTemplate.AutoGenerateColumns = value; } }
-
-        public new GridViewRowInfo CurrentRow { get => base.CurrentRow?.Tag as GridViewRowInfo; set { if (value != null) value.IsSelected = true; } }
         public new List<GridViewRowInfo> SelectedRows =>
             base.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => (GridViewRowInfo)r.Tag).ToList();
 
-        public new event GridViewCellEventHandler CellClick;
         public new event GridViewCellEventHandler CellDoubleClick;
         public event GridViewCellEventHandler CommandCellClick;
         public new event CellFormattingEventHandler CellFormatting;
@@ -346,9 +323,9 @@ namespace Telerik.WinControls.UI
         void Preencher()
         {
             var itens = Membros.Lista(fonte).Cast<object>().ToList();
-            if (AutoGenerateColumns)
+            if (MasterTemplate.AutoGenerateColumns)
                 foreach (PropertyDescriptor p in ListBindingHelper.GetListItemProperties(fonte))
-                    if (!Columns.Any(c => c.FieldName == p.Name))
+                    if (!MasterTemplate.Columns.Any(c => c.FieldName == p.Name))
                     {
                         var tipo = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                         GridViewDataColumn c = tipo == typeof(bool) ? new GridViewCheckBoxColumn(p.Name) :
@@ -356,7 +333,7 @@ namespace Telerik.WinControls.UI
                             tipo == typeof(DateTime) ? new GridViewDateTimeColumn(p.Name) : (GridViewDataColumn)new GridViewTextBoxColumn(p.Name);
                         c.IsAutoGenerated = true;
                         c.DataType = p.PropertyType;
-                        Columns.Add(c);
+                        MasterTemplate.Columns.Add(c);
                     }
             if (base.Columns.Count == 0) return;
             foreach (var item in itens)
@@ -364,7 +341,7 @@ namespace Telerik.WinControls.UI
                 var linha = base.Rows[base.Rows.Add()];
                 var info = new GridViewRowInfo(this, linha, item);
                 linha.Tag = info;
-                foreach (var c in Columns)
+                foreach (var c in MasterTemplate.Columns)
                     if (c.FieldName != "")
                         linha.Cells[c.Coluna.Index].Value = Membros.Ler(item, c.FieldName);
                 CreateRow?.Invoke(this, new GridViewCreateRowEventArgs(info));
@@ -379,23 +356,18 @@ namespace Telerik.WinControls.UI
         internal void RemoverColuna(DataGridViewColumn coluna) => base.Columns.Remove(coluna);
 
         GridViewRowInfo Info(int linha) => linha >= 0 && linha < base.Rows.Count ? (GridViewRowInfo)base.Rows[linha].Tag : null;
-        GridViewDataColumn Col(int coluna) => coluna >= 0 && coluna < base.Columns.Count ? Columns.FirstOrDefault(c => c.Coluna == base.Columns[coluna]) : null;
+        GridViewDataColumn Col(int coluna) => coluna >= 0 && coluna < base.Columns.Count ? MasterTemplate.Columns.FirstOrDefault(c => c.Coluna == base.Columns[coluna]) : null;
 
-        protected override void OnCellClick(DataGridViewCellEventArgs e)
-        {
-            base.OnCellClick(e);
-            if (e.RowIndex >= 0) CellClick?.Invoke(this, new GridViewCellEventArgs(Info(e.RowIndex), Col(e.ColumnIndex)));
-        }
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
             base.OnCellContentClick(e);
             if (e.RowIndex >= 0 && Col(e.ColumnIndex) is GridViewCommandColumn c)
-                CommandCellClick?.Invoke(this, new GridViewCellEventArgs(Info(e.RowIndex), c));
+                CommandCellClick?.Invoke(this, new GridViewCellEventArgs(c));
         }
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
         {
             base.OnCellDoubleClick(e);
-            if (e.RowIndex >= 0) CellDoubleClick?.Invoke(this, new GridViewCellEventArgs(Info(e.RowIndex), Col(e.ColumnIndex)));
+            if (e.RowIndex >= 0) CellDoubleClick?.Invoke(this, new GridViewCellEventArgs(Col(e.ColumnIndex)));
         }
 
         /// <summary>User edits reach the bound object's member.</summary>
@@ -424,6 +396,7 @@ namespace Telerik.WinControls.UI
             base.OnCellFormatting(e);
             var info = Info(e.RowIndex); var c = Col(e.ColumnIndex);
             if (info == null || c == null) return;
+            if (c is GridViewImageColumn && e.Value == null) { e.Value = Vazia; e.FormattingApplied = true; }
             if (!string.IsNullOrEmpty(c.FormatString) && e.Value != null && !(e.Value is Image))
             {
                 e.Value = string.Format(c.FormatString, e.Value);
@@ -435,12 +408,10 @@ namespace Telerik.WinControls.UI
                 e.CellStyle.BackColor = linha.BackColor;
                 if (linha.IsSelected) e.CellStyle.SelectionBackColor = linha.BackColor;
             }
-            if (linha != null && linha.ForeColor != Color.Empty) e.CellStyle.ForeColor = linha.ForeColor;
             if (CellFormatting == null) return;
             var celula = new GridDataCellElement(info, c, base.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) { Text = Convert.ToString(e.Value) };
             CellFormatting(this, new CellFormattingEventArgs(celula));
             if (celula.BackColor != Color.Empty) e.CellStyle.BackColor = celula.BackColor;
-            if (celula.ForeColor != Color.Empty) e.CellStyle.ForeColor = celula.ForeColor;
             var botao = celula.Children.FirstOrDefault() as RadItem;
             if (c is GridViewCommandColumn cmd && botao?.Image != null) cmd.Imagem = botao.Image;
             var texto = celula.ToolTipText != "" ? celula.ToolTipText : botao?.ToolTipText ?? "";
