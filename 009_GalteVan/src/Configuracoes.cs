@@ -52,7 +52,13 @@ namespace GalteVan
 
         public string Basefx { get; set; }
         public string ServerFx { get; set; }
+        /// <summary>Firebird connection string of the FotonX database (getFBString of ServerFx and Basefx).</summary>
         public string ConexaoFX { get; set; }
+        /// <summary>The same connection string under the name the data classes use.</summary>
+        public string ConexaoFB { get { return ConexaoFX; } set { ConexaoFX = value; } }
+        /// <summary>The same values under the names older callers use.</summary>
+        public string BaseFX { get { return Basefx; } set { Basefx = value; } }
+        public string ServerIB { get { return ServerFx; } set { ServerFx = value; } }
         public string ServidorSOdonto { get; set; }
         public string ClinicaSOdonto { get; set; }
 

@@ -645,7 +645,7 @@ namespace GalteVan
                             // its midpoint clears the part back to -1. The drawing is still
                             // returned, so the caller gets the drawing with no handle.
                             if (pontaSelecionada == 0 && (x > (original.X + original.X2) / 2 - emX && x < (original.X + original.X2) / 2 + emX && y > (original.Y + original.Y2) / 2 - emY && y < (original.Y + original.Y2) / 2 + emY) == false
-                                && original.X != original.X2 && Configuracoes.ativo.LicencaAtiva.AppID == "52")
+                                && original.X != original.X2 && Configuracoes.ativo.AppID == "52")
                             {
                                 this.pontaSelecionada = -1;
                             }

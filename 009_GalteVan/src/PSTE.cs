@@ -133,7 +133,7 @@ namespace GalteVan {
 			try {
 				XmlSerializer objArq = new XmlSerializer(objeto.GetType());
 				TextReader txt = new StreamReader(filename);
-				objeto = objArq.Deserialize(txt);
+				Funcoes.Mapear(objeto, objArq.Deserialize(txt));
 				txt.Close();
 			}
 			catch (Exception) {
@@ -144,7 +144,8 @@ namespace GalteVan {
 		 * Entradas: dados e nome do arquivo
 		 */
 		protected void Salvar(object dados, string fileName) {
-			fileName = fileName.ToLower().Replace("[dados]", caminho);
+			// Only a name made from "[dados]" is lowered: a loaded record keeps its folder's real case.
+			if (fileName.Contains("[dados]")) fileName = fileName.ToLower().Replace("[dados]", caminho);
 			Stream stream = null;
 			try {
 				BinaryFormatter binFormat = new BinaryFormatter();
@@ -190,8 +191,13 @@ namespace GalteVan {
         /// <summary>
         /// Carrega o conteúdo de um Json que está em url passado como parametro.
         /// </summary>
-		public String CarregaJsonRemoto(string url, string hash) {
+		public String CarregaJsonRemoto(string url, string hash, string json = "") {
 			using (WebClient wc = new WebClient() { Encoding = System.Text.Encoding.UTF8 }) {
+				// With a JSON body the call is a POST of it; the hash travels in the url.
+				if ((json ?? "") != "") {
+					wc.Headers.Add(HttpRequestHeader.ContentType, "application/json");
+					return wc.UploadString(url, "POST", json);
+				}
 				return wc.DownloadString(url);
 			}
 		}

@@ -36,7 +36,7 @@ namespace GalteVan
         {
             InitializeComponent();
             pastaImpressoras = pastaImpressora;
-            impressora = new Dry();
+            impressora = null;
             zallelor = new DryZALLELOR();
             // The folder is created before setaCaminho and listar read it.
             if(!System.IO.Directory.Exists(pastaImpressoras))

@@ -66,6 +66,7 @@ using System.ComponentModel;
 
     public void Limpar()
     {
+      panel1.Controls.Clear();
     }
 
     public void CarregarPasta(string nome, string extensao, string prefixo)
@@ -111,11 +112,10 @@ using System.ComponentModel;
           // run mid-loop.
           System.Windows.Forms.Application.DoEvents();
 
-          if (validar)
           {
-              // The prefix is checked again here without regard to case. Folders whose path
-              // contains "quickexport" skip this check.
-              if (file.Name.ToLower().StartsWith(prefixo.ToLower()) || pasta.ToLower().Contains("quickexport"))
+              // With validar, the prefix is checked again here without regard to case. Folders
+              // whose path contains "quickexport" skip this check.
+              if (!validar || file.Name.ToLower().StartsWith(prefixo.ToLower()) || pasta.ToLower().Contains("quickexport"))
               {
               addLabel(pasta + Path.DirectorySeparatorChar.ToString() + file.Name, i, j);
               i += larguraImagem + 10;

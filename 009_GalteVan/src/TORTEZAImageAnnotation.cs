@@ -1787,9 +1787,10 @@ namespace GalteVan
             if (des == null) return;
             if (des.Tipo == TipoDesenho.pincel)
             {
+                Desenho removido = des;
                 ExcluirGrupo();
                 if (FerramentaRemovida != null)
-                    FerramentaRemovida(des);
+                    FerramentaRemovida(removido);
                 pintarTodosDesenhos = true;
                 picImagem.Invalidate();
                 LimpaMemoria();

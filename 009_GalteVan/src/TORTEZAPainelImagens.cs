@@ -22,6 +22,7 @@ namespace GalteVan
         /// </summary>
         private string ultimaPasta = "";
         private string ultimoPrefixo = "";
+        private string ultimaExtensao = "jpg";
    
         private bool abreAuto;
         private bool permiteArrastar;
@@ -213,6 +214,7 @@ namespace GalteVan
         {
             ultimaPasta = nome;
             ultimoPrefixo = prefixo;
+            ultimaExtensao = extencao;
             imgPnBLL = new PainelImagensBLL(nome, extencao, prefixo, qtdColunas, larguraImagem, alturaImagem, filtro, ordem);
 
             // The art folders are appended after the main folder, only if they exist, always as
@@ -466,9 +468,9 @@ namespace GalteVan
 
         private void atualizarControles()
         {
-            // Reloads the remembered folder with the current filter and order. The extension is
-            // always jpg here, whatever the earlier abrirPasta call used.
-            abrirPasta(ultimaPasta, "jpg", ultimoPrefixo, cmbPesquisa.Text, (chkNovos.Checked ? 1 : 0));
+            // Reloads the remembered folder, with the extension abrirPasta was given, and the
+            // current filter and order.
+            abrirPasta(ultimaPasta, ultimaExtensao, ultimoPrefixo, cmbPesquisa.Text, (chkNovos.Checked ? 1 : 0));
             this.Refresh();
         }
 

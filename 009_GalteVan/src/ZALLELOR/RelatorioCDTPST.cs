@@ -143,10 +143,11 @@ namespace GalteVan.ZALLELOR
 
             if (Configuracoes.ativo.AppID != "40")
             {
-                // Brush drawings are removed from the report object itself, not from a copy,
-                // before the XML export, so the caller's report loses them after this call.
+                // Brush drawings are left out of the XML export only; the report keeps them.
+                var todos = Relatorio.Desenhos;
                 Relatorio.Desenhos = Relatorio.Desenhos.Where(d => !(d.Tipo == TipoDesenho.pincel)).ToList();
                 SalvarXML(Relatorio, Relatorio._NomeArquivo + ".xml");
+                Relatorio.Desenhos = todos;
             }
         }
 
