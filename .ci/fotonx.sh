@@ -23,7 +23,9 @@ echo "create or alter user SYSDBA password '$SENHA' using plugin Srp; commit;" |
 chown firebird:firebird /var/lib/firebird/3.0/system/security3.fdb
 service firebird3.0 start || /usr/sbin/fbguard -daemon -forever
 for i in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null && break; sleep 1; done
-rm -f "$BASE"
+if [ -f "$BASE" ]; then
+  echo "drop database;" | isql-fb -q -user SYSDBA -password "$SENHA" "127.0.0.1:$BASE" || rm -f "$BASE"
+fi
 { echo "create database '127.0.0.1:$BASE' user 'SYSDBA' password '$SENHA' default character set ISO8859_1;"
   cat 008_LaudosData/sql/fotonx.sql; } | isql-fb -q -bail -user SYSDBA -password "$SENHA"
 echo "fotonx: $BASE ready"
