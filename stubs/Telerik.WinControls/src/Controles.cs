@@ -30,7 +30,8 @@ namespace Telerik.WinControls.UI
             foreach (var parte in caminho.Split('.'))
             {
                 if (item == null) return null;
-                var p = TypeDescriptor.GetProperties(item).Find(parte, true);
+                var ps = TypeDescriptor.GetProperties(item);
+                var p = ps.Find(parte, false) ?? ps.Find(parte, true);
                 if (p == null) return null;
                 item = p.GetValue(item);
             }
@@ -41,7 +42,8 @@ namespace Telerik.WinControls.UI
         {
             int i = caminho.LastIndexOf('.');
             if (i >= 0) { item = Ler(item, caminho.Substring(0, i)); caminho = caminho.Substring(i + 1); }
-            var p = item == null ? null : TypeDescriptor.GetProperties(item).Find(caminho, true);
+            var ps = item == null ? null : TypeDescriptor.GetProperties(item);
+            var p = ps?.Find(caminho, false) ?? ps?.Find(caminho, true);
             if (p == null || p.IsReadOnly) return;
             var tipo = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
             p.SetValue(item, valor == null || valor is DBNull || tipo.IsInstanceOfType(valor) ? valor : Convert.ChangeType(valor, tipo));
@@ -139,8 +141,9 @@ namespace Telerik.WinControls.UI
         {
             Items = new RadItemOwnerCollection((i, item) =>
             {
-                var rotulo = new ToolStripStatusLabel(item.Text, item.Image);
-                item.Mudou = () => { rotulo.Text = item.Text; rotulo.Image = item.Image; };
+                var rotulo = new ToolStripStatusLabel();
+                item.Mudou = () => { rotulo.Text = item.Text; rotulo.Image = item.Image; rotulo.ToolTipText = item.ToolTipText; };
+                item.Mudou();
                 base.Items.Insert(i, rotulo);
             }, i => base.Items.RemoveAt(i));
         }
@@ -159,9 +162,9 @@ namespace Telerik.WinControls.UI
             Items = new RadItemOwnerCollection((i, item) =>
             {
                 var foto = new PictureBox { Image = item.Image, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(80, 80), Cursor = Cursors.Hand };
-                item.Mudou = () => foto.Image = item.Image;
+                item.Mudou = () => { foto.Image = item.Image; dica.SetToolTip(foto, item.ToolTipText); };
+                item.Mudou();
                 foto.Click += (s, e) => item.Clicar();
-                dica.SetToolTip(foto, item.ToolTipText);
                 Controls.Add(foto);
                 Controls.SetChildIndex(foto, i);
             }, i => Controls.RemoveAt(i));

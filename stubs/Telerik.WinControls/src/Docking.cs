@@ -138,6 +138,7 @@ namespace Telerik.WinControls.UI.Docking
                 int m = c == cheio ? Math.Max(resto, 20) : Medida(c);
                 c.Bounds = Horizontal ? new Rectangle(pos, r.Y, m, r.Height) : new Rectangle(r.X, pos, r.Width, m);
                 pos += m + SplitterWidth;
+                if (c is RadSplitContainer) c.PerformLayout();
             }
         }
 
@@ -198,7 +199,7 @@ namespace Telerik.WinControls.UI.Docking
         public DockWindow ActiveWindow
         {
             get => ativa;
-            set { if (value.Parent is DockTabStrip) ActivateWindow(value); else ativa = value; }
+            set { if (value?.Parent is DockTabStrip) ActivateWindow(value); else ativa = value; }
         }
 
         /// <summary>Brings a hidden window back to its strip, selects its tab and makes it the active window.</summary>
@@ -261,7 +262,7 @@ namespace Telerik.WinControls.UI.Docking
             Tirar(w);
             f.Bounds = lugar ?? new Rectangle(MousePosition, tamanho);
             f.Faixa.TabPages.Add(w);
-            f.FormClosing += (s, e) => { if (f.Tag != null) { e.Cancel = true; Encaixar(w); } };
+            f.FormClosing += (s, e) => { if (f.Tag != null && e.CloseReason != CloseReason.FormOwnerClosing) { e.Cancel = true; Encaixar(w); } };
             f.Show();
             MudarEstado(w, DockState.Floating);
             Ativou(w);
@@ -288,7 +289,7 @@ namespace Telerik.WinControls.UI.Docking
                     var flutua = w.DockState == DockState.Floating ? w.FindForm() : null;
                     var faixa = w.DockState == DockState.Hidden || flutua != null ? w.Faixa : w.Parent as DockTabStrip;
                     return new XElement("Janela", new XAttribute("Nome", w.Name), new XAttribute("Estado", w.DockState),
-                        new XAttribute("Faixa", faixa?.Name ?? ""), new XAttribute("Posicao", faixa == w.Parent ? faixa.TabPages.IndexOf(w) : w.Posicao),
+                        new XAttribute("Faixa", faixa?.Name ?? ""), new XAttribute("Posicao", faixa != null && faixa == w.Parent ? faixa.TabPages.IndexOf(w) : w.Posicao),
                         new XAttribute("Ativa", w.Parent is TabControl t && t.SelectedTab == w),
                         flutua == null ? null : new XAttribute("Lugar", $"{flutua.Left},{flutua.Top},{flutua.Width},{flutua.Height}"));
                 })).Save(arquivo);

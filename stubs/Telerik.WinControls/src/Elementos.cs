@@ -16,20 +16,19 @@ namespace Telerik.WinControls
     /// <summary>Names a property that ResetValue clears.</summary>
     public class RadProperty
     {
-        internal readonly string Nome;
-        internal RadProperty(string nome) { Nome = nome; }
+        internal RadProperty() { }
     }
 
     public class RadElement
     {
-        string texto = "";
+        string texto = "", dica = "";
         Image imagem;
         /// <summary>Called when a shown value changes, so the host control can redraw.</summary>
         internal Action Mudou;
         public List<RadElement> Children { get; } = new List<RadElement>();
         public string Text { get => texto; set { texto = value ?? ""; Mudou?.Invoke(); } }
         public Image Image { get => imagem; set { imagem = value; Mudou?.Invoke(); } }
-        public string ToolTipText { get; set; } = "";
+        public string ToolTipText { get => dica; set { dica = value ?? ""; Mudou?.Invoke(); } }
         public ContentAlignment ImageAlignment { get; set; } = ContentAlignment.MiddleLeft;
         public Padding Margin { get; set; }
         public Padding Padding { get; set; }
@@ -45,7 +44,7 @@ namespace Telerik.WinControls
 
     public class VisualElement : RadElement
     {
-        public static readonly RadProperty BackColorProperty = new RadProperty("BackColor");
+        public static readonly RadProperty BackColorProperty = new RadProperty();
         public Color BackColor { get; set; }
         public override void ResetValue(RadProperty propriedade, ValueResetFlags flags)
         {
@@ -91,8 +90,8 @@ namespace Telerik.WinControls.UI
 
     public class LightVisualElement : VisualElement
     {
-        public static readonly RadProperty GradientStyleProperty = new RadProperty("GradientStyle");
-        public static readonly RadProperty DrawFillProperty = new RadProperty("DrawFill");
+        public static readonly RadProperty GradientStyleProperty = new RadProperty();
+        public static readonly RadProperty DrawFillProperty = new RadProperty();
         public bool DrawFill { get; set; }
         public GradientStyles GradientStyle { get; set; } = GradientStyles.Linear;
         public Color BackColor2 { get; set; }

@@ -305,7 +305,19 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        void Avisou(object s, ListChangedEventArgs e) { if (e.ListChangedType != ListChangedType.ItemChanged) Religar(); else Refresh(); }
+        void Avisou(object s, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemChanged) Religar();
+            else foreach (DataGridViewRow r in base.Rows) LerValores(r);
+        }
+
+        void LerValores(DataGridViewRow linha)
+        {
+            var item = ((GridViewRowInfo)linha.Tag).DataBoundItem;
+            foreach (var c in MasterTemplate.Columns)
+                if (c.FieldName != "")
+                    linha.Cells[c.Coluna.Index].Value = Membros.Ler(item, c.FieldName);
+        }
 
         /// <summary>Fills the rows again from the source: one row per item, each cell read from its column's FieldName.</summary>
         void Religar()
@@ -341,9 +353,7 @@ namespace Telerik.WinControls.UI
                 var linha = base.Rows[base.Rows.Add()];
                 var info = new GridViewRowInfo(this, linha, item);
                 linha.Tag = info;
-                foreach (var c in MasterTemplate.Columns)
-                    if (c.FieldName != "")
-                        linha.Cells[c.Coluna.Index].Value = Membros.Ler(item, c.FieldName);
+                LerValores(linha);
                 CreateRow?.Invoke(this, new GridViewCreateRowEventArgs(info));
             }
         }
