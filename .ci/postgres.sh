@@ -11,7 +11,7 @@ fi
 service postgresql start >/dev/null 2>&1 || pg_ctlcluster "$(ls /etc/postgresql | sort -V | tail -1)" main start
 for i in $(seq 1 30); do su postgres -c "psql -qAtc 'select 1'" >/dev/null 2>&1 && break; sleep 1; done
 su postgres -c "psql -q" <<'SQL'
-DROP DATABASE IF EXISTS syvero;
+DROP DATABASE IF EXISTS syvero WITH (FORCE);
 DO $$ BEGIN
   IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'syvero') THEN CREATE ROLE syvero LOGIN PASSWORD 'syvero'; END IF;
 END $$;
