@@ -38,8 +38,13 @@ namespace Telerik.WinControls.UI
     public class GridViewDataColumn : GridViewColumn
     {
         string campo = "";
-        internal GridViewDataColumn(DataGridViewColumn coluna, string fieldName) : base(coluna) { FieldName = fieldName; HeaderText = fieldName; }
-        public string FieldName { get => campo; set { campo = value ?? ""; Coluna.Name = Name; } }
+        internal GridViewDataColumn(DataGridViewColumn coluna, string fieldName) : base(coluna) { FieldName = fieldName; }
+        /// <summary>The member path the cells show; the header shows it until HeaderText is given.</summary>
+        public string FieldName
+        {
+            get => campo;
+            set { if (HeaderText == campo) HeaderText = value; campo = value ?? ""; Coluna.Name = Name; }
+        }
         public Type DataType { get; set; }
         /// <summary>A composite format such as "{0:dd/MM/yyyy}" applied to the cell's value.</summary>
         public string FormatString { get; set; } = "";
