@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using LaudosData;
 using GalteVan;
 using Telerik.WinControls.UI;
-using System.Windows.Forms.DataVisualization.Charting;
 using LaudosData.ZALLELOR;
-using System.Data.SQLite;
 using CentralExamesOnlineData.BLL;
 using CentralExamesOnlineData.DAL;
+using BaseDadosZALLELOR = LaudosData.ZALLELOR.BaseDadosZALLELOR;
 using System.IO;
 using System.Linq;
-using System.ServiceProcess;
 using System.Security.Principal;
 
 namespace CydaRia
@@ -33,7 +31,7 @@ namespace CydaRia
             credencial.Usuario = "<usuario>";
             credencial.Senha = "<senha>";
 
-            GrupoDescricaoZALLELOR g = new GrupoDescricaoZALLELOR(ConfigCDT.ativo.getCaminhoGrupoAtual());
+            GrupoDescricaoZALLELOR g = new GrupoDescricaoZALLELOR(ConfigCDT.ativo.getCaminhoGrupoAtual(0));
 
             cmbGrupoRx.DisplayMember = "Nome";
             cmbGrupoRx.ValueMember = "Id";

@@ -36,16 +36,16 @@ namespace CydaRia
             if (reg.ULTIMAATUALIZACAO != null)
                 this.dateUltimaAt.Value = (DateTime)reg.ULTIMAATUALIZACAO;
             this.cmbTratamento.Text = reg.TRATAMENTO ?? "";
-            if ((int?)reg.ATIVO == 1)
+            if (reg.ATIVO == '1')
                 this.radbtnAtivo.IsChecked = true;
             else
                 this.radbtnInativo.IsChecked = true;
-            if ((int?)reg.CORREIO == 1)
+            if (reg.CORREIO == '1')
                 this.radbtnCorreioSim.IsChecked = true;
             else
                 this.radbtnCorreioNao.IsChecked = true;
 
-            if ((int?)reg.RELATORIOMENSAL == 1)
+            if (reg.RELATORIOMENSAL == '1')
                 this.radbtnRelatorioSim.IsChecked = true;
             else
                 this.radbtnRelatorioNao.IsChecked = true;
@@ -163,7 +163,7 @@ namespace CydaRia
             {
                 if (frm.Name == "frmPaciente")
                 {
-                    (frm as frmPaciente).atualizarIndicacoes();
+                    ((dynamic)frm).atualizarIndicacoes();  // CydaRia's or DigitalS's frmPaciente (this form is compiled into both)
                     break;
                 }
             }

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using GalteVan;
 using System.Drawing;
-using System.Data.Entity;
 using System.Data;
 using Microsoft.AspNet.SignalR.Client;
 using System.Threading.Tasks;
 using System.Speech.Synthesis;
-using CDTImage;
-using CDTComunDLL;
 using System.Net.Security;
 using System.Media;
 using LaudosData;
@@ -244,7 +241,7 @@ namespace CydaRia
                                     // The font size is scaled from the image DPI to the Graphics
                                     // DPI so that the text is measured in image pixels. Size 10 at
                                     // 300 DPI over 96 gives 31.25.
-                                    SizeF sZ = g.MeasureString(desTexto.Texto, new Font(desTexto.Fonte, (float)desTexto.TamanhoFonte * cdtIAtomo.desenhos.getDpiImagem() / g.DpiX, FontStyle.Regular));
+                                    SizeF sZ = g.MeasureString(desTexto.Texto, new Font(desTexto.Fonte, (float)desTexto.TamanhoFonte * (float)cdtIAtomo.desenhos.getDpiImagem() / g.DpiX, FontStyle.Regular));
                                     int margem = 2;
                                     // Checked: the label is centred on the arrow start and placed
                                     // on the side away from the tip, above when the arrow points

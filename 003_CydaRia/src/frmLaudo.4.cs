@@ -12,7 +12,7 @@ using Microsoft.AspNet.SignalR.Client;
 using GalteVan;
 using CentralExamesOnlineData;
 using LaudosData;
-using LaudosData.Impressao;
+using ConfigCDT = LaudosData.ConfigCDT;
 
 namespace CydaRia
 {
@@ -21,7 +21,7 @@ namespace CydaRia
         #region Imprimir Laudo
         private void salvarToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            GalteVan.quabetro.RelatorioCDT novoRel = new GalteVan.quabetro.RelatorioCDT();
+            RelatorioCDT novoRel = new RelatorioCDT();
             novoRel.Nome = registro.SEQATEND.ToString("00000") + tipoOdontograma;
             novoRel.Desenhos = cdtIAodontograma.getDesenhos();
             // Only numbered charts with keyboard numbering drop lines and code-group markers;

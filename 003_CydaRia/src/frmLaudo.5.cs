@@ -13,9 +13,7 @@ using LaudosData;
 using LaudosData.ZALLELOR;
 using GalteVan.quabetro;
 using LaudosData.quabetro;
-using CentralExamesOnline;
 using Newtonsoft.Json;
-using GalteVan.configpacs;
 
 namespace CydaRia
 {
@@ -404,7 +402,7 @@ namespace CydaRia
                             if (ckbNumeroDente.Checked)
                             {
 
-                                string numDente = PegaNumero(regis[1]);
+                                string numDente = frmRegioes.PegaNumero(regis[1]);
                                 if (numDente != "")
                                     extrai[cont] += numDente;
                                 else
@@ -606,16 +604,18 @@ namespace CydaRia
             {
                 // When a document is opened, the method goes on to the final return. Otherwise the
                 // text for analysis is returned instead.
+#if WORD_IA // waits: AbreWord and ordenaparaAI, the Word and AI parts (issue 8)
                 if (abrir)
                     AbreWord(resultado, resultadoDenteGeral, comp);
                 else
                     return ordenaparaAI(resultado, resultadoDenteGeral, comp);
+#endif
             }
             else
             {
 
                 richTxtWord.Clear();
-                GalteVan.quabetro.RelatorioCDT rel = new RelatorioCDT();
+                RelatorioCDT rel = new RelatorioCDT();
                 int c = 0;
                 int k = 0;
                 var sort = resultado.Split('\n');

@@ -31,7 +31,7 @@ namespace CydaRia
         /// </summary>
         private void SalvarDesenhosOdontograma()
         {
-            GalteVan.quabetro.RelatorioCDT Rel = new RelatorioCDT();
+            RelatorioCDT Rel = new RelatorioCDT();
             // Rel.Nome pads SEQATEND to five digits, while the file path uses six. For example,
             // 12345 gives the name "12345num".
             Rel.Nome = registro.SEQATEND.ToString("00000") + tipoOdontograma;

@@ -1,8 +1,6 @@
 using GalteVan;
 using GalteVan.quabetro;
-using GalteVan.Integradores;
 using PelraRex;
-using TORTEZAImageViewer;
 using CydaRia.Properties;
 using LaudosData;
 using LaudosData.quabetro;
@@ -41,13 +39,13 @@ namespace CydaRia
                 {
                     try
                     {
-                        if (tortezaIAtomo.CaminhoImagem.ToLower().Contains(arquivos.ElementAt(iAtual).Name.ToLower()))
+                        if (cdtIAtomo.CaminhoImagem.ToLower().Contains(arquivos.ElementAt(iAtual).Name.ToLower()))
                         {
                             // The view position is stored under the old lowercase path and
                             // restored under the new one, so the zoom or pan carries across
                             // slices.
-                            guardaPosicao(tortezaIAtomo.CaminhoImagem.ToLower());
-                            tortezaIAtomo.ExibirRetaH = tortezaIAtomo.ExibirRetaV = retaHorizontalToolStripMenuItem.Checked = false;
+                            guardaPosicao(cdtIAtomo.CaminhoImagem.ToLower());
+                            cdtIAtomo.ExibirRetaH = cdtIAtomo.ExibirRetaV = retaHorizontalToolStripMenuItem.Checked = false;
                             AtualizaTomo(arquivos.ElementAt(iAtual + 1).FullName);
                             restauraPosicao(arquivos.ElementAt(iAtual + 1).FullName.ToLower());
                             // i is the 1-based position of the slice just shown. If the current
@@ -89,7 +87,9 @@ namespace CydaRia
                 // An empty FileName means the dialog was cancelled.
                 if (d.FileName != "")
                 {
+#if ASSINATURA // waits: Assinatura.assinarPDF, the PDF signing part (issue 8)
                     Assinatura.assinarPDF(caminhoPDF, d.FileName as string, "<PDF_CERT_PASSWORD>", (d.FileName as string).ToLower().Replace(".pdf", "assinado.pdf"));
+#endif
                 }
             }
             else
@@ -124,18 +124,18 @@ namespace CydaRia
                     FileInfo[] arquivos = di.GetFiles(registro.SEQATEND.ToString("000000") + "*trab.pt");
                     foreach (FileInfo item in arquivos)
                     {
-                        if (Path.GetFileNameWithoutExtension(tortezaIAtomo.CaminhoImagem.ToLower()) != Path.GetFileNameWithoutExtension(item.Name.ToLower()))
+                        if (Path.GetFileNameWithoutExtension(cdtIAtomo.CaminhoImagem.ToLower()) != Path.GetFileNameWithoutExtension(item.Name.ToLower()))
                         {
                             GalteVan.quabetro.RelatorioTORTEZA r = zallelorRel.Carregar(item.FullName);
                             r.Desenhos.RemoveAll(dd1 => dd1.Tag == d.Referencia);
                             zallelorRel.Salvar(r);
                         }
                     }
-                    tortezaIAtomo.getDesenhos().RemoveAll(dd1 => dd1.Tag == d.Referencia);
-                    tortezaIAtomo.Repintar();
+                    cdtIAtomo.getDesenhos().RemoveAll(dd1 => dd1.Tag == d.Referencia);
+                    cdtIAtomo.Repintar();
                 }
-                tortezaIAodontograma.getDesenhos().RemoveAll(dd => dd.Tag == d.Referencia);
-                tortezaIAodontograma.Repintar();
+                cdtIAodontograma.getDesenhos().RemoveAll(dd => dd.Tag == d.Referencia);
+                cdtIAodontograma.Repintar();
                 descricoesAtuais.RemoveAll(dd => dd.Referencia == d.Referencia);
                 // A fresh list is bound so the grid sees the removal.
                 grdMarcadas.DataSource = descricoesAtuais.ToList();
@@ -176,14 +176,14 @@ namespace CydaRia
         public void btnDry_Click(object sender, EventArgs e)
         {
             // The working "trab.jpg" is exported as "tomo.JPG", the file montar prints from.
-            tortezaIAtomo.salvaImagem(tortezaIAtomo.CaminhoImagem.ToLower().Replace("trab.jpg", "tomo.JPG"), true);
+            cdtIAtomo.salvaImagem(cdtIAtomo.CaminhoImagem.ToLower().Replace("trab.jpg", "tomo.JPG"), true);
             montar();
         }
 
         void montar()
         {
             // No film is built unless the exported slice exists.
-            if (!File.Exists(tortezaIAtomo.CaminhoImagem.ToLower().Replace("trab.jpg", "tomo.JPG"))) return;
+            if (!File.Exists(cdtIAtomo.CaminhoImagem.ToLower().Replace("trab.jpg", "tomo.JPG"))) return;
             string mensagem = "Resultado do Envio\n\n";
             double linhas = 0, colunas = 0;
             float mEsqu = 0, mDirei = 0, mSuper = 0, mInfer = 0;
@@ -200,7 +200,7 @@ namespace CydaRia
             // The film text such as "14x17" splits on 'x'. s[0] is the first number and s[1] the
             // second, both parsed as whole inches below.
             string[] s = cmbFilme.SelectedItem.ToString().ToLower().Split('x');
-            Bitmap b = new Bitmap(tortezaIAtomo.CaminhoImagem.ToLower().Replace("trab.jpg", "tomo.JPG"));
+            Bitmap b = new Bitmap(cdtIAtomo.CaminhoImagem.ToLower().Replace("trab.jpg", "tomo.JPG"));
             // A bitmap reporting 96 dpi is relabelled to dpiSaida so it is drawn at its own pixel
             // size. Otherwise resolucao = dpiSaida / dpi scales it, e.g. a 150 dpi image on a 300
             // dpi printer doubles, so 1000x800 becomes 2000x1600.
@@ -283,10 +283,10 @@ namespace CydaRia
                 {
                     // The chosen printer is remembered as default when it differs. Any failure
                     // here is ignored so printing still proceeds.
-                    if (ConfigTORTEZA.ativo.DryPadrao != (cmbImpressora.SelectedItem as Dry).Nome)
+                    if (ConfigCDT.ativo.DryPadrao != (cmbImpressora.SelectedItem as Dry).Nome)
                     {
-                        ConfigTORTEZA.ativo.DryPadrao = (cmbImpressora.SelectedItem as Dry).Nome;
-                        ConfigTORTEZA.ativo.Salvar();
+                        ConfigCDT.ativo.DryPadrao = (cmbImpressora.SelectedItem as Dry).Nome;
+                        ConfigCDT.ativo.Salvar();
                     }
                 }
                 catch (Exception)
@@ -299,7 +299,7 @@ namespace CydaRia
                 dry.Orientacao = orientacaoSugerida == 0 ? "PORTRAIT" : "LANDSCAPE";
                 try
                 {
-                    retorno = dry.EnviarDicomPrint(@"c:\temp\filmeCydaRia.bmp", "815239121", 1, GalteVan.Configuracoes.ativo.AdminUser, GalteVan.Configuracoes.ativo.getAdminPass(), ConfigTORTEZA.ativo.CaminhoDados + "\\DicomDP.exe");
+                    retorno = dry.EnviarDicomPrint(@"c:\temp\filmeCydaRia.bmp", "815239121", 1, GalteVan.Configuracoes.ativo.AdminUser, GalteVan.Configuracoes.ativo.getAdminPass(), ConfigCDT.ativo.CaminhoDados + "\\DicomDP.exe");
                 }
                 catch (Exception e)
                 {
@@ -320,7 +320,7 @@ namespace CydaRia
             form.Show();
         }
 
-        private void tortezaIAodontograma_FerramentaRemovida()
+        private void cdtIAodontograma_FerramentaRemovida()
         {
         }
         private void restaurarPosiçãoDasJanelasToolStripMenuItem_Click(object sender, EventArgs e)
@@ -329,7 +329,7 @@ namespace CydaRia
             {
                 // Deleting Janelas.ini resets the window layout. Its folder is the parent of
                 // CaminhoDados, lowercased, with "\cydaria" removed.
-                File.Delete(Path.GetDirectoryName(ConfigTORTEZA.ativo.CaminhoDados).ToLower().Replace(@"\cydaria", "") + @"\Janelas.ini");
+                File.Delete(Path.GetDirectoryName(ConfigCDT.ativo.CaminhoDados).ToLower().Replace(@"\cydaria", "") + @"\Janelas.ini");
             }
             catch
             {
@@ -382,25 +382,25 @@ namespace CydaRia
                         dd.Espessura = 4;
                         dd.Cor = des.Cor;
                         dd.Tag = des.Referencia;
-                        tortezaIAodontograma.AddDesenho(dd);
+                        cdtIAodontograma.AddDesenho(dd);
                         yMeio += 10;
                     }
                 }
                 gerar("", true);
-                tortezaIAodontograma.Repintar();
+                cdtIAodontograma.Repintar();
                 listaDigitados.Add(txtTeclado.Text);
                 txtTeclado.Text = "";
                 grdDigitados.DataSource = listaDigitados.Select(p => new b<string>(p)).ToList();
             }
         }
 
-        private void tortezaIAtomo_TeclaPressionada(object sender, KeyEventArgs e)
+        private void cdtIAtomo_TeclaPressionada(object sender, KeyEventArgs e)
         {
             // Shortcuts act only when a viewer's docking window is floating and that same viewer
             // has focus.
-            if (twTomo.IsInFloatingMode && tortezaIAtomo.Focused ||
-                twOdontograma.IsInFloatingMode && tortezaIAodontograma.Focused ||
-                 twImagem.IsInFloatingMode && tortezaIAimagem.Focused)
+            if (twTomo.IsInFloatingMode && cdtIAtomo.Focused ||
+                twOdontograma.IsInFloatingMode && cdtIAodontograma.Focused ||
+                 twImagem.IsInFloatingMode && cdtIAimagem.Focused)
             {
                 if (e.KeyCode == Keys.F4) getAtual().MostraPropriedades();
                 if (e.KeyCode == Keys.F5) btnGerarOdont_Click(null, null);
@@ -438,7 +438,7 @@ namespace CydaRia
         {
             foreach (Form item in Application.OpenForms)
             {
-                if (item.Name == "frmChecklist")
+                if (item.Name == "frmCheckList")
                 {
                     item.Activate();
                     return;
@@ -460,16 +460,16 @@ namespace CydaRia
                 var raioMedio = regiaoAtual != null && regiaoAtual.Detalhes != null ? regiaoAtual.Detalhes[0].Desenhos[0] : regiaoAtual == null ? new Desenho() { X = 0, Y = 0, X2 = 10, Y2 = 10 } : new Desenho() { X = regiaoAtual.Desenhos.Min(d => d.X), Y = regiaoAtual.Desenhos.Min(d => d.Y), X2 = regiaoAtual.Desenhos.Max(d => d.X2), Y2 = regiaoAtual.Desenhos.Max(d => d.Y2) };
                 if (cell.ColumnIndex == 2)
                 {
-                    string tom = Path.GetFileNameWithoutExtension(tortezaIAtomo.CaminhoImagem);
+                    string tom = Path.GetFileNameWithoutExtension(cdtIAtomo.CaminhoImagem);
                     // A stamp only counts here if it carries this reference and lies within 40 px
                     // of the point (X, Y2) of the reference shape. All drawings with that tag then
                     // leave the current slice's page.
-                    var del = tortezaIAodontograma.desenhos.Item.FirstOrDefault(d => d.Tag == des.Referencia && Math.Sqrt(Math.Pow(d.X - raioMedio.X, 2) + Math.Pow(d.Y - raioMedio.Y2, 2)) <= 40);
+                    var del = cdtIAodontograma.desenhos.Item.FirstOrDefault(d => d.Tag == des.Referencia && Math.Sqrt(Math.Pow(d.X - raioMedio.X, 2) + Math.Pow(d.Y - raioMedio.Y2, 2)) <= 40);
                     if (del != null)
                     {
                         Desenho itemPai = paginasTomo[tom].Desenhos.FirstOrDefault(d => d.Tag == del.Tag);
                         paginasTomo[tom].Desenhos.RemoveAll(dd => dd.Tag == del.Tag);
-                        tortezaIAodontograma_FerramentaRemovida(itemPai);
+                        cdtIAodontograma_FerramentaRemovida(itemPai);
                     }
                     zallelorRel.Salvar(paginasTomo[tom]);
                 }
@@ -477,7 +477,7 @@ namespace CydaRia
                 {
                     // This removes the finding, plus the members listed in EhGrupo when it is a
                     // group, from every slice page and from the chart.
-                    foreach (Desenho item in tortezaIAodontograma.desenhos.Item.Where(d => d.Tag == des.Referencia || (des.Grupo != null && des.EhGrupo != null ? des.EhGrupo.Contains(d.Tag) : false)))
+                    foreach (Desenho item in cdtIAodontograma.desenhos.Item.Where(d => d.Tag == des.Referencia || (des.Grupo != null && des.EhGrupo != null ? des.EhGrupo.Contains(d.Tag) : false)))
                     {
                         foreach (GalteVan.quabetro.RelatorioTORTEZA k in paginasTomo.Values)
                         {
@@ -489,11 +489,11 @@ namespace CydaRia
                                 zallelorRel.Salvar(k);
                         }
                     }
-                    tortezaIAodontograma.desenhos.Item.RemoveAll(d => d.Tag == des.Referencia || (des.Grupo != null && des.EhGrupo != null ? des.EhGrupo.Contains(d.Tag) : false));
-                    tortezaIAodontograma.Repintar();
+                    cdtIAodontograma.desenhos.Item.RemoveAll(d => d.Tag == des.Referencia || (des.Grupo != null && des.EhGrupo != null ? des.EhGrupo.Contains(d.Tag) : false));
+                    cdtIAodontograma.Repintar();
                     SalvarDesenhosOdontograma();
                 }
-                tortezaIAtomo.Repintar();
+                cdtIAtomo.Repintar();
                 gerar("", true);
             }
         }
@@ -521,11 +521,11 @@ namespace CydaRia
                 e.CellElement.ToolTipText = e.CellElement.Text;
             }
         }
-        private void tortezaIAodontograma_FerramentaCriada_1(Desenho ferramenta)
+        private void cdtIAodontograma_FerramentaCriada_1(Desenho ferramenta)
         {
             // Holding Ctrl while a tool is created discards the new drawing.
             if ((ModifierKeys & Keys.Control) == Keys.Control)
-                tortezaIAodontograma.desenhos.Item.Remove(ferramenta);
+                cdtIAodontograma.desenhos.Item.Remove(ferramenta);
         }
 
         private void cmbImpressora_SelectedIndexChanged(object sender, EventArgs e)
@@ -637,7 +637,7 @@ namespace CydaRia
                     if (arquivos.Count() == 0)
                     {
                         lblProxAnt.Text = "de 0";
-                        tortezaIAtomo.setImageNull();
+                        cdtIAtomo.setImageNull();
                     }
                     AtualizaTomo(arquivos[j - 1].FullName);
                     lblProxAnt.Text = "de " + arquivos.Count();

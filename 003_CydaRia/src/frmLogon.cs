@@ -246,7 +246,7 @@ namespace CydaRia
                 usr.SenhaSalva = "";
             }
             UsuarioZALLELOR zallelor = new UsuarioZALLELOR();
-            zallelor.setaCaminho(((Configuracoes)ConfigCDT.ativo).CaminhoDados);
+            zallelor.setaCaminho(((Configuracoes)ConfigCDT.ativo).CaminhoDados + "\\Usuario");
             zallelor.Salvar(usr);
         }
 

@@ -57,8 +57,8 @@ namespace CydaRia
                     }
                     else if(grupo._NomeArquivo.Contains("\\" + grupo.Nome + ".gpo") == false)
                     {
-                        File.Move(grupo._NomeArquivo, ((GalteVan.Configuracoes)ConfigCDT.ativo).CaminhoDados + "\\" + grupo.Nome + ".gpo");
-                        grupo._NomeArquivo = ((GalteVan.Configuracoes)ConfigCDT.ativo).CaminhoDados + "\\" + txtNome.Text + ".gpo";
+                        File.Move(grupo._NomeArquivo, ConfigCDT.ativo.getCaminhoGrupoAtual(cmbTipoGrupo.SelectedIndex) + "\\" + grupo.Nome + ".gpo");
+                        grupo._NomeArquivo = ConfigCDT.ativo.getCaminhoGrupoAtual(cmbTipoGrupo.SelectedIndex) + "\\" + txtNome.Text + ".gpo";
                     }
                     zallelor.Salvar(grupo, grupo._NomeArquivo);
                     foreach (Form frm in Application.OpenForms)

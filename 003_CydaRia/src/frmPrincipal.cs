@@ -25,6 +25,8 @@ using LaudosData;
 using GalteVan.ZALLELOR;
 using System.Threading;
 using Newtonsoft.Json;
+using IndicacaoZALLELOR = PacientesData.ZALLELOR.IndicacaoZALLELOR;
+using ProcessoZALLELOR = LaudosData.ZALLELOR.ProcessoZALLELOR;
 
 namespace CydaRia
 {
@@ -366,7 +368,7 @@ namespace CydaRia
                 // any other parent does nothing.
                 if (item.OwnerItem.Text == "Gerar PDF")
                 {
-                    GalteVan.quabetro.RelatorioCDT relatorio = new RelatorioCDTPST().Carregar(caminhoArquivoRTF,
+                    RelatorioCDT relatorio = new RelatorioCDTPST().Carregar(caminhoArquivoRTF,
                         ConfigCDT.ativo.ImagensAtendimento(regAtual.SEQATEND));
 
                     Graficos graf = new Graficos();

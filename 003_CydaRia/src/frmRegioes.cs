@@ -49,7 +49,7 @@ namespace CydaRia
         /// This keeps every digit in order and drops the rest: "150%" gives "150", "1a2" gives
         /// "12". With no digits it returns "", which int.Parse rejects.
         /// </summary>
-        public string PegaNumero(string texto)
+        public static string PegaNumero(string texto)
         {
             Regex re = new Regex(@"[0-9]");
             StringBuilder result = new StringBuilder();

@@ -66,7 +66,7 @@ namespace CydaRia
             {
                 // The image is copied into a Bitmap and the original disposed so the JPG file is
                 // not held open. Saving relies on this to delete and rewrite it.
-                Image img = Image.FromFile(((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG");
+                Image img = new Bitmap(((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG");
                 Bitmap bt = new Bitmap(img);
                 img.Dispose();
                 pictureBox1.Image = bt;
@@ -169,8 +169,8 @@ namespace CydaRia
 
             zallelor.Salvar(usr);
 
-            // A non-empty dialog file name means a photo was picked. The box's current image is
-            // then written as this user's JPG.
+            // A non-empty dialog file name means a photo was picked since the last save. The
+            // box's current image is then written as this user's JPG.
             if (openFileDialog1.FileName == "")
             {
                 foto = 0;
@@ -190,6 +190,7 @@ namespace CydaRia
                 // is absent.
                 File.Delete(((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG");
                 pictureBox1.Image.Save(((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG");
+                openFileDialog1.FileName = "";
             }
         }
 
