@@ -1,3 +1,4 @@
+using frmUsuario = CydaRia.frmUsuario;
 using GalteVan;
 using LaudosData;
 using LaudosData.quabetro;
@@ -76,14 +77,14 @@ namespace DigitalS
             else if (sNomeMenu == "mnuPacientes")
                 new frmPaciente().Show(consultaFrm);
 
-            else if (sNomeMenu == "mnuGerarPDF")
-                new frmUsuario().Show(consultaFrm);
-
             else if (sNomeMenu == "mnuImprimir")
-                new frmUsuario().Show(consultaFrm);
+            {
+                Frmprinc_AtendimentoSelecionado_Click(consultaFrm.seqAtend, null);
+                System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<frmDigitalS>(Application.OpenForms))?.mostrarImpressao();
+            }
 
             else if (sNomeMenu == "mnuVisualizar")
-                new frmUsuario().Show(consultaFrm);
+                Frmprinc_AtendimentoSelecionado_Click(consultaFrm.seqAtend, null);
 
 
             else if (sNomeMenu == "mnuGrupos")

@@ -1,6 +1,5 @@
 using System;
 using System.Security.Principal;
-using DigitalS.GUI;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,8 +22,6 @@ namespace DigitalS
             Application.SetCompatibleTextRenderingDefault(false);
 
 
-            AppGuiController acontroller = new AppGuiController(41);
-
             Funcoes.getGalteVanUpdate();
             ArqLog.preparaLog();
 
@@ -36,6 +33,7 @@ namespace DigitalS
                 ConfigDS.ativo.Secao = args[2];
                 ConfigDS.ativo.setConfigApp();
             }
+            AppGuiController acontroller = new AppGuiController(41);
 
             // If the user declines elevation, Process.Start throws, and the program warns and
             // carries on without administrator rights.
@@ -62,6 +60,8 @@ namespace DigitalS
             LaudosData.ConfigCDT.ativo.Basefx = ConfigDS.ativo.Basefx;
             LaudosData.ConfigCDT.ativo.CaminhoImagens = ConfigDS.ativo.CaminhoImagens;
             LaudosData.ConfigCDT.ativo.ConexaoFB = ConfigDS.ativo.ConexaoFB;
+            ((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados = ConfigDS.ativo.CaminhoDados;
+            LaudosData.ConfigCDT.ativo.CaminhoCDT2000 = ConfigDS.ativo.CaminhoTORTEZA2000;
 
             Configuracoes.ativo = ConfigDS.ativo;
 
@@ -78,7 +78,7 @@ namespace DigitalS
             // The clinic picker appears only when no data source is set and the ini file exists.
             if (string.IsNullOrEmpty(ConfigDS.ativo.FonteDados))
             {
-                if (File.Exists("c:\\cdt\\configcdt.ini"))
+                if (File.Exists(Funcoes.pastaCDT + "configcdt.ini"))
                 {
                     FrmSelecionaClinica frm = new FrmSelecionaClinica();
                     frm.ShowDialog();

@@ -1,3 +1,5 @@
+using IndicacaoZALLELOR = PacientesData.ZALLELOR.IndicacaoZALLELOR;
+using frmIndicacoes = CydaRia.frmIndicacoes;
 using DigitalS.ctr;
 using DigitalSData;
 using System;
@@ -8,7 +10,6 @@ using System.Windows.Forms;
 using GalteVan;
 using quabetro = PacientesData.quabetro;
 using PacientesData.ZALLELOR;
-using PacientesData.XML;
 using LaudosData.quabetro;
 using LaudosData.ZALLELOR;
 
@@ -163,7 +164,7 @@ namespace DigitalS
                 // Each stored visit keeps its own copy of name, sex and birth date, so these
                 // copies are refreshed here. Any failure is ignored and the save still counts as
                 // done.
-                var listaAtend = DigitalSCTR.controlador.AtendimentoZALLELOR.PesquisaCodigoPaciente(txtID.Text);
+                var listaAtend = DigitalSCTR.controlador.AtendimentoZALLELOR.listaPorPaciente(paci.ID);
                 foreach (var atend in listaAtend)
                 {
                     {

@@ -1,3 +1,6 @@
+using AtendimentoZALLELOR = PacientesData.ZALLELOR.AtendimentoZALLELOR;
+using IndicacaoZALLELOR = PacientesData.ZALLELOR.IndicacaoZALLELOR;
+using frmUsuario = CydaRia.frmUsuario;
 using System;
 using System.Data;
 using System.Drawing;

@@ -58,7 +58,7 @@ namespace DigitalSData
 
         private string caminhoTORTEZA2000;
 
-        private string caminhoDigitalS = @"c:\torteza\DigitalS";
+        private string caminhoDigitalS = Funcoes.pastaTORTEZA + "DigitalS";
         private string caminhoNewTomExe = "C:\\NNT\\";
 
         private float margemEsq;
@@ -81,11 +81,11 @@ namespace DigitalSData
             versaoAPP = "7.0";
             prefixoAPP = "DigitalS";
             AppID = "41";
-            arqRegistro = @"c:\torteza\" + prefixoAPP + ".lic";
+            arqRegistro = Funcoes.pastaTORTEZA + prefixoAPP + ".lic";
             CompativelDS = true;
             recentes = new System.Collections.Generic.List<string>();
             base.CriarPastas();
-            Carregar(@"c:\torteza\" + prefixoAPP + @".ini");
+            Carregar(Funcoes.pastaTORTEZA + prefixoAPP + @".ini");
             // Inclui os caminhos
             CriarPastas();
 			//Monta padrão de cores
@@ -102,10 +102,10 @@ namespace DigitalSData
         /// </summary>
         public void setConfigApp()
         {
-            arqRegistro = @"c:\torteza\" + prefixoAPP + ".lic";
+            arqRegistro = Funcoes.pastaTORTEZA + prefixoAPP + ".lic";
             recentes = new System.Collections.Generic.List<string>();
             base.CriarPastas();
-            Carregar(@"c:\torteza\" + prefixoAPP + ".ini");
+            Carregar(Funcoes.pastaTORTEZA + prefixoAPP + ".ini");
             // Inclui os caminhos
             CriarPastas();            
         }
@@ -147,7 +147,7 @@ namespace DigitalSData
         /// </summary>
         public string CaminhoImagem(string id)
         {
-            return @"c:\torteza\ftcad\" + id + ".JPG";
+            return Funcoes.pastaTORTEZA + @"ftcad\" + id + ".JPG";
         }
         public string Debug
         {
@@ -398,7 +398,7 @@ namespace DigitalSData
 
             carregar(inif);
 
-            CaminhoDados = inif.LerString(Secao, "CaminhoDados", @"c:\torteza\" + prefixoAPP);
+            CaminhoDados = inif.LerString(Secao, "CaminhoDados", Funcoes.pastaTORTEZA + prefixoAPP);
             // Keeps the folder root used by CriarPastas the same as the loaded data path. Without
             // this line, folders would be created under the initial default path.
             caminhoDigitalS = CaminhoDados;
@@ -417,7 +417,7 @@ namespace DigitalSData
             DryPadrao = inif.LerString(Secao, "Dry", "");
             FilmePadrao = inif.LerString(Secao, "Filme", "");
             fonteDados = inif.LerString(Secao, "FonteDados", "Arquivo");
-            PastaComum = inif.LerString(Secao, "PastaComum", @"c:\torteza\PastaComum");
+            PastaComum = inif.LerString(Secao, "PastaComum", Funcoes.pastaTORTEZA + "PastaComum");
             AparelhoPadrao = inif.LerString(Secao, "AparelhoPadrao", "");
             integracaoPadrao = inif.LerString(Secao, "IntegracaoPadrao", "CliniView");
 
@@ -460,7 +460,7 @@ namespace DigitalSData
             // after the CaminhoDados read.
             PastaTema = inif.LerString(Secao, "PastaTema", CaminhoDados + @"\tema");
 
-            caminhoTORTEZA2000 = inif.LerString(Secao, "CaminhoTORTEZA2000", @"c:\torteza\dados");
+            caminhoTORTEZA2000 = inif.LerString(Secao, "CaminhoTORTEZA2000", Funcoes.pastaTORTEZA + "dados");
 
             calibragem = inif.LerDuplo(Secao, "Calibragem", 1.00);
 
@@ -605,10 +605,10 @@ namespace DigitalSData
         /// </summary>
         public void FromFotonX(string tag)
         {
-            IniFile ini = new IniFile(@"c:\torteza\ConfigTORTEZA.ini");
+            IniFile ini = new IniFile(Funcoes.pastaTORTEZA + "ConfigTORTEZA.ini");
             padraoServerIB = ini.LerString(tag, "Server", "server");
             padraoBaseIB = ini.LerString(tag, "Base", @"c:\usr\dados\interbase\fotonx.gdb");
-            padraoImagens = ini.LerString(tag, "Imagens", @"c:\torteza\Imagens");
+            padraoImagens = ini.LerString(tag, "Imagens", Funcoes.pastaTORTEZA + "Imagens");
         }
 
         /// <summary>
@@ -650,14 +650,14 @@ namespace DigitalSData
             {
                 System.IO.Directory.CreateDirectory(caminhoDigitalS + "\\Usuario");
             }
-            if (!System.IO.Directory.Exists(@"C:\temp"))
+            if (!System.IO.Directory.Exists(System.IO.Path.GetTempPath()))
             {
-                System.IO.Directory.CreateDirectory(@"C:\temp");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath());
             }
 
-            if (!System.IO.Directory.Exists(@"C:\TORTEZA\temp"))
+            if (!System.IO.Directory.Exists(Funcoes.pastaTORTEZA + "temp"))
             {
-                System.IO.Directory.CreateDirectory(@"C:\TORTEZA\temp");
+                System.IO.Directory.CreateDirectory(Funcoes.pastaTORTEZA + "temp");
             }
 
             // PastaComum may be a shared location. If it cannot be reached, CreateDirectory
@@ -686,9 +686,9 @@ namespace DigitalSData
             }
             // This is the default export folder for several device integrations in Carregar, so it
             // is created even when those settings point elsewhere.
-            if (!System.IO.Directory.Exists(@"C:\TORTEZA\Imagens\QuickExport") )
+            if (!System.IO.Directory.Exists(Funcoes.pastaTORTEZA + @"Imagens\QuickExport") )
             {
-                System.IO.Directory.CreateDirectory(@"C:\TORTEZA\Imagens\QuickExport");
+                System.IO.Directory.CreateDirectory(Funcoes.pastaTORTEZA + @"Imagens\QuickExport");
             }
             if (!System.IO.Directory.Exists(CaminhoDados + @"\Grupo"))
             {
@@ -699,9 +699,9 @@ namespace DigitalSData
             {
                 System.IO.Directory.CreateDirectory(CaminhoDados + @"\Base");
             }
-            if (!System.IO.Directory.Exists(@"c:\torteza\temp"))
+            if (!System.IO.Directory.Exists(Funcoes.pastaTORTEZA + "temp"))
             {
-                System.IO.Directory.CreateDirectory(@"c:\torteza\temp");
+                System.IO.Directory.CreateDirectory(Funcoes.pastaTORTEZA + "temp");
             }
 
             // Backup folder under the data path. It is created here so that other code can write

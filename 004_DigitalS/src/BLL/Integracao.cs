@@ -11,7 +11,6 @@ namespace DigitalS.BLL {
     using DigitalSData;
     using IntegracaoPlanmeca;
     using LaudosData.quabetro;
-    using LaudosData.query;
     using Newtonsoft.Json;
     using Npgsql;
     using Telerik.WinControls.UI;

@@ -30,7 +30,7 @@ namespace DigitalS.ctr
             {
                 // The cutoff comes from the clock when this runs, so the three-month window stays
                 // fixed until AtualizarTudo is called again.
-                this.atendimentoZALLELOR = new AtendimentoZALLELOR(DigitalSData.ConfigDS.ativo.CaminhoCDT2000 + "\\", true, "  where dataatendimento>=#"+DateTime.Now.AddMonths(-3).ToString("MM/dd/yyyy")+"#");
+                this.atendimentoZALLELOR = new AtendimentoZALLELOR(DigitalSData.ConfigDS.ativo.CaminhoTORTEZA2000 + "\\", true, "  where dataatendimento>=#"+DateTime.Now.AddMonths(-3).ToString("MM/dd/yyyy")+"#");
                 // Under CefX, referrals are read from the data path itself rather than an
                 // Indicacao subfolder.
                 this.indicacaoZALLELOR = new IndicacaoZALLELOR(caminhoDados);

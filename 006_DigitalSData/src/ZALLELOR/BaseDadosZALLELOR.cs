@@ -10,6 +10,10 @@ using PacientesData.quabetro;
 using PacientesData.ZALLELOR;
 using LaudosData.quabetro;
 using LaudosData.ZALLELOR;
+using AtendimentoZALLELOR = PacientesData.ZALLELOR.AtendimentoZALLELOR;
+using Atendimento = PacientesData.quabetro.Atendimento;
+using Paciente = PacientesData.quabetro.Paciente;
+using Indicacao = PacientesData.quabetro.Indicacao;
 
 namespace DigitalSData.ZALLELOR
 {
@@ -111,7 +115,7 @@ namespace DigitalSData.ZALLELOR
 
         public void Compactar()
         {
-            this.Compactar(ConfigDS.ativo.CaminhoDados);
+            this.Compactar(ConfigDS.ativo.CaminhoDados + "\\digitals.bkp");
         }
 
         /// <summary>
@@ -131,15 +135,15 @@ namespace DigitalSData.ZALLELOR
             backup.NomeBMP = new List<string>();
             // BMP and PNG are read only from the top folder, while JPG is read from three
             // subfolders; the restore writes each image back to its stored full path.
-            listaImagens("bmp", backup.ImagensBMP, backup.NomeBMP, @"c:\cdt\digitals");
+            listaImagens("bmp", backup.ImagensBMP, backup.NomeBMP, ConfigDS.ativo.CaminhoDados);
             backup.ImagensJPG = new List<Image>();
             backup.NomeJPG = new List<string>();
-            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, @"c:\cdt\digitals\aquisicao");
-            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, @"c:\cdt\digitals\impressao");
-            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, @"c:\cdt\digitals\base");
+            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, ConfigDS.ativo.CaminhoAquisicao);
+            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, ConfigDS.ativo.CaminhoImpressao);
+            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, ConfigDS.ativo.CaminhoDados + @"\base");
             backup.ImagensPNG = new List<Image>();
             backup.NomePNG = new List<string>();
-            listaImagens("png", backup.ImagensPNG, backup.NomePNG, @"c:\cdt\digitals");
+            listaImagens("png", backup.ImagensPNG, backup.NomePNG, ConfigDS.ativo.CaminhoDados);
             BaseDadosZALLELOR bdZALLELOR = new BaseDadosZALLELOR();
             // Only the folder part of nomeArq is used, so nomeArq must contain a backslash; the
             // file name comes from the default in Salvar. For example c:\cdt\dados\x.bkp gives

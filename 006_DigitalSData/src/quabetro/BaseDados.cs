@@ -6,6 +6,7 @@ using System.IO;
 using GalteVan;
 using GalteVan.ZALLELOR;
 using GalteVan.quabetro;
+using RelatorioCDT = GalteVan.quabetro.RelatorioTORTEZA;
 
 namespace DigitalSData.quabetro
 {
@@ -167,14 +168,14 @@ namespace DigitalSData.quabetro
         }
 
         /// <summary>
-        /// Accepts only paths that resolve inside c:\cdt\digitals, after GetFullPath collapses any
+        /// Accepts only paths that resolve inside the data folder (CaminhoDados), after GetFullPath collapses any
         /// ".." segments; anything else throws and is logged by the caller.
         /// </summary>
         private static string CaminhoRestauro(string nome)
         {
-            // The trailing backslash stops a sibling folder such as c:\cdt\digitals2 from matching
+            // The trailing backslash stops a sibling folder such as DigitalS2 from matching
             // the prefix.
-            string pastaBase = Path.GetFullPath(@"c:\cdt\digitals\");
+            string pastaBase = Path.GetFullPath(ConfigDS.ativo.CaminhoDados + @"\");
             string completo = Path.GetFullPath(nome);
             if (!completo.StartsWith(pastaBase, StringComparison.OrdinalIgnoreCase))
             {
