@@ -29,11 +29,11 @@ namespace CentralExamesOnlineData
             base.versaoAPP = "1.0";
             base.prefixoAPP = "CentralExames";
             base.AppID = "53";
-            base.arqRegistro = "c:\\cdt\\" + base.prefixoAPP + ".lic";
+            base.arqRegistro = Funcoes.pastaCDT + base.prefixoAPP + ".lic";
             base.CriarPastas();
             // Carregar also sets Configuracoes.ativo to this instance, so base-class callers see
             // these settings.
-            this.Carregar("c:\\cdt\\" +  base.prefixoAPP + ".ini");
+            this.Carregar(Funcoes.pastaCDT +  base.prefixoAPP + ".ini");
             this.CriarPastas();
         }
         
@@ -109,13 +109,13 @@ namespace CentralExamesOnlineData
             // under the given tag.
             this.FromFotonX("Server1");
             IniFile ini = new IniFile(arquivo);
-            base.CaminhoDados = ini.LerString("Config", "CaminhoDados", "c:\\cdt\\" + prefixoAPP);
+            base.CaminhoDados = ini.LerString("Config", "CaminhoDados", Funcoes.pastaCDT + prefixoAPP);
             base.CaminhoImagens = ini.LerString("Config", "CaminhoImagens", this.padraoImagens);
             base.Basefx = ini.LerString("Config", "BaseFx", this.padraoBaseIB);
             base.ServerFx = ini.LerString("Config", "ServerIB", this.padraoServerIB);
             fonteDados = ini.LerString("Config", "FonteDados", "");
             sistemasPadrao = ini.LerString("Config", "SistemasPadrao", "");
-            caminhoCDT2000 = ini.LerString("Config", "CaminhoCDT2000", "c:\\cdt\\dados\\");
+            caminhoCDT2000 = ini.LerString("Config", "CaminhoCDT2000", Funcoes.pastaCDT + "dados\\");
             // SetaCaminhoDadosAtual below overwrites this value when FonteDados is Arquivo, FotonX
             // or CefX.
             caminhoFonteDadosAtual = ini.LerString("Config", "CaminhoFonteDadosAtual", this.padraoBaseIB);
@@ -183,10 +183,10 @@ namespace CentralExamesOnlineData
         }
         public void FromFotonX(string tag)
         {
-            IniFile ini = new IniFile("c:\\cdt\\ConfigCDT.ini");
+            IniFile ini = new IniFile(Funcoes.pastaCDT + "ConfigCDT.ini");
             padraoServerIB = ini.LerString(tag, "Server", "server");
             padraoBaseIB = ini.LerString(tag, "Base", "c:\\usr\\dados\\interbase\\fotonx.gdb");
-            padraoImagens = ini.LerString(tag, "Imagens", "c:\\cdt\\Imagens");
+            padraoImagens = ini.LerString(tag, "Imagens", Funcoes.pastaCDT + "Imagens");
         }
         public void Salvar()
         {

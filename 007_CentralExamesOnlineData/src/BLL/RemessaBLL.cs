@@ -1,4 +1,6 @@
 using GalteVan;
+using ZALLELOR = GalteVan.ZALLELOR;
+using ConfigTORTEZA = CentralExamesOnlineData.ConfigCDT;
 using CentralExamesOnlineData.DAL;
 using PacientesData.quabetro;
 using System;

@@ -1,4 +1,5 @@
 using GalteVan;
+using ZALLELOR = GalteVan.ZALLELOR;
 using CentralExamesOnlineData.DAL;
 using System.Collections.Generic;
 using System.IO;

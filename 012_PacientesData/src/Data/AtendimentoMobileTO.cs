@@ -69,6 +69,7 @@ namespace PacientesData.Data
         public string Link { get; set; }
     }
 
+    [Serializable]
     public class Exame
     {
         public string Convenio { get; set; }

@@ -301,6 +301,8 @@ namespace PacientesData.ZALLELOR
                     {
                         quabetro.Atendimento dest = new quabetro.Atendimento();
                         Funcoes.Mapear(dest, p);
+                        dest.Paciente = getPaciente(Convert.ToInt32(dest.PACIENTE));
+                        dest.Indicacao = getIndicacao(Convert.ToInt32(dest.INDICACAO));
                         lista.Add(dest);
                     }
                 }

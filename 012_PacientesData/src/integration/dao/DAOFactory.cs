@@ -24,15 +24,16 @@ namespace PacientesData.integration.dao
         }
                
         /// <summary>
-        /// An in-memory factory gives null, so callers must check for it. Firebird gets a fixed
-        /// server and database file. Any other connection gets the default constructor.
+        /// An in-memory factory gives null, so callers must check for it. Firebird uses the
+        /// FirebirdFX context opened from the "firebirdFX" connection string. Any other connection
+        /// gets the default constructor.
         /// </summary>
         public AtendimentoZALLELOR getAtendimentoZALLELOR()
         {
             if (database == Conexoes.memoria) return null;
             if (database == Conexoes.firebird)
             {
-                return new AtendimentoZALLELOR("cdtserver", "c:\\usr\\dados\\interbase\\fotonx.gdb");
+                return new AtendimentoZALLELOR(firebirdFX);
             }
 
             return new AtendimentoZALLELOR();
