@@ -918,7 +918,8 @@ namespace PelraRex
             // Film entries are "<a>x<b>" in inches, e.g. "14x17" splits into "14" and "17".
             string[] split = cmbFilme.SelectedItem.ToString().ToLower().Split(new char[] { 'x' });
             Bitmap x = new Bitmap(arquivoAtual);
-             if (x.VerticalResolution == 96)
+            // 96 (GDI+) and 0 (libgdiplus, whose JPEGs keep no DPI) both mean "no DPI stored".
+             if (x.VerticalResolution == 96 || x.VerticalResolution == 0)
             {
                 x.SetResolution(dpiSaida, dpiSaida);
             }
