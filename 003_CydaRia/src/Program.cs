@@ -287,7 +287,7 @@ namespace CydaRia
             }
             catch (Exception e)
             {
-                System.IO.File.Delete("C:\\CDT\\cydaria.lic");
+                System.IO.File.Delete(((Configuracoes)ConfigCDT.ativo).ArqRegistro);
                 MessageBox.Show("Erro ao validar licença: " + e.Message + "\nEntre em contato com a Lumasoft.");
                 return;
             }

@@ -394,7 +394,7 @@ namespace CydaRia
             if (sender.Equals(btnServer2))
                 c = "Server2";
 
-            IniFile i = new IniFile("c:\\cdt\\ConfigCDT.ini");
+            IniFile i = new IniFile(Funcoes.pastaCDT + "ConfigCDT.ini");
             
             txtServerIB.Text = i.LerString(c, "Server", "server");
             txtBaseFx.Text = i.LerString(c, "Base", "c:/usr/dados/interbase/fotonx.gdb");

@@ -113,7 +113,7 @@ namespace CydaRia
 
                 if (System.IO.File.Exists(((Configuracoes)ConfigCDT.ativo).CaminhoDados + "\\logocdt.png"))
                 {
-                    Image img = Image.FromFile(((Configuracoes)ConfigCDT.ativo).CaminhoDados + "\\logocdt.png");
+                    Image img = new Bitmap((((Configuracoes)ConfigCDT.ativo).CaminhoDados + "\\logocdt.png").Replace('\\', Path.DirectorySeparatorChar));
                     lblLogo.Image = Funcoes.resizeImage(img, lblLogo.Size);
                     lblLogo.Left = this.Width - lblLogo.Width - 10;
                 }

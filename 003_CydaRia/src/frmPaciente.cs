@@ -42,10 +42,16 @@ namespace CydaRia
             cmbIndicacao.SelectedValue = paci.DENTISTA ?? 0;
             fotoEscolhida = false;
             pictureBox1.Image = null;
-            string foto = ConfigCDT.ativo.CaminhoImagem(txtID.Text);
+            string foto = Foto(txtID.Text);
             if (paci.ID != 0 && System.IO.File.Exists(foto))
                 using (Bitmap b = new Bitmap(foto))
                     pictureBox1.Image = new Bitmap(b);
+        }
+
+        /// <summary>The patient's photo (CaminhoImagem) as a path the image library takes here.</summary>
+        static string Foto(string id)
+        {
+            return ConfigCDT.ativo.CaminhoImagem(id).Replace('\\', System.IO.Path.DirectorySeparatorChar);
         }
 
         public void atualizarIndicacoes()
@@ -113,8 +119,8 @@ namespace CydaRia
                 txtID.Text = paci.ID.ToString();
                 if (fotoEscolhida)
                 {
-                    System.IO.File.Delete(ConfigCDT.ativo.CaminhoImagem(txtID.Text));
-                    pictureBox1.Image.Save(ConfigCDT.ativo.CaminhoImagem(txtID.Text), System.Drawing.Imaging.ImageFormat.Jpeg);
+                    System.IO.File.Delete(Foto(txtID.Text));
+                    pictureBox1.Image.Save(Foto(txtID.Text), System.Drawing.Imaging.ImageFormat.Jpeg);
                     fotoEscolhida = false;
                 }
                 lblErroPaci.ForeColor = Color.Green;

@@ -172,11 +172,14 @@ namespace CydaRia
             {
                 StartPosition = FormStartPosition.CenterScreen;
                 InitializeComponent();
-                ConfigCDT.ativo.PastaTema = @"c:\cdt\pastacomum\tema";
+                ConfigCDT.ativo.PastaTema = Funcoes.pastaCDT + @"pastacomum\tema";
                 // The evolRel watcher gets a path only when MonitorarPasta is on. Otherwise it is
                 // disposed and no external requests arrive.
                 if (ConfigCDT.ativo.MonitorarPasta)
-                    fsMonitoraEvol.Path = @"c:\cdt\cydaria\";
+                {
+                    fsMonitoraEvol.Path = Funcoes.pastaCDT + "CydaRia";
+                    fsMonitoraEvol.EnableRaisingEvents = true;
+                }
                 else fsMonitoraEvol.Dispose();
                 CriaItensImpressao();
                 listaSelecionados = new List<int>();
@@ -769,7 +772,7 @@ namespace CydaRia
                         RadOffice2007ScreenTipElement screenTip = new RadOffice2007ScreenTipElement();
                         screenTip.CaptionLabel.Margin = new Padding(3);
 
-                        Image orig = Image.FromFile(ConfigCDT.ativo.CaminhoImagem(paciente.ID.ToString() ?? ""));
+                        Image orig = new Bitmap(ConfigCDT.ativo.CaminhoImagem(paciente.ID.ToString() ?? "").Replace('\\', Path.DirectorySeparatorChar));
                         screenTip.MainTextLabel.Image = orig.GetThumbnailImage(70, 100, null, IntPtr.Zero);
                         screenTip.MainTextLabel.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                         screenTip.CaptionLabel.Text = paciente.NOME;

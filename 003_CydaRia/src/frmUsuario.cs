@@ -66,7 +66,7 @@ namespace CydaRia
             {
                 // The image is copied into a Bitmap and the original disposed so the JPG file is
                 // not held open. Saving relies on this to delete and rewrite it.
-                Image img = new Bitmap(((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG");
+                Image img = new Bitmap((((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG").Replace('\\', Path.DirectorySeparatorChar));
                 Bitmap bt = new Bitmap(img);
                 img.Dispose();
                 pictureBox1.Image = bt;
@@ -148,6 +148,8 @@ namespace CydaRia
             if (txtId.Text == "" || txtId.Text == "0")
             {
                 usr = new Usuario();
+                // The store's list is re-read so users saved since the window opened count.
+                zallelor.Refresh();
                 try
                 {
                     usr.Id = zallelor.listar().Max(p => p.Id) + 1;
@@ -189,7 +191,7 @@ namespace CydaRia
                 // Deleting first clears any earlier file; File.Delete does not fail when the file
                 // is absent.
                 File.Delete(((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG");
-                pictureBox1.Image.Save(((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG");
+                pictureBox1.Image.Save((((Configuracoes)LaudosData.ConfigCDT.ativo).CaminhoDados + "\\Usuario\\" + txtId.Text + ".JPG").Replace('\\', Path.DirectorySeparatorChar));
                 openFileDialog1.FileName = "";
             }
         }

@@ -1,0 +1,51 @@
+// The settings and data folders the CydaRia tests run in (one new folder under the temp folder), and access to
+// the forms' private controls and handlers, which the tests drive as a user would.
+using System;
+using System.IO;
+using System.Reflection;
+using GalteVan;
+using LaudosData;
+
+static class Ambiente
+{
+    /// <summary>
+    /// Loads ConfigCDT from a new ini whose data, image, description and stamp folders lie in a new folder,
+    /// with the given data source; returns that folder. The visit/patient controller is rebuilt on it.
+    /// </summary>
+    public static string Novo(string fonteDados = "Arquivo")
+    {
+        string raiz = Path.Combine(Path.GetTempPath(), "cydaria" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        string dados = Path.Combine(raiz, "dados");
+        foreach (string p in new[] { "Usuario", "Paciente", "Atendimento", "Indicacao", "Impressao", "sprites", "descricao", "bk" })
+            Directory.CreateDirectory(Path.Combine(dados, p));
+        Directory.CreateDirectory(Path.Combine(raiz, "imagens"));
+        Directory.CreateDirectory(Path.Combine(raiz, "pastacomum"));
+        string ini = Path.Combine(raiz, "CydaRia.ini");
+        File.WriteAllText(ini, "[Config]\nFonteDados=" + fonteDados + "\nCaminhoDados=" + dados + "\nCaminhoImagens=" + raiz + "/imagens\n" +
+            "PastaComum=" + raiz + "/pastacomum\nCaminhoDescricao=" + dados + "/descricao\nCaminhoCarimbo=" + dados + "/sprites\n" +
+            "MonitorarPasta=N\nGrupoPorPasta=N\n");
+        ConfigCDT.ativo.Secao = "Config";
+        ConfigCDT.ativo.Carregar(ini);
+        CydaRia.ctr.DiagXCTR.controlador.AtualizarTudo();
+        return raiz;
+    }
+
+    public static T Campo<T>(object o, string nome)
+    {
+        return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    }
+
+    public static object Chama(object o, string metodo, params object[] args)
+    {
+        foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+            if (m.Name == metodo && m.GetParameters().Length == args.Length)
+                return m.Invoke(o, args);
+        throw new MissingMethodException(o.GetType().Name, metodo);
+    }
+
+    /// <summary>Clicks a handler with no sender, as the forms' own code does.</summary>
+    public static void Clica(object form, string handler)
+    {
+        Chama(form, handler, null, EventArgs.Empty);
+    }
+}
