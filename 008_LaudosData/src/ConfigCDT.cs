@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
-using Pacientes.Data;
+using PacientesData.Data;
 
 using GalteVan;
 using Telerik.OpenAccess;
@@ -22,7 +22,7 @@ namespace LaudosData
     /// Root of the working folders that CriarPastas makes; it is fixed here and not read from the
     /// INI, so changing CaminhoDados does not move these folders.
     /// </summary>
-    private string _caminhoLaudos = @"c:\cdt\CydaRia";
+    private string _caminhoLaudos = Funcoes.pastaCDT + @"CydaRia";
 
     /// <summary>
     /// Folder suffixes indexed by report type: 0 is X-ray, 1 is CT. Any other index throws
@@ -78,13 +78,13 @@ namespace LaudosData
     /// </summary>
     public void setConfigApp()
     {
-        arqRegistro = @"c:\cdt\" + prefixoAPP + ".lic";
+        arqRegistro = Funcoes.pastaCDT + prefixoAPP + ".lic";
         // Clears the recent list each time this runs, so calling it again drops the recent entries
         // held in memory.
         recentes = new List<string>();
         base.CriarPastas();
 
-        Carregar(@"c:\cdt\" + prefixoAPP + ".ini");
+        Carregar(Funcoes.pastaCDT + prefixoAPP + ".ini");
 
 
 
@@ -433,15 +433,15 @@ namespace LaudosData
 
       // CaminhoDados is read before CaminhoDot and CaminhoCarimbo, because their defaults are
       // built from it.
-      CaminhoDados = Arquivo.LerString(Secao, "CaminhoDados", @"c:\cdt\"+prefixoAPP);
+      CaminhoDados = Arquivo.LerString(Secao, "CaminhoDados", Funcoes.pastaCDT + prefixoAPP);
       this.CaminhoImagens = Arquivo.LerString(Secao, "CaminhoImagens", this.padraoImagens);
       this.ServerFx = Arquivo.LerString(Secao, "ServerIB", this.padraoServerIB);
       this.Basefx = Arquivo.LerString(Secao, "BaseFx", this.padraoBaseIB);
           
 
-      caminhoOdontograma = Arquivo.LerString(Secao, "CaminhoOdontograma", @"c:\cdt\"+prefixoAPP+@"\odontograma");
-      caminhoDescricao = Arquivo.LerString(Secao, "CaminhoDescricao", @"c:\cdt\" + prefixoAPP + @"\descricao");
-      caminhoCursor = Arquivo.LerString(Secao, "CaminhoCursor", @"c:\cdt\"+ prefixoAPP+@"\cursor\Default.ico");
+      caminhoOdontograma = Arquivo.LerString(Secao, "CaminhoOdontograma", Funcoes.pastaCDT + prefixoAPP+@"\odontograma");
+      caminhoDescricao = Arquivo.LerString(Secao, "CaminhoDescricao", Funcoes.pastaCDT + prefixoAPP + @"\descricao");
+      caminhoCursor = Arquivo.LerString(Secao, "CaminhoCursor", Funcoes.pastaCDT + prefixoAPP+@"\cursor\Default.ico");
 
 
           // The connection string is built from ServerFx and Basefx, so those two must already be
@@ -468,7 +468,7 @@ namespace LaudosData
       caminhoCarimbo = Arquivo.LerString(Secao, "CaminhoCarimbo", CaminhoDados + @"\sprites");
       this.ImpressoraPadrao  = Arquivo.LerString(Secao, "ImpressoraPadrao", "");
       imagensPadrao = Arquivo.LerString(Secao, "ImagensPadrao", ".jpg");
-      caminhoCDT2000 = Arquivo.LerString(Secao, "CaminhoCDT2000", @"c:\cdt\dados");
+      caminhoCDT2000 = Arquivo.LerString(Secao, "CaminhoCDT2000", Funcoes.pastaCDT + @"dados");
       ordemDentes = Arquivo.LerString(Secao, "OrdemDentes", "Crescente");
       abrePainel = Arquivo.LerString(Secao, "AbrePainel", "N");
 
@@ -505,7 +505,7 @@ namespace LaudosData
       
     
 
-      caminhoCheckList = Arquivo.LerString(Secao, "CaminhoCheckList", @"c:\cdt\" + prefixoAPP + @"\CheckList");
+      caminhoCheckList = Arquivo.LerString(Secao, "CaminhoCheckList", Funcoes.pastaCDT + prefixoAPP + @"\CheckList");
 
       prefixoPadraoPesquisaEvol = Arquivo.LerString(Secao, "PrefixoPadraoPesquisaEvol", "");
       tocarAudioRegiao = Arquivo.LerString(Secao, "TocarAudioRegiao", "N") == "S";
@@ -595,12 +595,12 @@ namespace LaudosData
     /// </summary>
     public void FromFotonX(string tag)
     {
-        IniFile Arquivo = new IniFile(@"c:\cdt\ConfigCDT.ini");
+        IniFile Arquivo = new IniFile(Funcoes.pastaCDT + @"ConfigCDT.ini");
 
 
         this.padraoServerIB = Arquivo.LerString(tag, "Server", "server");
         this.padraoBaseIB = Arquivo.LerString(tag, "Base", @"c:\usr\dados\interbase\fotonx.gdb");
-        this.padraoImagens = Arquivo.LerString(tag, "Imagens", @"c:\cdt\Imagens");
+        this.padraoImagens = Arquivo.LerString(tag, "Imagens", Funcoes.pastaCDT + @"Imagens");
 
     
     
@@ -679,14 +679,17 @@ namespace LaudosData
           Directory.CreateDirectory(_caminhoLaudos + @"\Remessa");
 
         // These shared folders sit directly under c:\cdt, not under _caminhoLaudos.
-        if (!Directory.Exists(@"c:\cdt\Remoto"))
-            Directory.CreateDirectory(@"c:\cdt\Remoto");
+        if (!Directory.Exists(Funcoes.pastaCDT + @"Remoto"))
+            Directory.CreateDirectory(Funcoes.pastaCDT + @"Remoto");
 
-        if (!Directory.Exists(@"c:\cdt\sprites"))
-            Directory.CreateDirectory(@"c:\cdt\sprites");
+        if (!Directory.Exists(Funcoes.pastaCDT + @"sprites"))
+            Directory.CreateDirectory(Funcoes.pastaCDT + @"sprites");
 
-        if (!Directory.Exists(@"c:\cdt\PastaComum"))
-            Directory.CreateDirectory(@"c:\cdt\PastaComum");
+        if (!Directory.Exists(Funcoes.pastaCDT + @"PastaComum"))
+            Directory.CreateDirectory(Funcoes.pastaCDT + @"PastaComum");
+
+        if (!Directory.Exists(Funcoes.pastaCDT + @"3d"))
+            Directory.CreateDirectory(Funcoes.pastaCDT + @"3d");
 
         if (!Directory.Exists(_caminhoLaudos + @"\Logo"))
             Directory.CreateDirectory(_caminhoLaudos + @"\Logo");

@@ -165,6 +165,18 @@ namespace LaudosData
             set { grupoWord = value; }
         }
 
+        [System.Runtime.Serialization.OptionalField]
+        private List<string> ehGrupo;
+
+        /// <summary>
+        /// Referências (Tag) dos desenhos que esta descrição reúne quando é um grupo.
+        /// </summary>
+        public List<string> EhGrupo
+        {
+            get { return ehGrupo; }
+            set { ehGrupo = value; }
+        }
+
         private List<int> listaCores;
 
         public List<int> ListaCores

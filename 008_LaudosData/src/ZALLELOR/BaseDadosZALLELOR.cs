@@ -125,7 +125,7 @@ namespace LaudosData.ZALLELOR
             PacientesZALLELOR zallelorZALLELOR = new PacientesZALLELOR(ConfigCDT.ativo.CaminhoDados + @"\Paciente");
             bd.Paciente = zallelorZALLELOR.listar();
 
-            IndicacaoZALLELOR indZALLELOR = new IndicacaoZALLELOR(ConfigCDT.ativo.CaminhoDados + @"\Indicacao");
+            PacientesData.ZALLELOR.IndicacaoZALLELOR indZALLELOR = new PacientesData.ZALLELOR.IndicacaoZALLELOR(ConfigCDT.ativo.CaminhoDados + @"\Indicacao");
             bd.Indicacao = indZALLELOR.listar();
             UsuarioZALLELOR usuZALLELOR = new UsuarioZALLELOR(ConfigCDT.ativo.CaminhoDados + @"\Usuario");
             bd.Usuario = usuZALLELOR.listar();

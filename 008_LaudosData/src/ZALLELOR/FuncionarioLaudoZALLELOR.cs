@@ -1,4 +1,5 @@
-using Pacientes;
+using PacientesData;
+using ConfigTORTEZA = LaudosData.ConfigCDT;
 using LaudosData.quabetro;
 using Telerik.OpenAccess;
 using System.Collections.Generic;

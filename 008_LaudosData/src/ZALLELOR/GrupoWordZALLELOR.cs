@@ -1,4 +1,4 @@
-using Pacientes;
+using PacientesData;
 using LaudosData.quabetro;
 using Telerik.OpenAccess;
 using System;

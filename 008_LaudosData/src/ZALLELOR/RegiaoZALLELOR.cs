@@ -104,7 +104,7 @@ namespace LaudosData.ZALLELOR
 
             string jsonFile = System.Text.Encoding.UTF8.GetString(json, 0, json.Length);
 
-            System.IO.File.WriteAllText(@"c:/cdt/3d/regioes.json", jsonFile);
+            System.IO.File.WriteAllText(Funcoes.pastaCDT + @"3d/regioes.json", jsonFile);
         }
     }
 }

@@ -660,7 +660,7 @@ namespace LaudosData.quabetro
 				int localFieldNumber = 2 + Atendimento_Agendamento.OpenAccessEnhancedInheritedFieldCount;
 				if (!registry.IsLoaded(owner, localFieldNumber))
 				{
-					return (LaudosData.Atendimento)registry.GetObjectField(owner, localFieldNumber, owner.atendimento1);
+					return (LaudosData.quabetro.Atendimento)registry.GetObjectField(owner, localFieldNumber, owner.atendimento1);
 				}
 			}
 			return owner.atendimento1;
@@ -786,7 +786,7 @@ namespace LaudosData.quabetro
 				int localFieldNumber = 6 + Atendimento_Agendamento.OpenAccessEnhancedInheritedFieldCount;
 				if (!registry.IsLoaded(owner, localFieldNumber))
 				{
-					return (LaudosData.Funcionario)registry.GetObjectField(owner, localFieldNumber, owner.funcionario);
+					return (LaudosData.quabetro.Funcionario)registry.GetObjectField(owner, localFieldNumber, owner.funcionario);
 				}
 			}
 			return owner.funcionario;
@@ -1057,7 +1057,7 @@ namespace LaudosData.quabetro
 					this.aTENDIMENTO = OpenAccessEnhancedStateManager.ReplacingNullableField<int>(this, fieldNumber);
 					break;
 				case 2:
-					this.atendimento1 = (LaudosData.Atendimento)OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
+					this.atendimento1 = (LaudosData.quabetro.Atendimento)OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
 					break;
 				case 3:
 					this.dATA = OpenAccessEnhancedStateManager.ReplacingNullableField<System.DateTime>(this, fieldNumber);
@@ -1069,7 +1069,7 @@ namespace LaudosData.quabetro
 					this.dATALAUDO = OpenAccessEnhancedStateManager.ReplacingNullableField<System.DateTime>(this, fieldNumber);
 					break;
 				case 6:
-					this.funcionario = (LaudosData.Funcionario)OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
+					this.funcionario = (LaudosData.quabetro.Funcionario)OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
 					break;
 				case 7:
 					this.iD = OpenAccessEnhancedStateManager.ReplacingField<System.Int32>(this, fieldNumber);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System;
+using ConfigTORTEZA = LaudosData.ConfigCDT;
 
 namespace LaudosData.quabetro
 {
@@ -169,31 +170,31 @@ namespace LaudosData.quabetro
             {
                 relatorioZALLELOR.Salvar(rel);
             }
-            ZALLELOR.DescricaoZALLELOR descricaoZALLELOR = new ZALLELOR.DescricaoZALLELOR();
+            LaudosData.ZALLELOR.DescricaoZALLELOR descricaoZALLELOR = new LaudosData.ZALLELOR.DescricaoZALLELOR();
             descricaoZALLELOR.setaCaminho(ConfigTORTEZA.ativo.CaminhoDescricao);
             foreach (Descricao des in this.descricoes)
             {
                 descricaoZALLELOR.Salvar(des,des.NomeArquivo);
             }
-            ZALLELOR.GrupoDescricaoZALLELOR gDescricaoZALLELOR = new ZALLELOR.GrupoDescricaoZALLELOR();
+            LaudosData.ZALLELOR.GrupoDescricaoZALLELOR gDescricaoZALLELOR = new LaudosData.ZALLELOR.GrupoDescricaoZALLELOR();
             gDescricaoZALLELOR.setaCaminho(ConfigTORTEZA.ativo.CaminhoDados);
             foreach (GrupoDescricao gDes in this.grupoDes)
             {
                 gDescricaoZALLELOR.Salvar(gDes);
             }
-            ZALLELOR.RegiaoZALLELOR regiaoAdultoZALLELOR = new ZALLELOR.RegiaoZALLELOR();
+            LaudosData.ZALLELOR.RegiaoZALLELOR regiaoAdultoZALLELOR = new LaudosData.ZALLELOR.RegiaoZALLELOR();
             regiaoAdultoZALLELOR.setaCaminho(ConfigTORTEZA.ativo.CaminhoDados + "\\odontograma\\adulto");
             foreach (Regiao reg in this.regioesAdulto)
             {
                 regiaoAdultoZALLELOR.Salvar(reg);
             }
-            ZALLELOR.RegiaoZALLELOR regiaoInfantilZALLELOR = new ZALLELOR.RegiaoZALLELOR();
+            LaudosData.ZALLELOR.RegiaoZALLELOR regiaoInfantilZALLELOR = new LaudosData.ZALLELOR.RegiaoZALLELOR();
             regiaoInfantilZALLELOR.setaCaminho(ConfigTORTEZA.ativo.CaminhoDados + "\\odontograma\\infantil");
             foreach (Regiao reg in this.regioesInfantil)
             {
                 regiaoInfantilZALLELOR.Salvar(reg);
             }
-            ZALLELOR.RegiaoZALLELOR regiaoNumeradoZALLELOR = new ZALLELOR.RegiaoZALLELOR();
+            LaudosData.ZALLELOR.RegiaoZALLELOR regiaoNumeradoZALLELOR = new LaudosData.ZALLELOR.RegiaoZALLELOR();
             regiaoNumeradoZALLELOR.setaCaminho(ConfigTORTEZA.ativo.CaminhoDados + "\\odontograma\\numerado");
             foreach (Regiao reg in this.regioesNumerado)
             {
@@ -214,7 +215,7 @@ namespace LaudosData.quabetro
             {
                 indicacao.Salvar(i);
             }
-            ZALLELOR.UsuarioZALLELOR us = new ZALLELOR.UsuarioZALLELOR(ConfigTORTEZA.ativo.CaminhoDados + "\\Usuario");
+            LaudosData.ZALLELOR.UsuarioZALLELOR us = new LaudosData.ZALLELOR.UsuarioZALLELOR(ConfigTORTEZA.ativo.CaminhoDados + "\\Usuario");
             foreach (Usuario u in this.usuario)
             {
                 us.Salvar(u);
