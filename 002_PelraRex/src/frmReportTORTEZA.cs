@@ -770,9 +770,11 @@ namespace PelraRex
                         {
                             // Page size in mm comes from pixels and DPI: 2646 px at 320 dpi is
                             // 2646/320*25.4 ≈ 210 mm.
-                            relatorio.Largura = Convert.ToInt32(image.Width / image.HorizontalResolution * 25.4);
-                            relatorio.Altura = Convert.ToInt32(image.Height / image.VerticalResolution * 25.4);
-                            relatorio.Resolucao = Convert.ToInt32(image.HorizontalResolution);
+                            // libgdiplus reads no DPI (0) from its own JPEGs: taken as 96, as GDI+ does.
+                            float dpiX = image.HorizontalResolution > 0 ? image.HorizontalResolution : 96, dpiY = image.VerticalResolution > 0 ? image.VerticalResolution : 96;
+                            relatorio.Largura = Convert.ToInt32(image.Width / dpiX * 25.4);
+                            relatorio.Altura = Convert.ToInt32(image.Height / dpiY * 25.4);
+                            relatorio.Resolucao = Convert.ToInt32(dpiX);
                             desenho.X2 = image.Width;
                             desenho.Y2 = image.Height;
                         }
