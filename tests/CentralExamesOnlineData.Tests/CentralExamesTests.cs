@@ -41,6 +41,8 @@ namespace CentralExamesOnlineData.Tests
             r2.addAtendimento(Exame(202, 'S', new DateTime(2024, 5, 2)));
             r2.addAtendimento(Exame(203, 'L', new DateTime(2024, 5, 4)));
             bll.Salvar(r2);
+            // a remessa salva já entra na lista desta instância
+            Assert.Equal("Ok!", bll.AtualizaStatus(203, 'L'));
             return pasta;
         }
 

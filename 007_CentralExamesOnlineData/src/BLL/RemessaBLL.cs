@@ -251,6 +251,8 @@ namespace CentralExamesOnlineData.BLL
                 dados._NomeArquivo = @"[dados]\" + dados.Nome + ".rem";
 
             base.Salvar(dados, dados._NomeArquivo);
+            if (!lista.Contains(dados))
+                lista.Add(dados);
         }
 
         /// <summary>
