@@ -101,6 +101,41 @@ namespace LaudosData.Tests
         }
 
         [Fact]
+        public void ListaDeExamesDosArquivosAtd()
+        {
+            string dados = NovaPasta();
+            ConfigCDT.ativo.CaminhoDados = dados;
+            Directory.CreateDirectory(dados + "/Atendimento");
+            var atd = new PacientesData.quabetro.Atendimento { ID = 31, DATAATEND = new DateTime(2024, 6, 3), STATUS = 'N', IDADE = "40a 1m" };
+            atd.Paciente.NOME = "Vera Lucia";
+            atd.Indicacao.NOME = "Dra. Bia";
+            new PacientesData.ZALLELOR.AtendimentoZALLELOR(dados + "/Atendimento").Salvar(atd);
+
+            var z = new AtendimentoAgendamentoZALLELOR("", "Arquivo");
+            Atendimento_Agendamento reg = z.getItem(31);
+            Assert.Equal("Vera Lucia", reg.NomePaciente);
+            Assert.Equal("Dra. Bia", reg.NomeIndicacao);
+            Assert.Equal("40a 1m", reg.Idade);
+            Assert.Single(z.ListaLaudo(new DateTime(2024, 6, 1), new DateTime(2024, 6, 30), 1));
+            Assert.Single(z.PesquisaCodigoPaciente("vera"));
+            Assert.Empty(z.ListaLaudo(new DateTime(2024, 7, 1)));
+        }
+
+        [Fact]
+        public void DescricoesSeparadasPorTipoQuandoHaAsDuasPastas()
+        {
+            string pasta = NovaPasta();
+            Directory.CreateDirectory(pasta + "/descricao/Raio X");
+            Directory.CreateDirectory(pasta + "/descricao/Tomografia");
+            string ini = Path.Combine(pasta, "cydaria.ini");
+            File.WriteAllText(ini, "[Config]\nCaminhoDescricao=" + pasta + "/descricao\nGrupoPorPasta=N\n");
+            ConfigCDT.ativo.Secao = "Config";
+            ConfigCDT.ativo.Carregar(ini);
+            Assert.Equal(pasta + "/descricao" + @"\Tomografia", ConfigCDT.ativo.getCaminhoDescricaoAtual(1));
+            Assert.Equal(pasta + "/descricao" + @"\Raio X", ConfigCDT.ativo.getCaminhoGrupoAtual(0));
+        }
+
+        [Fact]
         public void BackupERestauracao()
         {
             string dados = NovaPasta();
