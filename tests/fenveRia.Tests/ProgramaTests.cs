@@ -110,6 +110,21 @@ public class ProgramaTests
     }
 
     [Fact]
+    public void Gif_sem_quadros_axi_avisa_e_nao_gera_nem_sobe()
+    {
+        string temp = Ambiente.Paciente + "/temp", guardado = Ambiente.Raiz + "/temp_guardado";
+        Directory.Move(temp, guardado);
+        try
+        {
+            File.Delete(Ambiente.Paciente + "/capa.gif");
+            var dialogos = Ambiente.FechandoDialogos(() => Main("gif", Ambiente.Paciente, Ambiente.Layout("exames", "capa")));
+            Assert.Contains(dialogos, d => d.Contains("Nenhuma imagem foi encontrada!"));
+            Assert.False(File.Exists(Ambiente.Paciente + "/capa.gif"));
+        }
+        finally { Directory.Delete(temp, true); Directory.Move(guardado, temp); }
+    }
+
+    [Fact]
     public void Ppt_faz_um_slide_por_layout_do_grupo()
     {
         try { Main("ppt", Ambiente.Paciente, Ambiente.Layout("exames", "laudo"), "1"); } catch (TargetInvocationException) { }
