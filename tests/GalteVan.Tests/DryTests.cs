@@ -51,7 +51,14 @@ namespace GalteVan.Tests
         public void Filme_entregue_ao_DicomDP()
         {
             string registro = Path.Combine(pasta, "standin");
+            // The stand-in records each job under $STANDIN_DIR (the variable passes on to the process started).
             Environment.SetEnvironmentVariable("STANDIN_DIR", registro);
+            try { Entrega(registro); }
+            finally { Environment.SetEnvironmentVariable("STANDIN_DIR", null); }
+        }
+
+        void Entrega(string registro)
+        {
             string filme = Path.Combine(pasta, "filme.bmp");
             using (var b = new System.Drawing.Bitmap(20, 20)) b.Save(filme);
             var dry = new Dry { Nome = "Sala 1", Servidor = "10.0.0.5", Porta = 104, AETitle = "DRYVIEW", AFilmSize = "14INX17IN", Orientacao = "LANDSCAPE" };
