@@ -10,7 +10,6 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -66,6 +65,9 @@ namespace GalteVan
 
         static string idMaquina()
         {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                using (var k = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Cryptography"))
+                    if (k?.GetValue("MachineGuid") is string guid) return guid;
             foreach (var f in new[] { "/etc/machine-id", "/var/lib/dbus/machine-id" })
                 if (File.Exists(f)) return File.ReadAllText(f).Trim();
             return Environment.MachineName + Environment.ProcessorCount;
