@@ -26,9 +26,9 @@ namespace GalteVan
     public static class Funcoes
     {
         /// <summary>Server of updates and shared folders (reached through the proxy setting).</summary>
-        public static string urlAtualizacao = "http://atualizacao.example/cli/p/";
+        private static readonly string urlAtualizacao = "http://atualizacao.example/cli/p/";
         /// <summary>Licence server.</summary>
-        public static string urlLicencas = "http://gd.licencas.example/cli/p/";
+        private static readonly string urlLicencas = "http://gd.licencas.example/cli/p/";
 
         /// <summary>
         /// The programs' own folder: c:\torteza\ on Windows, elsewhere "torteza" under the user's home folder
