@@ -296,7 +296,7 @@ namespace CydaRia
 
                 if (File.Exists(destino))
                 {
-                    cdtIAimagem.abrir(destino);
+                    cdtIAimagem.abrir(destino.Replace('\\', Path.DirectorySeparatorChar));
                     cdtIAimagem.CentralizaImagem();
                 }
             }
@@ -527,7 +527,7 @@ namespace CydaRia
                 {
                     cdtIAimagem.Cursor = new Cursor(ConfigCDT.ativo.CaminhoCursor);
                     cdtIAimagem.Zoom = (float)ConfigCDT.ativo.ZoomPan;
-                    cdtIAimagem.abrir(fotogeral);
+                    cdtIAimagem.abrir(fotogeral.Replace('\\', Path.DirectorySeparatorChar));
                 }
 
             }
@@ -625,7 +625,7 @@ namespace CydaRia
                 {
                     cdtIAodontograma.Cursor = new Cursor(ConfigCDT.ativo.CaminhoCursor);
                     cdtIAodontograma.Zoom = (float)ConfigCDT.ativo.ZoomOdonto;
-                    cdtIAodontograma.abrir(fileSource);
+                    cdtIAodontograma.abrir(fileSource.Replace('\\', Path.DirectorySeparatorChar));
                 }
             }
             catch(Exception){ MessageBox.Show("Imagem nao encontrada " + ConfigCDT.ativo.CaminhoOdontograma, "Odontograma"); }

@@ -43,10 +43,11 @@ namespace CydaRia
         public void carregaOdontograma(int indice)
         {
             comboTipoOdonto.Items.Clear();
-            string[] dirs = Directory.GetDirectories(ConfigCDT.ativo.CaminhoOdontograma);
+            // In name order (adulto, infantil, numerado, tomografico), as the index below assumes.
+            string[] dirs = Directory.GetDirectories(ConfigCDT.ativo.CaminhoOdontograma).OrderBy(p => p).ToArray();
             foreach (string s in dirs)
             {
-                string[] interna = s.Split('\\');
+                string[] interna = s.Split('\\', '/');
                 comboTipoOdonto.Items.Add(interna[interna.Length - 1]);
             }
             // Exams are stored in a folder named by the first three digits of the six-digit exam
@@ -87,7 +88,7 @@ namespace CydaRia
             if (comboTipoOdonto.Items.Count > 0)
             {
                 descricoesAtuais = new List<Descricao>();
-                cdtIAodontograma.abrir(ConfigCDT.ativo.CaminhoOdontograma + "\\" + comboTipoOdonto.Text + imgMaior);
+                cdtIAodontograma.abrir((ConfigCDT.ativo.CaminhoOdontograma + "\\" + comboTipoOdonto.Text + imgMaior).Replace('\\', Path.DirectorySeparatorChar));
                 comboZoom_SelectedIndexChanged(null, null);
                 if (comboTipoOdonto.Text == "adulto")
                 {

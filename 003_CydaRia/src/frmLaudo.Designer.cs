@@ -70,7 +70,7 @@ namespace CydaRia
             this.documentContainer1 = new Telerik.WinControls.UI.Docking.DocumentContainer();
             this.documentTabStrip1 = new Telerik.WinControls.UI.Docking.DocumentTabStrip();
             this.radSplitContainer2 = new Telerik.WinControls.UI.Docking.RadSplitContainer();
-            this.toolTabStrip2 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
+            this.toolTabStrip1 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
             this.toolTabStrip3 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
             this.toolTabStrip8 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
             this.toolWindow1 = new Telerik.WinControls.UI.Docking.ToolWindow();
@@ -200,7 +200,7 @@ namespace CydaRia
             this.documentContainer1.Name = "documentContainer1";
             this.documentTabStrip1.Name = "documentTabStrip1";
             this.radSplitContainer2.Name = "radSplitContainer2";
-            this.toolTabStrip2.Name = "toolTabStrip2";
+            this.toolTabStrip1.Name = "toolTabStrip1";
             this.toolTabStrip3.Name = "toolTabStrip3";
             this.toolTabStrip8.Name = "toolTabStrip8";
             this.toolWindow1.Name = "toolWindow1";
@@ -454,14 +454,14 @@ namespace CydaRia
             this.propriedadesToolStripMenuItem.Click += this.propriedadesToolStripMenuItem_Click;
             // radDock1: tools on the left, the three canvases in the middle, findings and outputs on the right
             this.radDock1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.radDock1.Controls.Add(this.toolTabStrip2);
+            this.radDock1.Controls.Add(this.toolTabStrip1);
             this.radDock1.Controls.Add(this.documentContainer1);
             this.radDock1.Controls.Add(this.radSplitContainer2);
             this.radDock1.MainDocumentContainer = this.documentContainer1;
             this.radDock1.ActiveWindowChanged += this.radDock1_ActiveWindowChanged;
             this.radDock1.FloatingWindowCreated += this.radDock1_FloatingWindowCreated;
-            this.toolTabStrip2.Controls.Add(this.toolWindow1);
-            this.toolTabStrip2.Size = new System.Drawing.Size(340, 600);
+            this.toolTabStrip1.Controls.Add(this.toolWindow1);
+            this.toolTabStrip1.Size = new System.Drawing.Size(340, 600);
             this.documentContainer1.Controls.Add(this.documentTabStrip1);
             this.documentTabStrip1.Controls.Add(this.twOdontograma);
             this.documentTabStrip1.Controls.Add(this.twImagem);
@@ -571,6 +571,8 @@ namespace CydaRia
             this.comboGrupo.Location = new System.Drawing.Point(6, 14);
             this.comboGrupo.Size = new System.Drawing.Size(316, 20);
             this.comboGrupo.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.comboGrupo.DisplayMember = "Nome";
+            this.comboGrupo.ValueMember = "Id";
             this.txtPesquisa.Location = new System.Drawing.Point(6, 40);
             this.txtPesquisa.Size = new System.Drawing.Size(230, 20);
             this.txtPesquisa.Text = "Pesquisa...";

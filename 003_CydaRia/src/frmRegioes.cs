@@ -208,7 +208,7 @@ namespace CydaRia
             String[] pastas = Directory.GetDirectories(LaudosData.ConfigCDT.ativo.CaminhoOdontograma);
             foreach (var i in pastas)
             {
-                String[] nome = i.Split('\\');
+                String[] nome = i.Split('\\', '/');
                 comboTipo.Items.Add(nome[nome.Length - 1]);
             }
             // This throws when there is no sub-folder. Changing the index also raises

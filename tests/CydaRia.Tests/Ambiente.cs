@@ -2,6 +2,7 @@
 // the forms' private controls and handlers, which the tests drive as a user would.
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using GalteVan;
 using LaudosData;
@@ -23,11 +24,41 @@ static class Ambiente
         string ini = Path.Combine(raiz, "CydaRia.ini");
         File.WriteAllText(ini, "[Config]\nFonteDados=" + fonteDados + "\nCaminhoDados=" + dados + "\nCaminhoImagens=" + raiz + "/imagens\n" +
             "PastaComum=" + raiz + "/pastacomum\nCaminhoDescricao=" + dados + "/descricao\nCaminhoCarimbo=" + dados + "/sprites\n" +
-            "MonitorarPasta=N\nGrupoPorPasta=N\n");
+            "MonitorarPasta=N\nGrupoPorPasta=N\nCaminhoCursor=" + raiz + "/cursor.ico\n");
+        // The drawing cursor the image views take (a plain arrow-sized icon).
+        using (var b = new System.Drawing.Bitmap(32, 32))
+        using (var ico = System.Drawing.Icon.FromHandle(b.GetHicon()))
+        using (var fs = File.Create(Path.Combine(raiz, "cursor.ico")))
+            ico.Save(fs);
         ConfigCDT.ativo.Secao = "Config";
         ConfigCDT.ativo.Carregar(ini);
         CydaRia.ctr.DiagXCTR.controlador.AtualizarTudo();
         return raiz;
+    }
+
+    /// <summary>Texts of the message boxes that Mensagens closed, in order.</summary>
+    public static readonly System.Collections.Generic.List<string> Avisos = new System.Collections.Generic.List<string>();
+    static System.Windows.Forms.Timer vigia;
+
+    /// <summary>
+    /// From now on every message box that opens on this thread is noted in Avisos and closed, so a test never
+    /// waits on one.
+    /// </summary>
+    public static void Mensagens()
+    {
+        if (vigia != null) return;
+        vigia = new System.Windows.Forms.Timer { Interval = 50 };
+        vigia.Tick += (s, e) =>
+        {
+            foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    var texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Avisos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
+                    f.Close();
+                }
+        };
+        vigia.Start();
     }
 
     public static T Campo<T>(object o, string nome)

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalteVan;
+using LaudosData;
+using LaudosData.quabetro;
+using LaudosData.ZALLELOR;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace CydaRia.Tests
+{
+    /// <summary>The report editor on one exam of the local files.</summary>
+    [Collection("ConfigCDT")]
+    public class LaudoTests
+    {
+        /// <summary>A picture with its resolution set, saved as PNG data whatever the name (libgdiplus writes JPEGs without one, and the views scale by it).</summary>
+        static Bitmap Figura(int w, int h)
+        {
+            var b = new Bitmap(w, h);
+            b.SetResolution(96, 96);
+            using (var g = Graphics.FromImage(b)) g.Clear(Color.Gray);
+            return b;
+        }
+
+        /// <summary>An exam (code 1234) with its panoramic, an adult odontogram with tooth 36's region, and two descriptions.</summary>
+        static Atendimento_Agendamento Exame()
+        {
+            string raiz = Ambiente.Novo();
+            var cfg = ConfigCDT.ativo;
+            Directory.CreateDirectory(cfg.CaminhoImagens + "/001");
+            using (var b = Figura(400, 200)) b.Save(cfg.CaminhoImagens + "/001/001234p0.JPG", System.Drawing.Imaging.ImageFormat.Png);
+            string odonto = raiz + "/odontograma";
+            cfg.CaminhoOdontograma = odonto;
+            foreach (string tipo in new[] { "adulto", "infantil", "numerado", "tomografico" })
+                Directory.CreateDirectory(odonto + "/" + tipo);
+            using (var b = Figura(600, 300)) b.Save(odonto + "/adulto/imgMaior.png", System.Drawing.Imaging.ImageFormat.Png);
+            var regioes = new RegiaoZALLELOR(odonto + "/adulto");
+            var r = new Regiao { Nome = "Dente 36", Abreviado = "D36", Ordem = 36, Desenhos = new List<Desenho>(), Detalhes = new List<Regiao>() };
+            r.Detalhes.Add(new Regiao { Nome = "Oclusal", Abreviado = "O", Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Quadro, X = 100, Y = 200, X2 = 140, Y2 = 240 }, new Desenho { Tipo = TipoDesenho.Texto, Texto = "36", X = 120, Y = 220, X2 = 120, Y2 = 220 } } });
+            regioes.Salvar(r, odonto + "/adulto/36.ldr");
+            new GrupoDescricaoZALLELOR(cfg.getCaminhoGrupoAtual(0)).Salvar(new GrupoDescricao { Id = 1, Nome = "- Todas" }, cfg.getCaminhoGrupoAtual(0) + "/todas.gpo");
+            var descricoes = new DescricaoZALLELOR();
+            descricoes.setaCaminho(cfg.getCaminhoDescricaoAtual(0));
+            foreach (var d in new[] { new Descricao { Id = 1, Nome = "Mão Livre", Referencia = "ml", FerramentaPadrao = "pincel" },
+                                      new Descricao { Id = 2, Nome = "Cárie", Referencia = "CA", FerramentaPadrao = "quadro", Cor = Color.Red.ToArgb() } })
+            {
+                d.Grupo = new List<int> { 1 };
+                d.Ferramentas = new List<DescricaoFerramenta> { new DescricaoFerramenta { Ferramenta = d.FerramentaPadrao, Texto = d.Nome, Espessura = 3 } };
+                descricoes.Salvar(d, cfg.getCaminhoDescricaoAtual(0) + "/" + d.Referencia + ".ldd");
+            }
+            var reg = new Atendimento_Agendamento { SEQATEND = 1234, DATAATEND = DateTime.Today };
+            reg.Atendimento1 = new Atendimento { IDADE = "30a 1m", ANOS = 30 };
+            reg.Atendimento1.Paciente1 = new Paciente { NOME = "Ana Lima" };
+            reg.Atendimento1.Indicacao1 = new Indicacao { NOME = "Dr. Rui" };
+            return reg;
+        }
+
+        [Fact]
+        public void AbreOExameComImagemOdontogramaEDescricoes()
+        {
+            var reg = Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
+                Assert.Contains("Ana Lima", f.Text);
+                Assert.NotNull(Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAimagem").CaminhoImagem);
+                var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
+                Assert.Contains(grd.Rows, r => ((Descricao)r.DataBoundItem).Referencia == "CA");
+                f.Close();
+            }
+        }
+    
+
+        [Fact]
+        public void AchadoMarcadoViraTextoDoLaudo()
+        {
+            var reg = Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
+                var carie = grd.Rows.Select(r => (Descricao)r.DataBoundItem).First(d => d.Referencia == "CA");
+                grd.Rows.First(r => r.DataBoundItem == carie).IsSelected = true;
+                // A box drawn with the caries tool on tooth 36's occlusal face.
+                var odonto = Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAodontograma");
+                var caixa = new Desenho { Tipo = TipoDesenho.Quadro, X = 110, Y = 210, X2 = 130, Y2 = 230, Tag = "CA", Grupo = "1", Cor = Color.Red.ToArgb() };
+                odonto.getDesenhos().Add(caixa);
+                Ambiente.Chama(f, "cdtIAimagem_SoltaMouse", caixa, true);
+                string texto = Ambiente.Campo<RichTextBox>(f, "richTxtWord").Text;
+                Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
+                Assert.Contains("Cárie", texto);
+                Assert.Contains("36", texto);
+                f.Close();
+            }
+        }
+    }
+}
