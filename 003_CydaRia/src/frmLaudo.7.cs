@@ -472,9 +472,9 @@ namespace CydaRia
         {
             // For example, SEQATEND 12345 on the "num" chart writes "012\012345num.JPG", and the
             // panoramic image becomes "012\012345p0num.JPG".
-            this.cdtIAodontograma.salvaImagem(caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + tipoOdontograma + ".JPG");
+            this.cdtIAodontograma.salvaImagem((caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + tipoOdontograma + ".JPG").Replace('\\', Path.DirectorySeparatorChar));
             if (cdtIAimagem.getImagem() != null)
-                this.cdtIAimagem.salvaImagem(caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + "p0" + tipoOdontograma + ".JPG");
+                this.cdtIAimagem.salvaImagem((caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + "p0" + tipoOdontograma + ".JPG").Replace('\\', Path.DirectorySeparatorChar));
             if (cdtIAtomo.getImagem() != null)
             {
                 // The working slice "trab.jpg" is saved as "tomo.JPG". With marks present it is

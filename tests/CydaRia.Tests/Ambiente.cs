@@ -66,6 +66,11 @@ static class Ambiente
         return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
     }
 
+    public static void Poe(object o, string nome, object valor)
+    {
+        o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, valor);
+    }
+
     public static object Chama(object o, string metodo, params object[] args)
     {
         foreach (MethodInfo m in o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))

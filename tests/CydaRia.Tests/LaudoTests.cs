@@ -101,8 +101,16 @@ namespace CydaRia.Tests
                 Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
                 Assert.Contains("Cárie", texto);
                 Assert.Contains("36", texto);
+
+                // The images of the chart and the panoramic are written beside the exam's files.
+                Ambiente.Clica(f, "btnGerarJPG_Click");
+                Assert.True(File.Exists(ConfigCDT.ativo.CaminhoImagens + "/001/001234adu.JPG"));
+                Assert.True(File.Exists(ConfigCDT.ativo.CaminhoImagens + "/001/001234p0adu.JPG"));
                 f.Close();
             }
+            // Closing keeps the drawing: the box comes back from the exam's .pt.
+            var rel = new GalteVan.ZALLELOR.RelatorioCDTPST(ConfigCDT.ativo.CaminhoImagens + "/001").Carregar(ConfigCDT.ativo.CaminhoImagens + "/001/001234adu.pt");
+            Assert.Contains(rel.Desenhos, d => d.Tag == "CA" && d.X == 110 && d.Y2 == 230);
         }
     }
 }

@@ -328,11 +328,10 @@ namespace Telerik.WinControls.UI
         void Religar()
         {
             if (religando) return;
-            base.Rows.Clear();
-            if (fonte == null) return;
+            // Emptying the rows raises no SelectionChanged (handlers read SelectedRows[0]); the first row is selected after.
             religando = true;
-            try { Preencher(); } finally { religando = false; }
-            ClearSelection();
+            try { base.Rows.Clear(); if (fonte != null) Preencher(); ClearSelection(); } finally { religando = false; }
+            if (fonte == null) return;
             if (base.Rows.Count > 0) Rows[0].IsSelected = true;
             DataBindingComplete?.Invoke(this, new GridViewBindingCompleteEventArgs());
         }
@@ -372,6 +371,18 @@ namespace Telerik.WinControls.UI
 
         GridViewRowInfo Info(int linha) => linha >= 0 && linha < base.Rows.Count ? (GridViewRowInfo)base.Rows[linha].Tag : null;
         GridViewDataColumn Col(int coluna) => coluna >= 0 && coluna < base.Columns.Count ? MasterTemplate.Columns.FirstOrDefault(c => c.Coluna == base.Columns[coluna]) : null;
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            if (!religando && !descartando) base.OnSelectionChanged(e);
+        }
+
+        bool descartando;
+        protected override void Dispose(bool disposing)
+        {
+            descartando = true;
+            base.Dispose(disposing);
+        }
 
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
