@@ -546,6 +546,7 @@ namespace CydaRia
             this.grdZenneNor.MasterTemplate.AutoGenerateColumns = false;
             this.grdZenneNor.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] { colCdSeq, colCdPaciente, colCdStatus });
             this.grdZenneNor.Name = "grdZenneNor";
+            this.grdZenneNor.MultiSelect = true;
             this.grdZenneNor.ReadOnly = true;
             this.grdZenneNor.Size = new System.Drawing.Size(640, 500);
             this.grdZenneNor.SelectionChanged += this.grdZenneNor_SelectionChanged;

@@ -1413,7 +1413,7 @@ namespace CydaRia
                         item.Atendimento1.OBSERVACOES = at.ATENDIMENTO1.OBSERVACOES;
                         // Images for this clinic go under c:\cdt\Remoto\<clinic id>. frmLaudo
                         // receives this folder through SetaCaminhoImagem.
-                        string pasta = @"c:\cdt\Remoto\" + comboClinica.SelectedValue?.ToString();
+                        string pasta = Funcoes.pastaCDT + @"Remoto\" + comboClinica.SelectedValue?.ToString();
                         if (!Directory.Exists(pasta))
                             Directory.CreateDirectory(pasta);
                         foreach (GridViewRowInfo row in grdImagem.Rows)
@@ -1427,7 +1427,7 @@ namespace CydaRia
                                 if (!Directory.Exists(pasta + @"\" + item.SEQATEND.ToString("000000").Substring(0, 3)))
                                     Directory.CreateDirectory(pasta + @"\" + item.SEQATEND.ToString("000000").Substring(0, 3));
                                 if (DentroDaPasta(pasta, imagemLocal) && !File.Exists(imagemLocal))
-                                    GetImage(string.Format("http://www.imagens-remotas.example/CDT/{0}", comboClinica.SelectedValue?.ToString() + "/" + imagemFtp)).Save(imagemLocal);
+                                    GetImage(string.Format("http://www.imagens-remotas.example/CDT/{0}", comboClinica.SelectedValue?.ToString() + "/" + imagemFtp)).Save(imagemLocal.Replace('\\', Path.DirectorySeparatorChar));
                             }
                         }
 
@@ -1453,10 +1453,8 @@ namespace CydaRia
             {
                 var clinica = comboClinica.SelectedValue;
 
-                // Derived from CaminhoDados: "c:\cdt\cydaria" with clinic 15 gives
-                // "c:\cdt\Remoto\15". AbreLaudo and grdZenneNor_RowFormatting use the fixed root
-                // "c:\cdt\Remoto\", so both only see these files when CaminhoDados has that form.
-                string pasta = ConfigCDT.ativo.CaminhoDados.ToLower().Replace("cydaria", "Remoto\\") + clinica;
+                // The same root as AbreLaudo and grdZenneNor_RowFormatting: clinic 15 gives <cdt>\Remoto\15.
+                string pasta = Funcoes.pastaCDT + @"Remoto\" + clinica;
                 foreach (var item in listaSelecionados)
                 {
                     wsRemessa = new br.com.zennenorRemessa.wsRemessasSoapClient();
@@ -1477,7 +1475,7 @@ namespace CydaRia
                         // Names that resolve outside pasta are skipped. Files already present are
                         // not fetched again, so repeating a download only adds what is missing.
                         if (DentroDaPasta(pasta, imagemLocal) && !File.Exists(imagemLocal))
-                            GetImage(string.Format("http://www.imagens-remotas.example/CDT/{0}", clinica + "/" + imagemFtp)).Save(imagemLocal);
+                            GetImage(string.Format("http://www.imagens-remotas.example/CDT/{0}", clinica + "/" + imagemFtp)).Save(imagemLocal.Replace('\\', Path.DirectorySeparatorChar));
                     }
                 }
             }
@@ -1508,7 +1506,7 @@ namespace CydaRia
         /// </summary>
         private static bool DentroDaPasta(string pasta, string caminho)
         {
-            string baseCompleta = Path.GetFullPath(pasta).TrimEnd('\\') + @"\";
+            string baseCompleta = Path.GetFullPath(pasta.TrimEnd('\\') + @"\");
             return Path.GetFullPath(caminho).StartsWith(baseCompleta, StringComparison.OrdinalIgnoreCase);
         }
 
@@ -1532,7 +1530,7 @@ namespace CydaRia
                 // row elements are reused.
                 string codigo = ((int)e.RowElement.RowInfo.Cells["ATENDIMENTO1.SeqAtend"].Value).ToString("000000");
 
-                string pasta = @"c:\cdt\Remoto\" + comboClinica.SelectedValue?.ToString();
+                string pasta = Funcoes.pastaCDT + @"Remoto\" + comboClinica.SelectedValue?.ToString();
                 string item = pasta + @"\" + codigo.Substring(0, 3);
 
                 if (new DirectoryInfo(item).GetFiles(codigo + "*").Count() > 0)

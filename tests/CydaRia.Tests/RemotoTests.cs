@@ -1,0 +1,189 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using CentralExamesOnlineData.BLL;
+using CentralExamesOnlineData.DAL;
+using GalteVan;
+using GalteVan.quabetro;
+using LaudosData;
+using SyveRo;
+using SyveRo.BLL;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace CydaRia.Tests
+{
+    /// <summary>The stand-in server (stubs/ServidorStandIn) in this process, as the proxy of every request.</summary>
+    static class Remoto
+    {
+        static ServidorStandIn.Servidor servidor;
+        public static string Pasta;
+
+        public static string Iniciar()
+        {
+            lock (typeof(Remoto))
+                if (servidor == null)
+                {
+                    Pasta = Path.Combine(Path.GetTempPath(), "cydariasrv" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                    servidor = ServidorStandIn.Servidor.Iniciar(0, Pasta);
+                    WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + servidor.Porta);
+                }
+            return Pasta;
+        }
+
+        /// <summary>Ambiente.Novo, with the shared folder (PastaComum, where the web user is kept) in it.</summary>
+        public static string Novo(string fonteDados = "Arquivo")
+        {
+            string raiz = Ambiente.Novo(fonteDados);
+            ConfigCDT.ativo.PastaComum = Path.Combine(raiz, "pastacomum");
+            ConfigCDT.ativo.CaminhoOdontograma = Path.Combine(raiz, "odontograma");
+            foreach (string tipo in new[] { "adulto", "infantil", "numerado", "tomografico" })
+            {
+                Directory.CreateDirectory(Path.Combine(raiz, "odontograma", tipo));
+                using (var b = new Bitmap(60, 30)) b.Save(Path.Combine(raiz, "odontograma", tipo, "imgMaior.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Ambiente.Mensagens();
+            Ambiente.Avisos.Clear();
+            return raiz;
+        }
+
+        public static string Unico() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
+    }
+
+    /// <summary>Central Diagnóstico: the web login in frmConfig, the clinics and reports in frmPrincipal, starting a
+    /// remote report, the bulk image download and putting a report back to pending.</summary>
+    [Collection("ConfigCDT")]
+    public class CentralDiagnosticoTests
+    {
+        /// <summary>A web user (the professional, whose id is the station's licence) with one clinic; returns the clinic.</summary>
+        static Clinica Profissional(out UsuariosWeb usr)
+        {
+            string u = Remoto.Unico();
+            usr = new UsuariosWeb { Login = "dr" + u, Senha = "s" + u, Nome = "Ana" };
+            new UsuariosWebBLL().Insere(usr);
+            var cli = new Clinica { NomeFantasia = "Clínica " + u, RazaoSocial = "C Ltda" };
+            new ClinicasBLL().Insere(cli);
+            new ClinicasUsuariosBLL().Insere(new ClinicasUsuario { IdUsuarioWeb = usr.Id, IdClinica = cli.Id });
+            return cli;
+        }
+
+        /// <summary>A report waiting at the service for visit seq of the clinic, sent with a panoramic image.</summary>
+        static XElement Laudo(int id, int clinica, int seq, string status, int? prof = null)
+        {
+            string dir = Path.Combine(Remoto.Pasta, "centraldiagnostico", "CDT", clinica.ToString(), seq.ToString("000000").Substring(0, 3));
+            Directory.CreateDirectory(dir);
+            using (var b = new Bitmap(40, 20)) b.Save(Path.Combine(dir, seq.ToString("000000") + "p0.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            return new XElement("Atendimentolaudo", new XElement("Id", id), new XElement("Clinica", clinica),
+                prof == null ? null : new XElement("Idprofissionalrealizado", prof), new XElement("Status", status),
+                new XElement("ATENDIMENTO1", new XElement("SeqAtend", seq), new XElement("IDADE", "30a"), new XElement("ID", seq),
+                    new XElement("DATAATEND", DateTime.Today.ToString("s")),
+                    new XElement("INDICACAO1", new XElement("NOME", "Dr. Rui")),
+                    new XElement("PACIENTE1", new XElement("SEXO", (int)'F'), new XElement("NOME", "Paciente " + seq), new XElement("ID", seq))));
+        }
+
+        static void Laudos(params XElement[] laudos)
+        {
+            Directory.CreateDirectory(Path.Combine(Remoto.Pasta, "centraldiagnostico"));
+            new XDocument(new XElement("Atendimentos", laudos)).Save(Path.Combine(Remoto.Pasta, "centraldiagnostico", "atendlaudos.xml"));
+        }
+
+        static XElement NoServico(int id) =>
+            XDocument.Load(Path.Combine(Remoto.Pasta, "centraldiagnostico", "atendlaudos.xml")).Root.Elements().Single(a => (int)a.Element("Id") == id);
+
+        /// <summary>frmPrincipal of a station whose licence is the professional's, with its web user validated.</summary>
+        static frmPrincipal Principal(UsuariosWeb usr)
+        {
+            ConfigCDT.ativo.LicencaAtiva = new Licenca { Id = usr.Id };
+            new UsuarioWebBLL(ConfigCDT.ativo.PastaComum).Salvar(new UsuarioWeb { Id = usr.Id, Login = usr.Login, Senha = usr.Senha });
+            return new frmPrincipal();
+        }
+
+        [Fact]
+        public void ValidaLoginNaConfiguracao()
+        {
+            Remoto.Iniciar();
+            Remoto.Novo();
+            Profissional(out UsuariosWeb usr);
+            using (var f = new frmConfig())
+            {
+                Ambiente.Campo<TextBox>(f, "txtLoginCdiag").Text = usr.Login;
+                Ambiente.Campo<TextBox>(f, "txtSenhaCdiag").Text = "errada";
+                Ambiente.Clica(f, "btnValidaCdiag_Click");
+                Assert.StartsWith("Erro ao autenticar", Ambiente.Campo<Label>(f, "lblMsgCdiag").Text);
+                Assert.Empty(new UsuarioWebBLL(ConfigCDT.ativo.PastaComum).listar());
+
+                Ambiente.Campo<TextBox>(f, "txtLoginCdiag").Text = usr.Login;
+                Ambiente.Campo<TextBox>(f, "txtSenhaCdiag").Text = usr.Senha;
+                Ambiente.Clica(f, "btnValidaCdiag_Click");
+                Assert.Equal("Usuario autenticado!", Ambiente.Campo<Label>(f, "lblMsgCdiag").Text);
+            }
+            Assert.Equal(usr.Id, new UsuarioWebBLL(ConfigCDT.ativo.PastaComum).listar().Single().Id);
+        }
+
+        [Fact]
+        public void ListaClinicasELaudosEIniciaUmLaudo()
+        {
+            Remoto.Iniciar();
+            Remoto.Novo("Central Diagnóstico");
+            Clinica cli = Profissional(out UsuariosWeb usr);
+            int seq = new Random().Next(100000, 999999);
+            Laudos(Laudo(1, cli.Id, seq, "Pendente"), Laudo(2, cli.Id, seq + 1, "Concluído", usr.Id), Laudo(3, cli.Id + 1, seq + 2, "Pendente"));
+            using (var f = Principal(usr))
+            {
+                Assert.Equal(cli.NomeFantasia, Ambiente.Campo<RadDropDownList>(f, "comboClinica").Text);
+                var grd = Ambiente.Campo<RadGridView>(f, "grdZenneNor");
+                var linha = grd.Rows.Single();
+                Assert.Equal(seq, linha.Cells["ATENDIMENTO1.SeqAtend"].Value);
+
+                linha.IsSelected = true;
+                Ambiente.Chama(f, "grdZenneNor_SelectionChanged", grd, EventArgs.Empty);
+                var img = Ambiente.Campo<RadGridView>(f, "grdImagem").Rows.Single();
+                Assert.Equal(seq.ToString("000000") + "p0.jpg", img.Cells["Nome"].Value);
+                img.Cells["ckbColuna"].Value = true;
+
+                Ambiente.Chama(f, "AbreLaudo");
+                Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
+                Assert.Equal("Laudando", (string)NoServico(1).Element("Status"));
+                Assert.Equal(usr.Id, (int)NoServico(1).Element("Idprofissionalrealizado"));
+                string local = Path.Combine(Funcoes.pastaCDT, "Remoto", cli.Id.ToString(), seq.ToString("000000").Substring(0, 3), seq.ToString("000000") + "p0.jpg");
+                Assert.True(File.Exists(local), local);
+                var laudo = Application.OpenForms.OfType<frmLaudo>().Single(l => l.GetRegistro().SEQATEND == seq);
+                Assert.Equal("Paciente " + seq, laudo.GetRegistro().Atendimento1.Paciente1.NOME);
+                laudo.Close();
+                laudo.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BaixaImagensEmLoteEVoltaAPendente()
+        {
+            Remoto.Iniciar();
+            Remoto.Novo("Central Diagnóstico");
+            Clinica cli = Profissional(out UsuariosWeb usr);
+            int seq = new Random().Next(100000, 999999);
+            Laudos(Laudo(5, cli.Id, seq, "Concluído", usr.Id), Laudo(6, cli.Id, seq + 1, "Concluído", usr.Id));
+            using (var f = Principal(usr))
+            {
+                Ambiente.Campo<RadDropDownList>(f, "comboCdiagConcluido").SelectedIndex = 1;
+                var grd = Ambiente.Campo<RadGridView>(f, "grdZenneNor");
+                Assert.Equal(2, grd.Rows.Count);
+                grd.SelectAll();
+                Ambiente.Clica(f, "baixarImagensToolStripMenuItem_Click");
+                string pasta = Path.Combine(Funcoes.pastaCDT, "Remoto", cli.Id.ToString(), seq.ToString("000000").Substring(0, 3));
+                for (int i = 0; i < 100 && (!Directory.Exists(pasta) || Directory.GetFiles(pasta).Length < 2); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(new[] { seq.ToString("000000") + "p0.jpg", (seq + 1).ToString("000000") + "p0.jpg" },
+                    Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+
+                grd.Rows[0].IsSelected = true;
+                var at = (br.com.zennenorClienteZALLELOR.Atendimentolaudo)grd.SelectedRows[0].DataBoundItem;
+                Ambiente.Clica(f, "marcarComoPendenteToolStripMenuItem_Click");
+                Assert.Equal("Pendente", (string)NoServico(at.Id).Element("Status"));
+                Assert.Single(grd.Rows);
+            }
+        }
+    }
+}
