@@ -167,9 +167,9 @@ namespace DigitalS
         /// </summary>
         public string EnviarFila(string arquivo)
         {
-            string fila = ConfigDS.ativo.CaminhoImagens + "\\fila-protocolo7\\";
+            string fila = ConfigDS.ativo.CaminhoImagens + "\\Fila-Protocolo7\\";
             Directory.CreateDirectory(fila);
-            string destino = fila + Path.GetFileNameWithoutExtension(arquivo) + ".bmp";
+            string destino = Path.GetFullPath(fila + Path.GetFileNameWithoutExtension(arquivo) + ".bmp");
             using (Bitmap original = new Bitmap(arquivo))
             using (Bitmap bmp = new Bitmap(original))
             {

@@ -24,7 +24,7 @@ namespace DigitalS
         /// </summary>
         int dpiSaida = 0320;
         List<string> listaExcluir;
-        string pastaFilaProt = ConfigDS.ativo.CaminhoImagens + "\\fila-protocolo7\\";
+        string pastaFilaProt = System.IO.Path.GetFullPath(ConfigDS.ativo.CaminhoImagens + "\\Fila-Protocolo7\\");
 
         int orientacaoSugerida = 0;
         GalteVan.quabetro.Dry dry = null;
@@ -214,7 +214,7 @@ namespace DigitalS
 
                     // An image reporting 96 dpi is treated as already at output resolution, so its
                     // ratio becomes 1. A 300 dpi image printed at 320 gets a ratio of about 1.067.
-                    if (_original.VerticalResolution == 96)
+                    if (_original.VerticalResolution == 96 || _original.VerticalResolution == 0)  // Mono reads no resolution from a BMP (0)
                     {
                         _original.SetResolution(dpiSaida, dpiSaida);
                     }
@@ -294,7 +294,7 @@ namespace DigitalS
 
                         Bitmap _originalx = new Bitmap(item);
 
-                        if (_originalx.VerticalResolution == 96)
+                        if (_originalx.VerticalResolution == 96 || _originalx.VerticalResolution == 0)
                         {
                             _originalx.SetResolution(dpiSaida, dpiSaida);
                         }
@@ -442,8 +442,8 @@ namespace DigitalS
                 if (salvar)
                 {
                     // enviarDIcom sends this same file, and Re-Enviar resends whatever sheet was
-                    // written here last. The c:\temp folder must exist for Save to succeed.
-                    xparr1.Save(@"c:\temp\filmeds.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                    // written here last, in the temp folder.
+                    xparr1.Save(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "filmeds.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
                     if (enviarDIcom())
                     {
                         if (listaExcluir.Count > 0)
@@ -530,7 +530,7 @@ namespace DigitalS
         }
 
         /// <summary>
-        /// Sends c:\temp\filmeds.bmp through a SelecionaDry dialog that is filled in and confirmed
+        /// Sends filmeds.bmp of the temp folder through a SelecionaDry dialog that is filled in and confirmed
         /// in code, without waiting for the user. Returns false when no printer results or the send
         /// throws.
         /// </summary>
@@ -582,7 +582,7 @@ namespace DigitalS
             }
             try
             {
-                return d.EnviarDicomPrint(@"c:\temp\filmeds.bmp", "815239121", cx.getCopias(), ConfigDS.ativo.AdminUser, ConfigDS.ativo.getAdminPass());
+                return d.EnviarDicomPrint(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "filmeds.bmp"), "815239121", cx.getCopias(), ConfigDS.ativo.AdminUser, ConfigDS.ativo.getAdminPass());
             }
             catch (Exception ex)
             {

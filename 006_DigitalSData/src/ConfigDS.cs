@@ -138,7 +138,7 @@ namespace DigitalSData
         {
             get
             {
-                return CaminhoDados + "\\impressao";
+                return CaminhoDados + "\\Impressao";
             }
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace DigitalSData
         /// </summary>
         public string CaminhoImagem(string id)
         {
-            return Funcoes.pastaTORTEZA + @"ftcad\" + id + ".JPG";
+            return System.IO.Path.Combine(Funcoes.pastaTORTEZA, "ftcad", id + ".JPG");
         }
         public string Debug
         {
@@ -703,6 +703,8 @@ namespace DigitalSData
             {
                 System.IO.Directory.CreateDirectory(Funcoes.pastaTORTEZA + "temp");
             }
+            // Patient photos (CaminhoImagem).
+            System.IO.Directory.CreateDirectory(Funcoes.pastaTORTEZA + "ftcad");
 
             // Backup folder under the data path. It is created here so that other code can write
             // to it without checking first.

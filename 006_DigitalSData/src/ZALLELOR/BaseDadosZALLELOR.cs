@@ -177,7 +177,7 @@ namespace DigitalSData.ZALLELOR
         /// </summary>
         public void CriaDados(string caminhoDS)
         {
-            if (Directory.GetFiles(caminhoDS + "\\atendimento", "*.atd").Count() == 0)
+            if (Directory.GetFiles(caminhoDS + "\\Atendimento", "*.atd").Count() == 0)
             {
                 AtendimentoZALLELOR zallelorAtendimento = new AtendimentoZALLELOR();
                 Atendimento a = new Atendimento();
@@ -193,7 +193,7 @@ namespace DigitalSData.ZALLELOR
                 a.Indicacao.NOME = "CDT";
                 a.PACIENTE = 1;
                 a.DATAATEND = DateTime.Now;
-                zallelorAtendimento.setaCaminho(caminhoDS + "\\atendimento");
+                zallelorAtendimento.setaCaminho(caminhoDS + "\\Atendimento");
                 zallelorAtendimento.Salvar(a);
             }
             if (Directory.GetFiles(caminhoDS + "\\Paciente", "*.pac").Count() == 0)
@@ -208,7 +208,7 @@ namespace DigitalSData.ZALLELOR
                 zallelorPaciente.Salvar(p);
             }
 
-            if (Directory.GetFiles(caminhoDS + "\\usuario", "*.usr").Count() == 0)
+            if (Directory.GetFiles(caminhoDS + "\\Usuario", "*.usr").Count() == 0)
             {
                 UsuarioZALLELOR zallelorUsuario = new UsuarioZALLELOR();
                 Usuario u = new Usuario();
@@ -216,7 +216,7 @@ namespace DigitalSData.ZALLELOR
                 u.Login = "CDT";
                 u.Senha = "cdt";
                 u.SenhaSalva = "cdt";
-                zallelorUsuario.setaCaminho(caminhoDS + "\\usuario");
+                zallelorUsuario.setaCaminho(caminhoDS + "\\Usuario");
                 zallelorUsuario.Salvar(u);
             }
 
