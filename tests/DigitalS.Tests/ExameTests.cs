@@ -93,7 +93,7 @@ namespace DigitalS.Tests
 
         /// <summary>
         /// Film printing: the queued image is laid out on the film, sent to the DICOM printer (DicomDP.exe
-        /// stand-in) and taken off the queue.
+        /// stand-in), taken off the queue, and sent again.
         /// </summary>
         [Fact]
         public void ImprimeFilmeNaImpressoraDicomETiraDaFila()
@@ -112,9 +112,13 @@ namespace DigitalS.Tests
             t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name == "MessageBoxForm") f.Close(); };
             t.Start();
             u.imprimeDicom();
-            t.Stop();
             Assert.False(File.Exists(Path.Combine(fila, "t1.bmp")));
-            Assert.NotEmpty(Directory.GetFiles(Path.Combine(Ambiente.Raiz, "DicomDP"), "*_filmeds.bmp"));
+            int enviados = Directory.GetFiles(Path.Combine(Ambiente.Raiz, "DicomDP"), "*_filmeds.bmp").Length;
+            Assert.True(enviados >= 1);
+            // Re-Enviar sends the last sheet again.
+            Ambiente.Chamar(u, "btnReenviar_Click");
+            t.Stop();
+            Assert.Equal(enviados + 1, Directory.GetFiles(Path.Combine(Ambiente.Raiz, "DicomDP"), "*_filmeds.bmp").Length);
         }
     }
 }
