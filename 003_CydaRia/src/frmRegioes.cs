@@ -129,7 +129,7 @@ namespace CydaRia
             }
             // The whole region, with all its sub-regions, is written back to the file it was
             // loaded from.
-            zallelor.Salvar(denteAtual, denteAtual._NomeArquivo);
+            zallelor.Salvar(denteAtual);
         }
 
         private void btnFechar_Click(object sender, EventArgs e)
@@ -315,7 +315,7 @@ namespace CydaRia
             if (MessageBox.Show("Deseja remover o detalhe selecionado?", "CydaRia", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 denteAtual.Detalhes.Remove(detalheAtual);
-                zallelor.Salvar(denteAtual, denteAtual._NomeArquivo);
+                zallelor.Salvar(denteAtual);
                 grdDetalhes.DataSource = denteAtual.Detalhes.OrderBy(p => p.Nome);
                 List<Desenho> list = new List<Desenho>();
                 foreach (Regiao item in denteAtual.Detalhes)

@@ -27,7 +27,7 @@ namespace CydaRia.Tests
         }
 
         /// <summary>An exam (code 1234) with its panoramic, an adult odontogram with tooth 36's region, and two descriptions.</summary>
-        static Atendimento_Agendamento Exame()
+        internal static Atendimento_Agendamento Exame()
         {
             string raiz = Ambiente.Novo();
             var cfg = ConfigCDT.ativo;

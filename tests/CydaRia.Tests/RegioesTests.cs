@@ -1,0 +1,49 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalteVan;
+using LaudosData;
+using LaudosData.quabetro;
+using LaudosData.ZALLELOR;
+using Xunit;
+
+namespace CydaRia.Tests
+{
+    /// <summary>Odontogram regions (frmRegioes): a new region with a sub-region drawn on the chart.</summary>
+    [Collection("ConfigCDT")]
+    public class RegioesTests
+    {
+        [Fact(Skip = "waits: the grid replacement drops frmRegioes' sub-region columns when the form opens (stubs/Telerik.WinControls, issue 3)")]
+        public void RegiaoNovaComSubRegiaoEGravadaNoTipoDoOdontograma()
+        {
+            LaudoTests.Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmRegioes())
+            {
+                f.Show();
+                Application.DoEvents();
+                Ambiente.Clica(f, "btnRegiaoNovo_Click");
+                Ambiente.Campo<TextBox>(f, "txtRegiaoNome").Text = "Dente 37";
+                Ambiente.Campo<TextBox>(f, "txtRegiaoAbrev").Text = "D37";
+                Ambiente.Campo<TextBox>(f, "txtOrdem").Text = "37";
+                // The sub-region is drawn and saved before the region itself.
+                Ambiente.Clica(f, "btnNovo_Click");
+                Ambiente.Campo<TextBox>(f, "txtNome").Text = "Mesial";
+                Ambiente.Campo<TextBox>(f, "txtAbreviado").Text = "M";
+                Ambiente.Campo<TextBox>(f, "txtOrdem2").Text = "1";
+                var tela = Ambiente.Campo<CDTImageAnnotation>(f, "cdtImageAnnotation1");
+                tela.getDesenhos().Add(new Desenho { Tipo = TipoDesenho.pincel, X = 10, Y = 10, X2 = 20, Y2 = 20, GrupoVisivel = "M" });
+                Ambiente.Clica(f, "btnSalvar_Click");
+                Ambiente.Clica(f, "btnRegiaoSalvar_Click");
+                f.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+            var regioes = new RegiaoZALLELOR(ConfigCDT.ativo.CaminhoOdontograma + "/adulto").listar();
+            var nova = regioes.Single(r => r.Abreviado == "D37");
+            Assert.Equal(37, nova.Ordem);
+            Assert.Equal("Mesial", nova.Detalhes.Single().Nome);
+            Assert.Single(nova.Detalhes.Single().Desenhos);
+            Assert.Contains(regioes, r => r.Abreviado == "D36");
+        }
+    }
+}
