@@ -21,12 +21,13 @@ namespace DigitalS.Tests
             var controlador = new AppGuiController(41);
             frmConsulta frm = (frmConsulta)controlador.getGUI();
             Assert.Equal("Arquivo", controlador.Instancia.FonteDados);
-            frm.listar();
+            frm.Show();
             var lista = (System.Collections.Generic.List<Atendimento_Agendamento>)Ambiente.Campo<DataGridView>(frm, "grdAtendimentos").DataSource;
             Assert.Contains(lista, a => a.SEQATEND == 1 && a.NomePaciente == "Ana Exemplo");
             var menu = Ambiente.Campo<ToolStripMenuItem>(frm, "mnuConfiguracoes");
             Assert.NotNull(menu.DropDownItems["mnuAparelhos"]);
             Assert.Equal(10, Ambiente.Campo<ContextMenuStrip>(frm, "cmsLinha").Items.Count);
+            frm.Close();
         }
 
         /// <summary>Opening a visit of the list by its code finds it in DigitalS's own files and shows its exam window.</summary>
