@@ -17,13 +17,14 @@ static class Ambiente
     {
         string raiz = Path.Combine(Path.GetTempPath(), "cydaria" + Guid.NewGuid().ToString("N").Substring(0, 8));
         string dados = Path.Combine(raiz, "dados");
-        foreach (string p in new[] { "Usuario", "Paciente", "Atendimento", "Indicacao", "Impressao", "sprites", "descricao", "bk" })
+        foreach (string p in new[] { "Usuario", "Paciente", "Atendimento", "Indicacao", "Impressao", "sprites", "descricao", "bk",
+                                     "odontograma/adulto", "odontograma/infantil", "odontograma/numerado", "odontograma/tomografico" })
             Directory.CreateDirectory(Path.Combine(dados, p));
         Directory.CreateDirectory(Path.Combine(raiz, "imagens"));
         Directory.CreateDirectory(Path.Combine(raiz, "pastacomum"));
         string ini = Path.Combine(raiz, "CydaRia.ini");
         File.WriteAllText(ini, "[Config]\nFonteDados=" + fonteDados + "\nCaminhoDados=" + dados + "\nCaminhoImagens=" + raiz + "/imagens\n" +
-            "PastaComum=" + raiz + "/pastacomum\nCaminhoDescricao=" + dados + "/descricao\nCaminhoCarimbo=" + dados + "/sprites\n" +
+            "PastaComum=" + raiz + "/pastacomum\nCaminhoOdontograma=" + dados + "/odontograma\nCaminhoDescricao=" + dados + "/descricao\nCaminhoCarimbo=" + dados + "/sprites\n" +
             "MonitorarPasta=N\nGrupoPorPasta=N\nCaminhoCursor=" + raiz + "/cursor.ico\n");
         // The drawing cursor the image views take (a plain arrow-sized icon).
         using (var b = new System.Drawing.Bitmap(32, 32))
@@ -32,6 +33,8 @@ static class Ambiente
             ico.Save(fs);
         ConfigCDT.ativo.Secao = "Config";
         ConfigCDT.ativo.Carregar(ini);
+        // Neither ConfigCDT nor its base reads PastaComum from the ini (see the README's CydaRia notes).
+        ConfigCDT.ativo.PastaComum = Path.Combine(raiz, "pastacomum");
         CydaRia.ctr.DiagXCTR.controlador.AtualizarTudo();
         return raiz;
     }

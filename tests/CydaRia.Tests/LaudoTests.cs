@@ -33,10 +33,7 @@ namespace CydaRia.Tests
             var cfg = ConfigCDT.ativo;
             Directory.CreateDirectory(cfg.CaminhoImagens + "/001");
             using (var b = Figura(400, 200)) b.Save(cfg.CaminhoImagens + "/001/001234p0.JPG", System.Drawing.Imaging.ImageFormat.Png);
-            string odonto = raiz + "/odontograma";
-            cfg.CaminhoOdontograma = odonto;
-            foreach (string tipo in new[] { "adulto", "infantil", "numerado", "tomografico" })
-                Directory.CreateDirectory(odonto + "/" + tipo);
+            string odonto = cfg.CaminhoOdontograma;
             using (var b = Figura(600, 300)) b.Save(odonto + "/adulto/imgMaior.png", System.Drawing.Imaging.ImageFormat.Png);
             var regioes = new RegiaoZALLELOR(odonto + "/adulto");
             var r = new Regiao { Nome = "Dente 36", Abreviado = "D36", Ordem = 36, Desenhos = new List<Desenho>(), Detalhes = new List<Regiao>() };
