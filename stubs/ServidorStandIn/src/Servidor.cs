@@ -113,7 +113,7 @@ namespace ServidorStandIn
                 }
                 Registrar(pedido, resposta);
                 string cabecalho = "HTTP/1.1 " + resposta.Status + " " + ((HttpStatusCode)resposta.Status) + "\r\n" +
-                    "Content-Type: " + resposta.Tipo + "\r\nContent-Length: " + resposta.Corpo.Length + "\r\nConnection: close\r\n\r\n";
+                    "Content-Type: " + resposta.Tipo + "\r\nContent-Length: " + resposta.Corpo.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n";
                 byte[] c = Encoding.ASCII.GetBytes(cabecalho);
                 rede.Write(c, 0, c.Length);
                 if (pedido?.Metodo != "HEAD") rede.Write(resposta.Corpo, 0, resposta.Corpo.Length);
