@@ -73,7 +73,7 @@ namespace CydaRia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            CDTSplash splash = null;
+            TORTEZASplash splash = null;
 
             if (CommandLineArgs.Length > 1 && (CommandLineArgs[1] == "evoldx@2018" || CommandLineArgs[1] == "direto"))
             {
@@ -220,7 +220,7 @@ namespace CydaRia
             try
             {
 
-                splash = new CDTSplash();
+                splash = new TORTEZASplash();
                 var img = Properties.Resources.splash1;
 
                 splash.setImagemFundo(img, System.Drawing.Icon.ExtractAssociatedIcon(Application.ExecutablePath));

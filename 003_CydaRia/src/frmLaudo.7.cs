@@ -279,7 +279,7 @@ namespace CydaRia
             // The report file sits next to the image with a ".rel" extension. For example,
             // "012345.jpg" maps to "012345.rel". A name with no dot makes Substring throw.
             string REL = arquivo.Substring(0, arquivo.LastIndexOf('.')) + ".rel";
-            VisualizarImpressao visu = new VisualizarImpressao();
+            ImpressaoHelper visu = new ImpressaoHelper();
             RelatorioCDT relatorio = zallelorRel.Carregar(REL, ConfigCDT.ativo.ImagensAtendimento(registro.SEQATEND));
             visu.Visualizar(relatorio, registro.getDicionario(), registro.SEQATEND);
 
@@ -294,7 +294,7 @@ namespace CydaRia
             this.gerar("", true);
             string REL = cdtGaleria1.ArquivoSelecionado;
             REL = REL.Substring(0, REL.LastIndexOf('.')) + ".rel";
-            VisualizarImpressao visu = new VisualizarImpressao();
+            ImpressaoHelper visu = new ImpressaoHelper();
             RelatorioCDT relatorio = zallelorRel.Carregar(REL, ConfigCDT.ativo.ImagensAtendimento(registro.SEQATEND));
 
             // The editor receives a single permission group named "CydaRia" with Id 1.
@@ -313,7 +313,7 @@ namespace CydaRia
             this.gerar("", true);
             string REL = cdtGaleria1.ArquivoSelecionado;
             REL = REL.Substring(0, REL.LastIndexOf('.')) + ".rel";
-            VisualizarImpressao visu = new VisualizarImpressao();
+            ImpressaoHelper visu = new ImpressaoHelper();
             RelatorioCDT relatorio = zallelorRel.Carregar(REL, ConfigCDT.ativo.ImagensAtendimento(registro.SEQATEND));
             visu.Imprimir(relatorio, registro.getDicionario(), registro.SEQATEND, ConfigCDT.ativo.ImpressoraPadrao, null);
 
@@ -325,7 +325,7 @@ namespace CydaRia
             this.gerar("", true);
             string REL = cdtGaleria1.ArquivoSelecionado;
             REL = REL.Substring(0, REL.LastIndexOf('.')) + ".rel";
-            VisualizarImpressao visu = new VisualizarImpressao();
+            ImpressaoHelper visu = new ImpressaoHelper();
             RelatorioCDT relatorio = zallelorRel.Carregar(REL, ConfigCDT.ativo.ImagensAtendimento(registro.SEQATEND));
             visu.Visualizar(relatorio, registro.getDicionario(), registro.SEQATEND);
         }

@@ -250,7 +250,7 @@ namespace CydaRia
         {
             try
             {
-                var diagPreview = new frmReportCDT(LaudosData.ConfigCDT.ativo.PastaAvulsa);
+                var diagPreview = new frmReportTORTEZA(LaudosData.ConfigCDT.ativo.PastaAvulsa);
                 diagPreview.atribuirEvol();
                 // Drops the first 7 characters, then everything from the last '_'. For example,
                 // "1234567laudo_trab.jpg" gives "laudo".

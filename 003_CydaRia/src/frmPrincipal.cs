@@ -423,14 +423,14 @@ namespace CydaRia
                 }
                 else if (item.OwnerItem.Text == "Visualizar")
                 {
-                    PelraRex.VisualizarImpressao vp = new PelraRex.VisualizarImpressao();
+                    GalteVan.ImpressaoHelper vp = new GalteVan.ImpressaoHelper();
                     var relatorio = new RelatorioCDTPST().Carregar(caminhoArquivoRTF,
                         ConfigCDT.ativo.ImagensAtendimento(regAtual.SEQATEND));
                     vp.Visualizar(relatorio, regAtual.getDicionario(), regAtual.SEQATEND);
                 }
                 else if (item.OwnerItem.Text == "Imprimir")
                 {
-                    PelraRex.VisualizarImpressao vp = new PelraRex.VisualizarImpressao();
+                    GalteVan.ImpressaoHelper vp = new GalteVan.ImpressaoHelper();
                     var relatorio = new RelatorioCDTPST().Carregar(caminhoArquivoRTF,
                         ConfigCDT.ativo.ImagensAtendimento(regAtual.SEQATEND));
                     vp.Imprimir(relatorio, regAtual.getDicionario(), regAtual.SEQATEND, ConfigCDT.ativo.ImpressoraPadrao);
