@@ -66,12 +66,23 @@ static class Ambiente
 
     public static T Campo<T>(object o, string nome)
     {
-        return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        return (T)Achar(o, nome).GetValue(o);
     }
 
     public static void Poe(object o, string nome, object valor)
     {
-        o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, valor);
+        Achar(o, nome).SetValue(o, valor);
+    }
+
+    /// <summary>The field of that name, declared in the object's class or one of its bases.</summary>
+    static FieldInfo Achar(object o, string nome)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            if (f != null) return f;
+        }
+        throw new MissingFieldException(o.GetType().Name, nome);
     }
 
     public static object Chama(object o, string metodo, params object[] args)

@@ -109,5 +109,32 @@ namespace CydaRia.Tests
             var rel = new GalteVan.ZALLELOR.RelatorioCDTPST(ConfigCDT.ativo.CaminhoImagens + "/001").Carregar(ConfigCDT.ativo.CaminhoImagens + "/001/001234adu.pt");
             Assert.Contains(rel.Desenhos, d => d.Tag == "CA" && d.X == 110 && d.Y2 == 230);
         }
+    
+
+        [Fact]
+        public void LayoutDaGaleriaViraPdfDoExame()
+        {
+            var reg = Exame();
+            string impressao = ConfigCDT.ativo.CaminhoDados + "/Impressao";
+            var layout = new RelatorioCDT { Nome = "laudo", Largura = 100, Altura = 80, _NomeArquivo = impressao + "/laudo.rel" };
+            layout.Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Texto, Texto = "Laudo", X = 10, Y = 10, X2 = 60, Y2 = 20, Cor = Color.Black.ToArgb() } };
+            new GalteVan.ZALLELOR.RelatorioCDTPST(impressao).Salvar(layout);
+            using (var b = Figura(40, 30)) b.Save(impressao + "/laudo.jpg", System.Drawing.Imaging.ImageFormat.Png);
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                Ambiente.Poe(Ambiente.Campo<CDTGaleria>(f, "cdtGaleria1"), "ultimoSelecionado", impressao + "/laudo.jpg");
+                // The PDF is then handed to the desktop's viewer, which this machine does not have.
+                try { Ambiente.Clica(f, "gerarPDFToolStripMenuItem_Click"); }
+                catch (System.Reflection.TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+                f.Close();
+            }
+            string pdf = ConfigCDT.ativo.CaminhoImagens + "/001/001234P01.pdf";
+            Assert.True(File.Exists(pdf));
+            Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
+        }
     }
 }
