@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using Microsoft.Office.Interop.Word;
 using PacientesData.ZALLELOR;
 using PacientesData.quabetro;
+using AtendimentoZALLELOR = PacientesData.ZALLELOR.AtendimentoZALLELOR;
+using Atendimento = PacientesData.quabetro.Atendimento;
 
 namespace CydaRia
 {

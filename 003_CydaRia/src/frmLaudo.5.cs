@@ -604,12 +604,10 @@ namespace CydaRia
             {
                 // When a document is opened, the method goes on to the final return. Otherwise the
                 // text for analysis is returned instead.
-#if WORD_IA // waits: AbreWord and ordenaparaAI, the Word and AI parts (issue 8)
                 if (abrir)
                     AbreWord(resultado, resultadoDenteGeral, comp);
                 else
                     return ordenaparaAI(resultado, resultadoDenteGeral, comp);
-#endif
             }
             else
             {

@@ -18,6 +18,12 @@ namespace CydaRia
             InitializeComponent();
         }
 
+        /// <summary>The Word of frmBarraFerramenta's report; kept with the panel opened from there.</summary>
+        public void SetaWord(Microsoft.Office.Interop.Word.Application word)
+        {
+            Tag = word;
+        }
+
         public void SetaCaminhoImagem(string caminho)
         {
             caminhoImagem = caminho;

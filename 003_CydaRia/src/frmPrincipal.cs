@@ -1495,8 +1495,13 @@ namespace CydaRia
         private System.Drawing.Image GetImage(String URL)
         {
             HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(URL);
-            HttpWebResponse httpWebReponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            return System.Drawing.Image.FromStream(httpWebReponse.GetResponseStream());
+            // The response is closed once read: left open, it holds one of the host's two connections.
+            using (HttpWebResponse httpWebReponse = (HttpWebResponse)httpWebRequest.GetResponse())
+            {
+                MemoryStream dados = new MemoryStream();
+                httpWebReponse.GetResponseStream().CopyTo(dados);
+                return System.Drawing.Image.FromStream(dados);
+            }
         }
 
         /// <summary>

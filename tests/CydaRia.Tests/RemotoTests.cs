@@ -46,6 +46,14 @@ namespace CydaRia.Tests
                 Directory.CreateDirectory(Path.Combine(raiz, "odontograma", tipo));
                 using (var b = new Bitmap(60, 30)) b.Save(Path.Combine(raiz, "odontograma", tipo, "imgMaior.png"), System.Drawing.Imaging.ImageFormat.Png);
             }
+            // the editor's description group and one description (frmLaudo lists them on opening)
+            var cfg = ConfigCDT.ativo;
+            new LaudosData.ZALLELOR.GrupoDescricaoZALLELOR(cfg.getCaminhoGrupoAtual(0)).Salvar(new LaudosData.quabetro.GrupoDescricao { Id = 1, Nome = "- Todas" }, cfg.getCaminhoGrupoAtual(0) + "/todas.gpo");
+            var d = new Descricao { Id = 2, Nome = "Cárie", Referencia = "CA", FerramentaPadrao = "quadro", Grupo = new System.Collections.Generic.List<int> { 1 } };
+            d.Ferramentas = new System.Collections.Generic.List<DescricaoFerramenta> { new DescricaoFerramenta { Ferramenta = "quadro", Texto = "Cárie", Espessura = 3 } };
+            var descricoes = new LaudosData.ZALLELOR.DescricaoZALLELOR();
+            descricoes.setaCaminho(cfg.getCaminhoDescricaoAtual(0));
+            descricoes.Salvar(d, cfg.getCaminhoDescricaoAtual(0) + "/CA.ldd");
             Ambiente.Mensagens();
             Ambiente.Avisos.Clear();
             return raiz;
@@ -174,7 +182,8 @@ namespace CydaRia.Tests
                 grd.SelectAll();
                 Ambiente.Clica(f, "baixarImagensToolStripMenuItem_Click");
                 string pasta = Path.Combine(Funcoes.pastaCDT, "Remoto", cli.Id.ToString(), seq.ToString("000000").Substring(0, 3));
-                for (int i = 0; i < 100 && (!Directory.Exists(pasta) || Directory.GetFiles(pasta).Length < 2); i++) System.Threading.Thread.Sleep(100);
+                for (int i = 0; i < 100 && (!Directory.Exists(pasta) || Directory.GetFiles(pasta).Length < 2); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
                 Assert.Equal(new[] { seq.ToString("000000") + "p0.jpg", (seq + 1).ToString("000000") + "p0.jpg" },
                     Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(n => n).ToArray());
 
