@@ -204,7 +204,7 @@ namespace CydaRia
             // A bitmap reporting 96 dpi is relabelled to dpiSaida so it is drawn at its own pixel
             // size. Otherwise resolucao = dpiSaida / dpi scales it, e.g. a 150 dpi image on a 300
             // dpi printer doubles, so 1000x800 becomes 2000x1600.
-            if (b.VerticalResolution == 96)
+            if (b.VerticalResolution == 96 || b.VerticalResolution == 0)  // Mono reads no resolution from such a JPEG (0)
             {
                 b.SetResolution(dpiSaida, dpiSaida);
             }
@@ -244,7 +244,7 @@ namespace CydaRia
             float f = mEsqu * dpiSaida;
             float sup = mSuper * dpiSaida;
             // Aplica a imagem que queremos aumentar em cima do novo Bitmap.
-            if (b.VerticalResolution == 96)
+            if (b.VerticalResolution == 96 || b.VerticalResolution == 0)  // Mono reads no resolution from such a JPEG (0)
             {
                 b.SetResolution(dpiSaida, dpiSaida);
             }
@@ -252,9 +252,9 @@ namespace CydaRia
             gr.DrawRectangle(Pens.White, f, sup, l, h);
             b.Dispose();
             // Salva a imagem.
-            if (!Directory.Exists(@"c:\temp\")) Directory.CreateDirectory(@"c:\temp\");
+            if (!Directory.Exists(Path.GetTempPath())) Directory.CreateDirectory(Path.GetTempPath());
             // enviarDIcom reads this fixed path, so the film must be saved before sending.
-            img.Save(@"c:\temp\filmeCydaRia.bmp", ImageFormat.Bmp);
+            img.Save(Path.Combine(Path.GetTempPath(), "filmeCydaRia.bmp"), ImageFormat.Bmp);
             if (enviarDIcom())
             {
                 mensagem += "Enviado com sucesso: ";
@@ -299,7 +299,7 @@ namespace CydaRia
                 dry.Orientacao = orientacaoSugerida == 0 ? "PORTRAIT" : "LANDSCAPE";
                 try
                 {
-                    retorno = dry.EnviarDicomPrint(@"c:\temp\filmeCydaRia.bmp", "815239121", 1, GalteVan.Configuracoes.ativo.AdminUser, GalteVan.Configuracoes.ativo.getAdminPass(), ConfigCDT.ativo.CaminhoDados + "\\DicomDP.exe");
+                    retorno = dry.EnviarDicomPrint(Path.Combine(Path.GetTempPath(), "filmeCydaRia.bmp"), "815239121", 1, GalteVan.Configuracoes.ativo.AdminUser, GalteVan.Configuracoes.ativo.getAdminPass(), ConfigCDT.ativo.CaminhoDados + "\\DicomDP.exe");
                 }
                 catch (Exception e)
                 {
