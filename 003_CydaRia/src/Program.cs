@@ -89,7 +89,7 @@ namespace CydaRia
                         return;
                     }
 
-                    string[] str = System.IO.File.ReadAllText("c:\\cdt\\cydaria\\evolRel.dat").Split(';');
+                    string[] str = System.IO.File.ReadAllText(Funcoes.pastaCDT + "CydaRia\\evolRel.dat").Split(';');
 
                     string cod = str[0];
                     string rel = str[1];
@@ -109,7 +109,7 @@ namespace CydaRia
                             if (!dicionarios.compatibilidadeEvolCloud())
                                 throw new Exception("Caminho incompatível com evolCloud.\r\n" + pasta);
 
-                            string arqConfig = "c:\\cdt\\cydaria.ini";
+                            string arqConfig = Funcoes.pastaCDT + "CydaRia.ini";
                             string _arqCloud = arqConfig.Replace(".ini", "_cloud.ini");
                             if (!System.IO.File.Exists(_arqCloud)) 
                                 System.IO.File.Copy(arqConfig, _arqCloud);                                

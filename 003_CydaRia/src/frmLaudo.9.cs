@@ -99,7 +99,7 @@ namespace CydaRia
 
         private void btnEvolCloud_Click(object sender, EventArgs e)
         {
-            var exeSync = @"C:\CDT\eVolDx\bin\sync\FotonSync.exe";
+            var exeSync = Funcoes.pastaCDT + @"eVolDx\bin\sync\FotonSync.exe";
             if (!File.Exists(exeSync))
             {
                 MessageBox.Show("Sync não encontrado!\n" + exeSync);

@@ -1876,7 +1876,7 @@ namespace CydaRia
                 }
 
 
-                string caminhoMonitor = @"c:\cdt\evoldx.ini";
+                string caminhoMonitor = Funcoes.pastaCDT + "evoldx.ini";
 
                 if (File.Exists(caminhoMonitor))
                 {
