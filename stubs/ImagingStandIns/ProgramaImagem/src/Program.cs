@@ -1,9 +1,9 @@
 // Stands for an imaging program started by DigitalS (run under the program's own file name). It records the
-// It also plays the eVol programs CydaRia starts (the eVol viewer, FotonSync.exe).
 // call (name, arguments, working folder) in $STANDIN_DIR/ProgramasImagem/chamadas.log (STANDIN_DIR defaults to
 // ~/standin) and, when a file "<own file name>.pasta" lies beside it, leaves one blank radiograph in the folder
 // written on its first line, where "{id}" becomes the patient code of the call (-D<id>, /patid <id>, or the
 // second field of ToiVIEW.txt / PATID of CliniView.ini in the working folder).
+// It also plays the eVol programs CydaRia starts (the eVol viewer, FotonSync.exe).
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
