@@ -196,3 +196,41 @@ namespace CydaRia.Tests
         }
     }
 }
+
+namespace CydaRia.Tests
+{
+    /// <summary>The Serverodonto data source: the clinic's server found by GetClientData, the login (PostLoginHash) and the worklist (ListaPeriodoPost).</summary>
+    [Collection("ConfigCDT")]
+    public class ServerodontoTests
+    {
+        [Fact]
+        public void LoginNoServidorDaClinicaEListaDeTrabalho()
+        {
+            string pasta = Path.Combine(Remoto.Iniciar(), "clinicas", "so55.clinica.example");
+            Remoto.Novo("Serverodonto");
+            ((Configuracoes)ConfigCDT.ativo).ClinicaSOdonto = "55";
+            ((Configuracoes)ConfigCDT.ativo).ServidorSOdonto = "";
+            Directory.CreateDirectory(pasta);
+            File.WriteAllText(Path.Combine(pasta, "usuarios.txt"), "ana;123\n");
+            File.WriteAllText(Path.Combine(pasta, "atendimentos.json"), "[{\"Id\":1,\"SeqAtend\":501,\"Paciente\":\"Lia Mota\",\"Status\":\"N\",\"DataAtend\":\"" +
+                DateTime.Today.ToString("yyyy-MM-dd") + "T10:00:00\",\"Idade\":\"30a 2m\",\"Indicacao\":\"Dr. Reis\",\"Sexo\":\"F\"}]");
+            using (var f = new frmLogon())
+            {
+                Ambiente.Chama(f, "frmLogon_Load", null, EventArgs.Empty);
+                Ambiente.Campo<TextBox>(f, "txtUsuario").Text = "ana";
+                Ambiente.Campo<TextBox>(f, "txtSenha").Text = "errada";
+                Ambiente.Clica(f, "btnOk_Click");
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Ambiente.Campo<TextBox>(f, "txtSenha").Text = "123";
+                Ambiente.Clica(f, "btnOk_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal("http://so55.clinica.example", ((Configuracoes)ConfigCDT.ativo).ServidorSOdonto);
+            using (var f = new frmPrincipal())
+            {
+                var linha = Ambiente.Campo<RadGridView>(f, "grdAtendArquivo").Rows.Single();
+                Assert.Equal("Lia Mota", ((PacientesData.quabetro.Atendimento)linha.DataBoundItem).Paciente.NOME);
+            }
+        }
+    }
+}
