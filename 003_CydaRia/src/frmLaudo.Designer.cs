@@ -6,6 +6,7 @@ namespace CydaRia
         {
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.ToolStripMenuItem checkListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            System.Windows.Forms.ToolStripMenuItem laudoFaladoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             Telerik.WinControls.UI.GridViewImageColumn colDescImagem = new Telerik.WinControls.UI.GridViewImageColumn();
             Telerik.WinControls.UI.GridViewTextBoxColumn colDescRef = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewTextBoxColumn colDescNome = new Telerik.WinControls.UI.GridViewTextBoxColumn();
@@ -386,7 +387,7 @@ namespace CydaRia
             this.toolStripMenuItem2.Text = "Ajuda";
             this.exibirToolStripMenuItem.Name = "exibirToolStripMenuItem";
             this.exibirToolStripMenuItem.Text = "Exibir";
-            this.exibirToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.desenhosToolStripMenuItem, this.menuItemPainelImg, this.painelDeTomoToolStripMenuItem, checkListToolStripMenuItem, this.toolStripSeparator5, this.salvarPosiçãoJanelasToolStripMenuItem, this.restaurarJanelasToolStripMenuItem, this.restaurarPosiçãoDasJanelasToolStripMenuItem });
+            this.exibirToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.desenhosToolStripMenuItem, this.menuItemPainelImg, this.painelDeTomoToolStripMenuItem, checkListToolStripMenuItem, laudoFaladoToolStripMenuItem, this.toolStripSeparator5, this.salvarPosiçãoJanelasToolStripMenuItem, this.restaurarJanelasToolStripMenuItem, this.restaurarPosiçãoDasJanelasToolStripMenuItem });
             this.desenhosToolStripMenuItem.Name = "desenhosToolStripMenuItem";
             this.desenhosToolStripMenuItem.Text = "Desenhos";
             this.desenhosToolStripMenuItem.Checked = true;
@@ -399,6 +400,8 @@ namespace CydaRia
             this.painelDeTomoToolStripMenuItem.Click += this.painelDeTomoToolStripMenuItem_Click;
             checkListToolStripMenuItem.Text = "CheckList";
             checkListToolStripMenuItem.Click += this.checkListToolStripMenuItem_Click_1;
+            laudoFaladoToolStripMenuItem.Text = "Laudo falado";
+            laudoFaladoToolStripMenuItem.Click += this.laudoFaladoToolStripMenuItem_Click;
             this.salvarPosiçãoJanelasToolStripMenuItem.Name = "salvarPosiçãoJanelasToolStripMenuItem";
             this.salvarPosiçãoJanelasToolStripMenuItem.Text = "Salvar posição das janelas";
             this.salvarPosiçãoJanelasToolStripMenuItem.Click += this.salvarPosiçãoJanelasToolStripMenuItem_Click;

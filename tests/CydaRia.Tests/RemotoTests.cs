@@ -234,3 +234,31 @@ namespace CydaRia.Tests
         }
     }
 }
+
+namespace CydaRia.Tests
+{
+    /// <summary>Dictation: the editor joins the LaudoHub at ServerIB:8089 (the stand-in's hub) and shows each text relayed to it.</summary>
+    [Collection("ConfigCDT")]
+    public class DitadoTests
+    {
+        [Fact]
+        public void LaudoFaladoRecebeOsTextosDoHub()
+        {
+            string raiz = Remoto.Novo();
+            ConfigCDT.ativo.ServerIB = "127.0.0.1";
+            using (ServidorStandIn.Servidor hub = ServidorStandIn.Servidor.Iniciar(8089, Path.Combine(raiz, "hub")))
+            using (var f = FilmeTests.Exame(raiz))
+            {
+                Ambiente.Clica(f, "laudoFaladoToolStripMenuItem_Click");
+                var conexao = Ambiente.Campo<Microsoft.AspNet.SignalR.Client.HubConnection>(f, "connection");
+                for (int i = 0; i < 100 && conexao.State != Microsoft.AspNet.SignalR.Client.ConnectionState.Connected; i++) System.Threading.Thread.Sleep(100);
+                using (var w = new WebClient { Proxy = null, Encoding = System.Text.Encoding.UTF8 })
+                    w.UploadString("http://127.0.0.1:8089/laudohub/enviaTexto", "Dente 36 hígido.");
+                var texto = Ambiente.Campo<RichTextBox>(f, "richTxtCheckList");
+                for (int i = 0; i < 100 && !texto.Text.Contains("hígido"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.Equal("Dente 36 hígido.\n", texto.Text.Replace("\r", ""));
+                f.Close();
+            }
+        }
+    }
+}

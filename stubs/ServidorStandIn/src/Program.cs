@@ -1,7 +1,7 @@
 // Stand-in for the servers the programs reach by fixed host names (licence, update, client-data and
 // clinic servers, ...). Programs reach it as their HTTP proxy (http_proxy=http://127.0.0.1:<port> or
 // defaultProxy in the .config), so it receives absolute-URI requests and serves each by its Host.
-//   mono ServidorStandIn.exe [--porta 18480] [--pasta <folder>]
+//   mono ServidorStandIn.exe [--porta 18480] [--pasta <folder>] [--ditado 8089]
 // The folder (default $STANDIN_DIR/Servidor, else ~/standin/Servidor) holds the data each service serves
 // and pedidos.log, the record of every request.
 using System;
@@ -22,7 +22,8 @@ namespace ServidorStandIn
             {
                 if (args[i] == "--porta") porta = int.Parse(args[i + 1]);
                 else if (args[i] == "--pasta") pasta = args[i + 1];
-                else { Console.Error.WriteLine("uso: ServidorStandIn [--porta N] [--pasta DIR]"); return 1; }
+                else if (args[i] == "--ditado") Servidor.Iniciar(int.Parse(args[i + 1]), pasta ?? PastaPadrao());  // the dictation hub's own port (8089)
+                else { Console.Error.WriteLine("uso: ServidorStandIn [--porta N] [--pasta DIR] [--ditado N]"); return 1; }
             }
             using (var s = Servidor.Iniciar(porta, pasta ?? PastaPadrao()))
             {
