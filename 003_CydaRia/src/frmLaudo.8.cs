@@ -1,5 +1,6 @@
 using GalteVan;
 using GalteVan.quabetro;
+using GalteVan.Integradores;
 using PelraRex;
 using CydaRia.Properties;
 using LaudosData;
@@ -87,9 +88,8 @@ namespace CydaRia
                 // An empty FileName means the dialog was cancelled.
                 if (d.FileName != "")
                 {
-#if ASSINATURA // waits: Assinatura.assinarPDF, the PDF signing part (issue 8)
-                    Assinatura.assinarPDF(caminhoPDF, d.FileName as string, "<PDF_CERT_PASSWORD>", (d.FileName as string).ToLower().Replace(".pdf", "assinado.pdf"));
-#endif
+                    // d is the certificate; the signed copy goes beside the report's PDF
+                    Assinatura.assinarPDF(caminhoPDF, d.FileName as string, "<PDF_CERT_PASSWORD>", caminhoPDF.Replace(".pdf", "assinado.pdf"));
                 }
             }
             else
