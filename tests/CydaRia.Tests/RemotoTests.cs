@@ -262,3 +262,32 @@ namespace CydaRia.Tests
         }
     }
 }
+
+namespace CydaRia.Tests
+{
+    /// <summary>The program's start fetches the report checklist (CheckList.xml) from gd.example through the proxy.</summary>
+    public class CheckListTests
+    {
+        [Fact]
+        public void InicioBaixaOCheckList()
+        {
+            string servidor = Remoto.Iniciar();
+            Directory.CreateDirectory(Path.Combine(servidor, "checklist"));
+            File.WriteAllText(Path.Combine(servidor, "checklist", "CheckList.xml"), "<ArrayOfCheckList><CheckList><Texto>Seios maxilares</Texto></CheckList></ArrayOfCheckList>");
+            // CydaRia.exe runs from a folder of its own whose .config points the proxy at this test's stand-in;
+            // its libraries are found in the test's folder (MONO_PATH).
+            string bin = AppDomain.CurrentDomain.BaseDirectory, home = Path.Combine(Path.GetTempPath(), "cydariahome" + Remoto.Unico());
+            Directory.CreateDirectory(Path.Combine(home, "torteza", "CydaRia", "CheckList"));
+            File.Copy(Path.Combine(bin, "CydaRia.exe"), Path.Combine(home, "CydaRia.exe"));
+            string porta = ((WebProxy)WebRequest.DefaultWebProxy).Address.Port.ToString();
+            File.WriteAllText(Path.Combine(home, "CydaRia.exe.config"), File.ReadAllText(Path.Combine(bin, "CydaRia.exe.config")).Replace("127.0.0.1:18480", "127.0.0.1:" + porta));
+            var psi = new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(home, "CydaRia.exe") + "\"") { UseShellExecute = false, WorkingDirectory = home };
+            psi.EnvironmentVariables["HOME"] = home;
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["MONO_PATH"] = bin;
+            using (var p = System.Diagnostics.Process.Start(psi))
+                Assert.True(p.WaitForExit(120000));
+            Assert.Contains("Seios maxilares", File.ReadAllText(Path.Combine(home, "torteza", "CydaRia", "CheckList", "CheckList.xml")));
+        }
+    }
+}
