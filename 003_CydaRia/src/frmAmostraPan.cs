@@ -46,10 +46,11 @@ namespace CydaRia
             if (indiceAtual < 0 || indiceAtual >= files.Count) return;
             string arquivo = files[indiceAtual];
             Text = arquivo;
-            using (Bitmap b = new Bitmap(arquivo))
+            using (var stream = new MemoryStream(File.ReadAllBytes(arquivo)))
+            using (Image i = Image.FromStream(stream))
             {
-                cdtImageAnnotation1.Zoom = (float)cdtImageAnnotation1.Height / b.Height * 100;
-                cdtImageAnnotation1.abrir(new Bitmap(b), true);
+                cdtImageAnnotation1.Zoom = (float)cdtImageAnnotation1.Height / i.Height * 100;
+                cdtImageAnnotation1.abrir(i, true);
             }
             cdtImageAnnotation1.CaminhoImagem = Path.GetFullPath(arquivo.ToLower());
             string pt = arquivo.ToLower().Replace(".jpg", ".pt");

@@ -44,11 +44,12 @@ static class Ambiente
     static System.Windows.Forms.Timer vigia;
 
     /// <summary>
-    /// From now on every message box that opens on this thread is noted in Avisos and closed, so a test never
-    /// waits on one.
+    /// From now on every message box that opens on this thread is noted in Avisos (emptied here) and closed, so a
+    /// test never waits on one.
     /// </summary>
     public static void Mensagens()
     {
+        Avisos.Clear();
         if (vigia != null) return;
         vigia = new System.Windows.Forms.Timer { Interval = 50 };
         vigia.Tick += (s, e) =>
