@@ -291,3 +291,37 @@ namespace CydaRia.Tests
         }
     }
 }
+
+namespace CydaRia.Tests
+{
+    /// <summary>The AI service over https (the stand-in's TLS tunnel): the findings text and the visit, then the result page.</summary>
+    [Collection("ConfigCDT")]
+    public class LaudosIATests
+    {
+        [Fact]
+        public void EnviaOAtendimentoAoServicoDeIA()
+        {
+            string servidor = Remoto.Iniciar(), raiz = Remoto.Novo();
+            ConfigCDT.ativo.LicencaAtiva = new Licenca { Id = 77 };
+            // This process trusts the stand-in's authority (a machine would install standin-ca.crt).
+            System.Net.Security.RemoteCertificateValidationCallback antes = ServicePointManager.ServerCertificateValidationCallback;
+            ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => c.Issuer == "CN=ServidorStandIn CA";
+            try
+            {
+                using (var f = FilmeTests.Exame(raiz))
+                {
+                    var reg = f.GetRegistro();
+                    reg.Atendimento1.Paciente1.DATANASC = new DateTime(1990, 5, 1);
+                    reg.Atendimento1.Paciente1.SEXO = 'F';
+                    Ambiente.Clica(f, "btnReenviar_Click");
+                    string tipo = Ambiente.Campo<string>(f, "tipoOdontograma");
+                    Assert.True(File.Exists(Path.Combine(servidor, "ia", "77", "1234", "LDDN" + tipo + ".txt")));
+                    Assert.Contains("\"Nome\":\"Ana Lima\"", File.ReadAllText(Path.Combine(servidor, "ia", "77", "1234", "atendimento.json")));
+                }
+                using (var w = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                    Assert.Contains("Ana Lima", w.DownloadString("https://laudos-ia.example/app/ia/77/1234"));
+            }
+            finally { ServicePointManager.ServerCertificateValidationCallback = antes; }
+        }
+    }
+}

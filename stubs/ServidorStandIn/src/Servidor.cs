@@ -95,14 +95,21 @@ namespace ServidorStandIn
         private void Atender(TcpClient cliente)
         {
             using (cliente)
-            using (NetworkStream rede = cliente.GetStream())
+            using (Stream rede0 = cliente.GetStream())
             {
+                Stream rede = rede0;
                 var resposta = new Resposta();
                 Pedido pedido = null;
                 try
                 {
                     pedido = Ler(rede);
                     if (pedido == null) return;
+                    if (pedido.Metodo == "CONNECT")   // https: the request comes inside the tunnel (Tunel.cs)
+                    {
+                        Tunel.Abrir(ref rede, pedido, Pasta);
+                        pedido = Ler(rede, "https");
+                        if (pedido == null) return;
+                    }
                     IServico servico = pedido.Metodo == "CONNECT" ? null : servicos.FirstOrDefault(s => s.Atende(pedido.Host));
                     if (servico == null) resposta.Erro(pedido.Metodo == "CONNECT" ? 501 : 404, "nenhum serviço do stand-in atende " + pedido.Host);
                     else servico.Responder(pedido, resposta, Pasta);
@@ -136,7 +143,7 @@ namespace ServidorStandIn
             return Encoding.UTF8.GetString(b.ToArray()).TrimEnd('\r');
         }
 
-        private static Pedido Ler(NetworkStream s)
+        private static Pedido Ler(Stream s, string esquema = "http")
         {
             string inicio = Linha(s);
             if (string.IsNullOrEmpty(inicio)) return null;
@@ -150,7 +157,7 @@ namespace ServidorStandIn
             p.Cabecalhos.TryGetValue("Host", out string host);
             // a proxy gets "GET http://host/path"; a direct request gets "GET /path" with a Host header
             p.Url = p.Metodo == "CONNECT" ? new Uri("https://" + partes[1] + "/")
-                : partes[1].StartsWith("/") ? new Uri("http://" + (host ?? "localhost") + partes[1]) : new Uri(partes[1]);
+                : partes[1].StartsWith("/") ? new Uri(esquema + "://" + (host ?? "localhost") + partes[1]) : new Uri(partes[1]);
             foreach (string par in p.Url.Query.TrimStart('?').Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int i = par.IndexOf('=');
