@@ -179,8 +179,9 @@ namespace CydaRia
             this.label3.Visible = false;
             this.comboConcluido.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
             this.comboConcluido.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Todos"));
-            this.comboConcluido.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Pendentes"));
-            this.comboConcluido.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Concluídos"));
+            this.comboConcluido.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Não laudados"));
+            this.comboConcluido.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Urgentes não laudados"));
+            this.comboConcluido.Items.Add(new Telerik.WinControls.UI.RadListDataItem("Laudados"));
             this.comboConcluido.Location = new System.Drawing.Point(382, 6);
             this.comboConcluido.Name = "comboConcluido";
             this.comboConcluido.SelectedIndex = 0;

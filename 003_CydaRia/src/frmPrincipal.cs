@@ -1729,7 +1729,7 @@ namespace CydaRia
                 con.PROCESSO = form.idProcesso;
                 con.TIPOPROC = form.tipoProcesso;
                 con.NOMEPROCESSO = form.nomeProcesso;
-                con.ATENDIMENTO = regAtual.SEQATEND;
+                con.ATENDIMENTO = regAtual.ATENDIMENTO;
                 // FECHADO 0 marks an open step. darBaixa sets it to 1 with the closing time and
                 // user, and reverterBaixa sets it back to 0 and clears both times.
                 con.FECHADO = 0;

@@ -25,7 +25,9 @@ static class Ambiente
         string ini = Path.Combine(raiz, "CydaRia.ini");
         File.WriteAllText(ini, "[Config]\nFonteDados=" + fonteDados + "\nCaminhoDados=" + dados + "\nCaminhoImagens=" + raiz + "/imagens\n" +
             "PastaComum=" + raiz + "/pastacomum\nCaminhoOdontograma=" + dados + "/odontograma\nCaminhoDescricao=" + dados + "/descricao\nCaminhoCarimbo=" + dados + "/sprites\n" +
-            "MonitorarPasta=N\nGrupoPorPasta=N\nCaminhoCursor=" + raiz + "/cursor.ico\n");
+            "MonitorarPasta=N\nGrupoPorPasta=N\nCaminhoCursor=" + raiz + "/cursor.ico\n" +
+            // The FotonX database that .ci/fotonx.sh makes.
+            "ServerIB=127.0.0.1\nBaseFx=/var/lib/firebird/3.0/data/fotonx.fdb\n");
         // The drawing cursor the image views take (a plain arrow-sized icon).
         using (var b = new System.Drawing.Bitmap(32, 32))
         using (var ico = System.Drawing.Icon.FromHandle(b.GetHicon()))
@@ -43,6 +45,10 @@ static class Ambiente
     public static readonly System.Collections.Generic.List<string> Avisos = new System.Collections.Generic.List<string>();
     static System.Windows.Forms.Timer vigia;
 
+    /// <summary>What to do, once, with a dialog of that Name when it opens (the dialog answers as a user would).</summary>
+    public static readonly System.Collections.Generic.Dictionary<string, Action<System.Windows.Forms.Form>> Acoes =
+        new System.Collections.Generic.Dictionary<string, Action<System.Windows.Forms.Form>>();
+
     /// <summary>
     /// From now on every message box that opens on this thread is noted in Avisos (emptied here) and closed, so a
     /// test never waits on one.
@@ -54,6 +60,13 @@ static class Ambiente
         vigia = new System.Windows.Forms.Timer { Interval = 50 };
         vigia.Tick += (s, e) =>
         {
+            foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                if (Acoes.ContainsKey(f.Name))
+                {
+                    var acao = Acoes[f.Name];
+                    Acoes.Remove(f.Name);
+                    acao(f);
+                }
             foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
                 if (f.GetType().Name == "MessageBoxForm")
                 {
