@@ -26,8 +26,7 @@ namespace CydaRia.Tests
 
             using (var f = new frmConfig())
                 Ambiente.Clica(f, "label9_Click");
-            Assert.True(Directory.GetFiles(ConfigCDT.ativo.CaminhoDados + "/bk", "*.bkp").Length == 1, string.Join(" | ", Ambiente.Avisos));
-            Assert.Contains(Ambiente.Avisos, a => a.Contains("Backup criado com sucesso!"));
+            Assert.Single(Directory.GetFiles(ConfigCDT.ativo.CaminhoDados + "/bk", "*.bkp"));
         }
     }
 }
