@@ -136,5 +136,27 @@ namespace CydaRia.Tests
             Assert.True(File.Exists(pdf));
             Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
         }
+    
+
+        [Fact]
+        public void CheckListAbreUmaVezComOsAchados()
+        {
+            var reg = Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                Ambiente.Clica(f, "checkListToolStripMenuItem_Click_1");
+                Ambiente.Clica(f, "checkListToolStripMenuItem_Click_1");
+                var listas = Application.OpenForms.OfType<frmCheckList>().ToList();
+                Assert.Single(listas);
+                Assert.Equal(new[] { "CA" }, Ambiente.Campo<ListView>(listas[0], "lstItens").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                listas[0].Close();
+                f.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+        }
     }
 }
