@@ -158,5 +158,31 @@ namespace CydaRia.Tests
             }
             Assert.Empty(Ambiente.Avisos);
         }
+    
+
+        [Fact]
+        public void VisualizadorMostraAsImagensDoExame()
+        {
+            var reg = Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                Ambiente.Clica(f, "menuItemPainelImg_Click");
+                // The viewer is built on another thread and shown when it is ready.
+                for (int i = 0; i < 100 && Ambiente.Campo<frmVisualizador>(f, "frmVisu") == null; i++)
+                {
+                    System.Threading.Thread.Sleep(20);
+                    Application.DoEvents();
+                }
+                var visu = Ambiente.Campo<frmVisualizador>(f, "frmVisu");
+                Assert.NotNull(visu);
+                Assert.Equal(new[] { "001234p0.JPG" }, Ambiente.Campo<ucVisualizador>(visu, "ucVisualizador1").Arquivos.Select(Path.GetFileName).ToArray());
+                f.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+        }
     }
 }
