@@ -184,5 +184,39 @@ namespace CydaRia.Tests
             }
             Assert.Empty(Ambiente.Avisos);
         }
+    
+
+        [Fact]
+        public void PesquisaDigitacaoRapidaEJanelas()
+        {
+            var reg = Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
+                // "+" needs every term in the name; "*" takes either term, in the name or the reference.
+                f.AbreLista("car+ie");
+                Assert.Equal(new[] { "CA" }, grd.Rows.Select(r => ((Descricao)r.DataBoundItem).Referencia).ToArray());
+                f.AbreLista("ml*CA");
+                Assert.Equal(2, grd.Rows.Count);
+                f.AbreLista("");
+
+                // "36/CA" stamps the caries finding on tooth 36 and lists what was typed.
+                var teclado = Ambiente.Campo<TextBox>(f, "txtTeclado");
+                teclado.Text = "36/CA";
+                Ambiente.Chama(f, "txtTeclado_KeyDown", teclado, new KeyEventArgs(Keys.Enter));
+                Assert.Contains(Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAodontograma").getDesenhos(), d => d.Tag == "CA" && d.Tipo == TipoDesenho.Carimbo);
+                Assert.Single(Ambiente.Campo<RadGridView>(f, "grdDigitados").Rows);
+
+                // The window layout is kept per chart type.
+                Ambiente.Clica(f, "salvarPosiçãoJanelasToolStripMenuItem_Click");
+                Assert.True(File.Exists(ConfigCDT.ativo.CaminhoDados + "/Janelasadu.jan"));
+                f.Close();
+            }
+            Assert.Equal(new[] { "CydaRia: Salvo com sucesso!" }, Ambiente.Avisos.ToArray());
+        }
     }
 }
