@@ -5,6 +5,7 @@ using LaudosData;
 using LaudosData.quabetro;
 using LaudosData.ZALLELOR;
 using Telerik.WinControls.UI;
+using GalteVan;
 using Xunit;
 
 namespace CydaRia.Tests
@@ -105,6 +106,43 @@ namespace CydaRia.Tests
                 Ambiente.Clica(f, "liberarLaudoToolStripMenuItem_Click");
                 Assert.Null(new AtendimentoAgendamentoZALLELOR(cs, "FotonX").getItem(ag.ID).LAUDO);
             }
+            Assert.Empty(Ambiente.Avisos);
+        }
+    
+
+        [Fact]
+        public void NotaDoFuncionarioNoLaudo()
+        {
+            var reg = LaudoTests.Exame();
+            ConfigCDT.ativo.FonteDados = "FotonX";
+            string cs = ConfigCDT.ativo.ConexaoFB;
+            var ag = NovoExame(DiaUnico());
+            reg.ID = ag.ID;
+            reg.ATENDIMENTO = ag.ATENDIMENTO;
+            var fun = new Funcionario { NOME = "Radiologista " + rnd.Next(), ACESSO = "n" + rnd.Next(), SENHA = "x" };
+            new FuncionarioZALLELOR(cs).Insere(fun);
+            ConfigCDT.ativo.UsuarioLogado = fun.ID;
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                // The first finding marked records who is writing the report.
+                var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
+                grd.Rows.First(r => ((Descricao)r.DataBoundItem).Referencia == "CA").IsSelected = true;
+                var caixa = new Desenho { Tipo = TipoDesenho.Quadro, X = 110, Y = 210, X2 = 130, Y2 = 230, Tag = "CA", Grupo = "1" };
+                Ambiente.Campo<GalteVan.CDTImageAnnotation>(f, "cdtIAodontograma").getDesenhos().Add(caixa);
+                Ambiente.Chama(f, "cdtIAimagem_SoltaMouse", caixa, true);
+                var notas = Ambiente.Campo<RadGridView>(f, "grdFuncLaudo");
+                Assert.Single(notas.Rows);
+                notas.Rows[0].IsSelected = true;
+                Ambiente.Campo<TextBox>(f, "txtObs").Text = "Conferir o 36";
+                Ambiente.Clica(f, "btnSalvarObs_Click");
+                f.Close();
+            }
+            var nota = new FuncionarioLaudoZALLELOR(cs).GetFuncAtend(fun.ID, ag.ATENDIMENTO.Value);
+            Assert.Equal("Conferir o 36", nota.OBSERVACAO);
             Assert.Empty(Ambiente.Avisos);
         }
     }

@@ -170,12 +170,16 @@ namespace Telerik.WinControls.UI
             get => Linha.Selected;
             set
             {
+                // Moving the current cell first empties the selection: that step raises no SelectionChanged
+                // (handlers read SelectedRows[0]); selecting the row raises it once.
                 if (value && Linha.Cells.Count > 0)
                 {
                     var celula = Linha.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
-                    if (celula != null) Grade.CurrentCell = celula;
+                    if (celula != null) { Grade.calado = true; try { Grade.CurrentCell = celula; } finally { Grade.calado = false; } }
                 }
+                int avisos = Grade.avisos;
                 Linha.Selected = value;
+                if (value && Grade.avisos == avisos) Grade.AvisarSelecao();
             }
         }
         public bool IsCurrent { get => Grade.CurrentRow == Linha; set { if (value) IsSelected = true; } }
@@ -374,8 +378,12 @@ namespace Telerik.WinControls.UI
 
         protected override void OnSelectionChanged(EventArgs e)
         {
-            if (!religando && !descartando) base.OnSelectionChanged(e);
+            if (!religando && !descartando && !calado) { avisos++; base.OnSelectionChanged(e); }
         }
+
+        internal bool calado;
+        internal int avisos;
+        internal void AvisarSelecao() { OnSelectionChanged(EventArgs.Empty); }
 
         bool descartando;
         protected override void Dispose(bool disposing)
