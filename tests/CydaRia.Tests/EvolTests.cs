@@ -70,7 +70,7 @@ namespace CydaRia.Tests
                 t.Tick += (s, e) =>
                 {
                     var p = Application.OpenForms.OfType<frmPastasDicom>().FirstOrDefault();
-                    if (p == null) return;
+                    if (p == null || Ambiente.Campo<RadGridView>(p, "grdPastas").Rows.Count == 0) return;
                     t.Stop();
                     Ambiente.Campo<RadGridView>(p, "grdPastas").Rows[0].IsSelected = true;
                     Ambiente.Chama(p, "grdAparelhos_CellDoubleClick", null, null);

@@ -31,6 +31,7 @@ namespace CydaRia.Tests
                     Pasta = Path.Combine(Path.GetTempPath(), "cydariasrv" + Guid.NewGuid().ToString("N").Substring(0, 8));
                     servidor = ServidorStandIn.Servidor.Iniciar(0, Pasta);
                     WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + servidor.Porta);
+                    Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + servidor.Porta);   // HttpClient's own default
                 }
             return Pasta;
         }
@@ -40,6 +41,7 @@ namespace CydaRia.Tests
         {
             string raiz = Ambiente.Novo(fonteDados);
             ConfigCDT.ativo.PastaComum = Path.Combine(raiz, "pastacomum");
+            ConfigCDT.ativo.UsuarioLogado = 0;   // no one logged in, as the remote and outside programs find it
             ConfigCDT.ativo.CaminhoOdontograma = Path.Combine(raiz, "odontograma");
             foreach (string tipo in new[] { "adulto", "infantil", "numerado", "tomografico" })
             {
@@ -322,6 +324,26 @@ namespace CydaRia.Tests
                     Assert.Contains("Ana Lima", w.DownloadString("https://laudos-ia.example/app/ia/77/1234"));
             }
             finally { ServicePointManager.ServerCertificateValidationCallback = antes; }
+        }
+    }
+}
+
+namespace CydaRia.Tests
+{
+    /// <summary>The main window tells the licence server that the station is in use (the server's answer is not read).</summary>
+    [Collection("ConfigCDT")]
+    public class UsoTests
+    {
+        [Fact]
+        public void TelaPrincipalAvisaOUso()
+        {
+            string log = Path.Combine(Remoto.Iniciar(), "pedidos.log");
+            Remoto.Novo();
+            ConfigCDT.ativo.LicencaAtiva = new Licenca { Id = 5, RazaoSocial = "Clínica" };
+            int antes = File.Exists(log) ? File.ReadAllLines(log).Count(l => l.Contains("a=usou")) : 0;
+            using (new frmPrincipal())
+                for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Count(l => l.Contains("a=usou")) == antes); i++) System.Threading.Thread.Sleep(100);
+            Assert.Contains(File.ReadAllLines(log), l => l.Contains("GET http://gd.licencas.example/") && l.Contains("a=usou"));
         }
     }
 }
