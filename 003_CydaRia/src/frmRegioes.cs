@@ -204,8 +204,8 @@ namespace CydaRia
         public void carregaOdontograma()
         {
             comboTipo.Items.Clear();
-            // Each sub-folder is a chart type, listed by its last path segment.
-            String[] pastas = Directory.GetDirectories(LaudosData.ConfigCDT.ativo.CaminhoOdontograma);
+            // Each sub-folder is a chart type, listed by its last path segment, in name order.
+            String[] pastas = Directory.GetDirectories(LaudosData.ConfigCDT.ativo.CaminhoOdontograma).OrderBy(p => p).ToArray();
             foreach (var i in pastas)
             {
                 String[] nome = i.Split('\\', '/');

@@ -13,7 +13,7 @@ namespace CydaRia.Tests
     [Collection("ConfigCDT")]
     public class RegioesTests
     {
-        [Fact(Skip = "waits: the grid replacement drops frmRegioes' sub-region columns when the form opens (stubs/Telerik.WinControls, issue 3)")]
+        [Fact]
         public void RegiaoNovaComSubRegiaoEGravadaNoTipoDoOdontograma()
         {
             LaudoTests.Exame();
