@@ -64,6 +64,34 @@ namespace CydaRia.Tests
         }
 
         [Fact]
+        public void ConcluiNoFotonXFechaOLaudoEOsProcessos()
+        {
+            string raiz = Remoto.Novo("FotonX");
+            ConfigCDT.ativo.CaminhoDot = Modelo(raiz, "laudo.dot");
+            int seq = new Random(Guid.NewGuid().GetHashCode()).Next(1000000, 99999999);
+            var db = new LaudosData.quabetro.IBEnts(ConfigCDT.ativo.ConexaoFB);
+            var pac = new Paciente { NOME = "Paciente " + seq };
+            db.Add(pac); db.SaveChanges();
+            var atd = new Atendimento { PACIENTE = pac.ID, DATAATEND = DateTime.Today, URGENTE = 'N' };
+            db.Add(atd); db.SaveChanges();
+            var reg = new Atendimento_Agendamento { ATENDIMENTO = atd.ID, SEQATEND = seq, DATAATEND = DateTime.Today, LAUDO = 'L' };
+            var processo = new ControleProcesso { ATENDIMENTO = atd.ID, TIPOPROC = 3, NOMEPROCESSO = "Laudo", FECHADO = 0 };
+            db.Add(reg); db.Add(processo); db.SaveChanges();
+            reg.Atendimento1 = new Atendimento { IDADE = "40a", Paciente1 = pac, Indicacao1 = new Indicacao { NOME = "Dr. Rui" } };
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Ambiente.Clica(f, "btnGerarOdont_Click");
+                var barra = Application.OpenForms.OfType<frmBarraFerramenta>().Single();
+                Ambiente.Clica(barra, "pboxConcluido_Click");
+                Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
+            }
+            Assert.Equal('C', new LaudosData.ZALLELOR.AtendimentoAgendamentoZALLELOR().PesquisaCodigoPaciente(seq.ToString()).Single().LAUDO);
+            Assert.Equal(1, new LaudosData.ZALLELOR.ControleProcessoZALLELOR().listarPorAtendimentoETipo(atd.ID, 3).Single().FECHADO);
+        }
+
+        [Fact]
         public void TextoDoLaudoEmOrdemDeDentesEDescricoes()
         {
             Remoto.Novo();
