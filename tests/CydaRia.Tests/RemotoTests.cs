@@ -234,6 +234,29 @@ namespace CydaRia.Tests
                 Assert.Equal("Lia Mota", ((PacientesData.quabetro.Atendimento)linha.DataBoundItem).Paciente.NOME);
             }
         }
+
+        [Fact]
+        public void BaixaAPanoramicaDoServidorDaClinica()
+        {
+            string pasta = Path.Combine(Remoto.Iniciar(), "clinicas", "so56.clinica.example", "atendimentos");
+            Remoto.Novo("FotonX");
+            ConfigCDT.ativo.LicencaAtiva = new Licenca { Id = 56 };
+            ((Configuracoes)ConfigCDT.ativo).ServidorSOdonto = "";
+            int seq = new Random(Guid.NewGuid().GetHashCode()).Next(1000000, 9999999);
+            Directory.CreateDirectory(Path.Combine(pasta, seq.ToString()));
+            File.WriteAllText(Path.Combine(pasta, seq.ToString(), "p0.jpg"), "panoramica " + seq);
+            var reg = new LaudosData.quabetro.Atendimento_Agendamento { ID = 0, SEQATEND = seq, DATAATEND = DateTime.Today };
+            using (var f = new frmPrincipal())
+            {
+                var grd = Ambiente.Campo<RadGridView>(f, "grdAtendimento");
+                grd.DataSource = new System.Collections.Generic.List<LaudosData.quabetro.Atendimento_Agendamento> { reg };
+                grd.Rows[0].IsSelected = true;
+                Ambiente.Chama(f, "grdAtendimento_SelectionChanged", grd, EventArgs.Empty);
+                Ambiente.Clica(f, "baixarImagensSOToolStripMenuItem_Click");
+            }
+            Assert.Empty(Ambiente.Avisos);
+            Assert.Equal("panoramica " + seq, File.ReadAllText(((Configuracoes)ConfigCDT.ativo).ImagensAtendimento(seq) + "p0.jpg"));
+        }
     }
 }
 
