@@ -145,5 +145,33 @@ namespace CydaRia.Tests
             Assert.Equal("Conferir o 36", nota.OBSERVACAO);
             Assert.Empty(Ambiente.Avisos);
         }
+    
+
+        [Fact]
+        public void AbrirOLaudoTravaEFecharLibera()
+        {
+            LaudoTests.Exame();
+            ConfigCDT.ativo.FonteDados = "FotonX";
+            ConfigCDT.ativo.UsuarioLogado = 0;
+            string cs = ConfigCDT.ativo.ConexaoFB;
+            DateTime dia = DiaUnico();
+            var ag = NovoExame(dia);
+            Ambiente.Mensagens();
+            using (var f = new frmPrincipal())
+            {
+                Ambiente.Campo<RadDateTimePicker>(f, "dateAtendInicio").Value = dia;
+                Ambiente.Campo<RadDateTimePicker>(f, "dateAtendFim").Value = dia;
+                Ambiente.Chama(f, "grdAtendimento_CellDoubleClick", null, null);
+                var laudo = Application.OpenForms.OfType<frmLaudo>().Single();
+                Application.DoEvents();
+                var aberto = new AtendimentoAgendamentoZALLELOR(cs, "FotonX").getItem(ag.ID);
+                Assert.Equal('L', aberto.LAUDO);
+                Assert.Equal(0, aberto.USUARIOLAUDO);
+                laudo.Close();
+                laudo.Dispose();
+            }
+            Assert.Null(new AtendimentoAgendamentoZALLELOR(cs, "FotonX").getItem(ag.ID).LAUDO);
+            Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
+        }
     }
 }

@@ -34,7 +34,8 @@ namespace CydaRia.Tests
             Directory.CreateDirectory(cfg.CaminhoImagens + "/001");
             using (var b = Figura(400, 200)) b.Save(cfg.CaminhoImagens + "/001/001234p0.JPG", System.Drawing.Imaging.ImageFormat.Png);
             string odonto = cfg.CaminhoOdontograma;
-            using (var b = Figura(600, 300)) b.Save(odonto + "/adulto/imgMaior.png", System.Drawing.Imaging.ImageFormat.Png);
+            foreach (string tipo in new[] { "adulto", "infantil", "numerado", "tomografico" })
+                using (var b = Figura(600, 300)) b.Save(odonto + "/" + tipo + "/imgMaior.png", System.Drawing.Imaging.ImageFormat.Png);
             var regioes = new RegiaoZALLELOR(odonto + "/adulto");
             var r = new Regiao { Nome = "Dente 36", Abreviado = "D36", Ordem = 36, Desenhos = new List<Desenho>(), Detalhes = new List<Regiao>() };
             r.Detalhes.Add(new Regiao { Nome = "Oclusal", Abreviado = "O", Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Quadro, X = 100, Y = 200, X2 = 140, Y2 = 240 }, new Desenho { Tipo = TipoDesenho.Texto, Texto = "36", X = 120, Y = 220, X2 = 120, Y2 = 220 } } });

@@ -1,10 +1,8 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security;
-using System.ServiceModel.Configuration;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
@@ -24,11 +22,12 @@ namespace CydaRia.br.com
 
         internal static string Endereco(string nomeEndpoint)
         {
-            ClientSection cs = ConfigurationManager.GetSection("system.serviceModel/client") as ClientSection;
-            if (cs != null)
-                foreach (ChannelEndpointElement e in cs.Endpoints)
-                    if (e.Name == nomeEndpoint) return e.Address.ToString();
-            throw new InvalidOperationException("Endpoint não configurado: " + nomeEndpoint);
+            // Read from the .config file itself (system.serviceModel/client/endpoint).
+            XElement ep = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Descendants("endpoint")
+                .FirstOrDefault(e => (string)e.Attribute("name") == nomeEndpoint);
+            if (ep == null)
+                throw new InvalidOperationException("Endpoint não configurado: " + nomeEndpoint);
+            return (string)ep.Attribute("address");
         }
 
         internal static T Chamar<T>(string nomeEndpoint, string operacao, object seguranca, params object[] nomesEValores)
