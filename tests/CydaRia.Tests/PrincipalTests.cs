@@ -63,5 +63,26 @@ namespace CydaRia.Tests
                 Assert.Equal("Dra. Eva", linha.Cells["NOME_INDI"].Value);
             }
         }
+    
+
+        [Fact]
+        public void AtendimentoDaListaAbreNoEditor()
+        {
+            LaudoTests.Exame();
+            Visita(1234, "Ana Lima", DateTime.Now);
+            Ambiente.Mensagens();
+            using (var f = new frmPrincipal())
+            {
+                Ambiente.Chama(f, "grdAtendArquivo_CellDoubleClick", null, null);
+                var laudo = Application.OpenForms.OfType<frmLaudo>().Single();
+                Assert.Equal(1234, laudo.GetRegistro().SEQATEND);
+                Assert.Contains("Ana Lima", laudo.Text);
+                // Asking again only brings the open report forward.
+                Ambiente.Chama(f, "grdAtendArquivo_CellDoubleClick", null, null);
+                Assert.Single(Application.OpenForms.OfType<frmLaudo>());
+                laudo.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+        }
     }
 }
