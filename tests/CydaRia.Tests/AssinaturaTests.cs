@@ -66,7 +66,9 @@ namespace CydaRia.Tests
                     todos.OfType<Button>().First(b => b.Visible && b.DialogResult != DialogResult.Cancel && b.Enabled).PerformClick();
                 };
                 t.Start();
+                string pastaAtual = Environment.CurrentDirectory;   // Mono's file dialog moves it (the test's .config is found from it)
                 Ambiente.Clica(f, "assinarPDFToolStripMenuItem_Click");
+                Environment.CurrentDirectory = pastaAtual;
                 t.Dispose();
 
                 byte[] assinado = File.ReadAllBytes(pdf.Replace(".pdf", "assinado.pdf"));

@@ -60,10 +60,15 @@ namespace Telerik.OpenAccess
         private readonly Dictionary<object, Entrada> porObjeto = new Dictionary<object, Entrada>(new PorReferencia());
         private readonly List<Entrada> novos = new List<Entrada>();
 
+        /// <summary>The .config's connection strings, read once: under Mono, opening a Firebird connection leaves
+        /// ConfigurationManager.ConnectionStrings without them for the rest of the process.</summary>
+        private static readonly Dictionary<string, string> CadeiasDoConfig = ConfigurationManager.ConnectionStrings.Cast<ConnectionStringSettings>()
+            .GroupBy(c => c.Name).ToDictionary(g => g.Key, g => g.Last().ConnectionString);
+
         protected OpenAccessContextBase(string connectionStringName, BackendConfiguration backendConfiguration, MetadataSource metadataSource)
         {
-            ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings[connectionStringName];
-            cadeia = cs != null ? cs.ConnectionString : connectionStringName;
+            string cs;
+            cadeia = CadeiasDoConfig.TryGetValue(connectionStringName, out cs) ? cs : connectionStringName;
             backend = backendConfiguration;
             mapas = metadataSource.Ler();
         }
