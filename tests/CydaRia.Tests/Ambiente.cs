@@ -45,6 +45,10 @@ static class Ambiente
     public static readonly System.Collections.Generic.List<string> Avisos = new System.Collections.Generic.List<string>();
     static System.Windows.Forms.Timer vigia;
 
+    /// <summary>Answers to give to the next message boxes that ask (the button with that result is clicked).</summary>
+    public static readonly System.Collections.Generic.Queue<System.Windows.Forms.DialogResult> Respostas =
+        new System.Collections.Generic.Queue<System.Windows.Forms.DialogResult>();
+
     /// <summary>What to do, once, with a dialog of that Name when it opens (the dialog answers as a user would).</summary>
     public static readonly System.Collections.Generic.Dictionary<string, Action<System.Windows.Forms.Form>> Acoes =
         new System.Collections.Generic.Dictionary<string, Action<System.Windows.Forms.Form>>();
@@ -56,6 +60,7 @@ static class Ambiente
     public static void Mensagens()
     {
         Avisos.Clear();
+        Respostas.Clear();
         if (vigia != null) return;
         vigia = new System.Windows.Forms.Timer { Interval = 50 };
         vigia.Tick += (s, e) =>
@@ -72,7 +77,12 @@ static class Ambiente
                 {
                     var texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Avisos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
-                    f.Close();
+                    // The box's buttons run left to right: Yes/OK first, No/Cancel last.
+                    var botoes = f.Controls.OfType<System.Windows.Forms.Button>().OrderBy(b => b.Left).ToList();
+                    var botao = Respostas.Count == 0 || botoes.Count == 0 ? null
+                        : Respostas.Peek() == System.Windows.Forms.DialogResult.Yes || Respostas.Peek() == System.Windows.Forms.DialogResult.OK ? botoes.First() : botoes.Last();
+                    if (botao != null) { Respostas.Dequeue(); botao.PerformClick(); }
+                    else f.Close();
                 }
         };
         vigia.Start();

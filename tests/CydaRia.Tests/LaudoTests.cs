@@ -212,12 +212,23 @@ namespace CydaRia.Tests
                 Assert.Contains(Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAodontograma").getDesenhos(), d => d.Tag == "CA" && d.Tipo == TipoDesenho.Carimbo);
                 Assert.Single(Ambiente.Campo<RadGridView>(f, "grdDigitados").Rows);
 
+                // An empty zoom preset offers to keep the odontogram's current view; then it restores that view.
+                var odonto = Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAodontograma");
+                odonto.Zoom = 150;
+                var p1 = Ambiente.Campo<Panel>(f, "pnPosicao").Controls.OfType<Button>().First(b => b.Text == "P1");
+                Ambiente.Respostas.Enqueue(DialogResult.Yes);
+                p1.PerformClick();
+                Assert.Contains("\"Nome\":\"P1\"", File.ReadAllText(ConfigCDT.ativo.CaminhoDados + "/Posicoes_adu.pod"));
+                odonto.Zoom = 80;
+                p1.PerformClick();
+                Assert.True(Math.Abs(odonto.Zoom - 150) < 1);
+
                 // The window layout is kept per chart type.
                 Ambiente.Clica(f, "salvarPosiçãoJanelasToolStripMenuItem_Click");
                 Assert.True(File.Exists(ConfigCDT.ativo.CaminhoDados + "/Janelasadu.jan"));
                 f.Close();
             }
-            Assert.Equal(new[] { "CydaRia: Salvo com sucesso!" }, Ambiente.Avisos.ToArray());
+            Assert.Equal(new[] { ": Salvar posicao?", "CydaRia: Salvo com sucesso!" }, Ambiente.Avisos.ToArray());
         }
     }
 }
