@@ -45,7 +45,7 @@ namespace GalteVan
         public string CaminhoImpressao { get; set; }
         public string CaminhoDicom { get; set; }
         public string CaminhoExecutavel { get; set; }
-        public string PastaComum { get; set; }
+        public string PastaComum { get; set; } = Funcoes.pastaTORTEZA + "PastaComum";
         public string PastaAvulsa { get; set; }
         public string PastaTema { get; set; }
         public string PastaFW { get; set; }
