@@ -163,7 +163,7 @@ namespace CydaRia
             {
                 if (frm.Name == "frmPaciente")
                 {
-                    ((dynamic)frm).atualizarIndicacoes();  // CydaRia's or DigitalS's frmPaciente (this form is compiled into both)
+                    ((dynamic)frm).atualizarIndicacoes();  // CydaRia's or DigitalS's frmPaciente (DigitalS opens this form too)
                     break;
                 }
             }
