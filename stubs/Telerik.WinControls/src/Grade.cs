@@ -385,6 +385,17 @@ namespace Telerik.WinControls.UI
         internal int avisos;
         internal void AvisarSelecao() { OnSelectionChanged(EventArgs.Empty); }
 
+        // A click or a key moves the selection in several steps (emptied, then the new row): it is reported once.
+        void UmaSelecao(Action passo)
+        {
+            var antes = SelectedRows;
+            calado = true;
+            try { passo(); } finally { calado = false; }
+            if (!antes.SequenceEqual(SelectedRows)) AvisarSelecao();
+        }
+        protected override void OnMouseDown(MouseEventArgs e) => UmaSelecao(() => base.OnMouseDown(e));
+        protected override void OnKeyDown(KeyEventArgs e) => UmaSelecao(() => base.OnKeyDown(e));
+
         bool descartando;
         protected override void Dispose(bool disposing)
         {
@@ -440,7 +451,7 @@ namespace Telerik.WinControls.UI
             if (linha != null && linha.BackColor != Color.Empty)
             {
                 e.CellStyle.BackColor = linha.BackColor;
-                if (linha.IsSelected) e.CellStyle.SelectionBackColor = linha.BackColor;
+                if (linha.IsSelected) { e.CellStyle.SelectionBackColor = linha.BackColor; e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor; }
             }
             if (CellFormatting == null) return;
             var celula = new GridDataCellElement(info, c, base.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) { Text = Convert.ToString(e.Value) };
