@@ -49,7 +49,7 @@ namespace DigitalS.Tests
             Assert.True(File.Exists(cfg.CaminhoImagem("9100")));
         }
 
-        /// <summary>A complement added in frmComplemento appears in the device form's complement list.</summary>
+        /// <summary>A complement added in frmComplemento appears in the device form's complement list; a device is saved there.</summary>
         [Fact]
         public void ComplementoNovoApareceNoAparelho()
         {
@@ -58,6 +58,13 @@ namespace DigitalS.Tests
             var frm = new frmAparelho();
             var combo = Ambiente.Campo<ComboBox>(frm, "cmbComplemento");
             Assert.Contains(combo.Items.Cast<object>(), i => combo.GetItemText(i) == "pan (Panorâmica)");
+            // A new device saved as the default one: stored in the shared folder with the next Id, and named in the settings.
+            Ambiente.Chamar(frm, "btnNovo_Click");
+            Ambiente.Campo<TextBox>(frm, "txtNome").Text = "Sensor Sala 3";
+            Ambiente.Campo<CheckBox>(frm, "ckbAprPadrao").Checked = true;
+            Ambiente.Chamar(frm, "btnSalvar_Click");
+            var salvo = new AparelhoZALLELOR(ConfigDS.ativo.PastaComum + "\\Aparelhos").listar().Single(a => a.Nome == "Sensor Sala 3");
+            Assert.Equal(salvo.Id + "", ConfigDS.ativo.AparelhoPadrao);
         }
 
         /// <summary>Protocol groups: the nine seeded ones, a new one gets the next Id.</summary>

@@ -13,7 +13,7 @@ namespace DigitalS.Tests
     [Collection("DigitalS")]
     public class ConsultaTests
     {
-        /// <summary>The controller builds the SO main window with the program's menus; it lists the visits of the local files.</summary>
+        /// <summary>The controller builds the SO main window with the program's menus; it lists and searches the visits of the local files.</summary>
         [Fact]
         public void ListaAtendimentosDosArquivosComMenusDoPrograma()
         {
@@ -27,6 +27,10 @@ namespace DigitalS.Tests
             var menu = Ambiente.Campo<ToolStripMenuItem>(frm, "mnuConfiguracoes");
             Assert.NotNull(menu.DropDownItems["mnuAparelhos"]);
             Assert.Equal(10, Ambiente.Campo<ContextMenuStrip>(frm, "cmsLinha").Items.Count);
+            // The search box finds the patient's visits by name.
+            Ambiente.Campo<TextBox>(frm, "txtPesquisa").Text = "exemplo";
+            frm.listar();
+            Assert.Contains((System.Collections.Generic.List<Atendimento_Agendamento>)Ambiente.Campo<DataGridView>(frm, "grdAtendimentos").DataSource, a => a.SEQATEND == 1);
             frm.Close();
         }
 
@@ -41,6 +45,66 @@ namespace DigitalS.Tests
             frmDigitalS exame = Application.OpenForms.OfType<frmDigitalS>().Single();
             Assert.Equal("Ana Exemplo", exame.getRegistro().NomePaciente);
             exame.Close();
+        }
+
+        /// <summary>
+        /// From the main window: "Usuários" opens CydaRia's user form on DigitalS's users, "Impressoras" the DICOM
+        /// printers of its shared folder, the row menu's "Imprimir"
+        /// opens the visit's exam window on its printing tab; the patient form's referrer button opens CydaRia's
+        /// referrers form on DigitalS's referrers.
+        /// </summary>
+        [Fact]
+        public void MenusAbremUsuariosEImpressaoDaVisitaEPacienteAbreIndicacoes()
+        {
+            ConfigDS cfg = Ambiente.Preparar();
+            new PacientesData.ZALLELOR.IndicacaoZALLELOR(cfg.CaminhoDados + "\\Indicacao").Salvar(new PacientesData.quabetro.Indicacao { ID = 5, NOME = "Dra. Lia" });
+            var controlador = new AppGuiController(41);
+            frmConsulta frm = (frmConsulta)controlador.getGUI();
+            frm.Show();
+            Ambiente.Campo<ToolStripMenuItem>(frm, "mnuConfiguracoes").DropDownItems["mnuUsuarios"].PerformClick();
+            var usuarios = Application.OpenForms.OfType<CydaRia.frmUsuario>().Single();
+            Ambiente.Chamar(usuarios, "btnOkPesquisar_Click");
+            Assert.Contains(((System.Collections.IEnumerable)Ambiente.Campo<DataGridView>(usuarios, "dataGridView1").DataSource).Cast<LaudosData.quabetro.Usuario>(), u => u.Login == "CDT");
+            usuarios.Close();
+            new GalteVan.ZALLELOR.DryZALLELOR(cfg.PastaComum + "\\Impressoras").Salvar(new GalteVan.quabetro.Dry { Id = 3, Nome = "Dry Sala 2" });
+            Ambiente.Campo<ToolStripMenuItem>(frm, "mnuConfiguracoes").DropDownItems["mnuImpressoras"].PerformClick();
+            var impressoras = Application.OpenForms.OfType<GalteVan.frmDry>().Single();
+            var lst = (ListBox)impressoras.Controls.Find("lstImpressoras", true)[0];
+            Assert.Contains("Dry Sala 2", lst.Items.Cast<object>().Select(lst.GetItemText));
+            impressoras.Close();
+
+            frm.seqAtend = 1;
+            Ambiente.Campo<ContextMenuStrip>(frm, "cmsLinha").Items["mnuImprimir"].PerformClick();
+            frmDigitalS exame = Application.OpenForms.OfType<frmDigitalS>().Single();
+            Assert.Equal("Ana Exemplo", exame.getRegistro().NomePaciente);
+            Assert.Equal("tabImpressao", Ambiente.Campo<TabControl>(exame, "tabs").SelectedTab.Name);
+            exame.Close();
+            frm.Close();
+
+            var paciente = new frmPaciente();
+            Ambiente.Chamar(paciente, "btnIndicacao_Click");
+            var indicacoes = Application.OpenForms.OfType<CydaRia.frmIndicacoes>().Single();
+            Ambiente.Campo<TextBox>(indicacoes, "txtPesquisa").Text = "lia";
+            Ambiente.Chamar(indicacoes, "btnOkPesquisar_Click");
+            Assert.Equal("Dra. Lia", ((System.Collections.Generic.List<PacientesData.quabetro.Indicacao>)Ambiente.Campo<Telerik.WinControls.UI.RadGridView>(indicacoes, "grdIndicacao").DataSource).Single().NOME);
+            indicacoes.Close();
+        }
+
+        /// <summary>The logon that follows the licence check offers DigitalS's users: the sample user CDT/cdt gets in.</summary>
+        [Fact]
+        public void LogonAceitaOUsuarioDosArquivosDoDigitalS()
+        {
+            Ambiente.Preparar();
+            var controlador = new AppGuiController(41);
+            var logon = new PelraRex.TORTEZALogon();
+            logon.setUsuarios((System.Collections.Generic.Dictionary<string, string>)controlador.GetType().BaseType
+                .GetMethod("usuarios", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(controlador, null));
+            logon.Show();
+            Ambiente.Campo<TextBox>(logon, "txtUsuario").Text = "cdt";
+            Ambiente.Campo<TextBox>(logon, "txtSenha").Text = "cdt";
+            Ambiente.Campo<Telerik.WinControls.UI.RadButton>(logon, "btnLogin").PerformClick();
+            Assert.Equal(DialogResult.OK, logon.DialogResult);
+            logon.Dispose();
         }
 
         /// <summary>With the FotonX data source the list comes from the Firebird database.</summary>

@@ -120,5 +120,41 @@ namespace DigitalS.Tests
             t.Stop();
             Assert.Equal(enviados + 1, Directory.GetFiles(Path.Combine(Ambiente.Raiz, "DicomDP"), "*_filmeds.bmp").Length);
         }
+        /// <summary>
+        /// Calibration prints the calibration sheet, asks for the measured millimetres (answered 85) and keeps
+        /// 170/85 in the settings; "Abaixo" moves the selected queue entry one place down.
+        /// </summary>
+        [Fact]
+        public void CalibraOFilmeEMudaAOrdemDaFila()
+        {
+            ConfigDS cfg = Ambiente.Preparar();
+            new DryZALLELOR(cfg.PastaComum + "\\Impressoras").Salvar(new Dry { Id = 1, Nome = "Seca", Servidor = "127.0.0.1", AETitle = "SECA", Resolucao = 100 });
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DicomDP.exe"), Path.Combine(cfg.CaminhoDados, "DicomDP.exe"), true);
+            string fila = Path.Combine(cfg.CaminhoImagens, "Fila-Protocolo7");
+            foreach (string f in Directory.GetFiles(fila)) File.Delete(f);
+            foreach (string n in new[] { "a.bmp", "b.bmp" }) using (var b = new Bitmap(30, 20)) b.Save(Path.Combine(fila, n), ImageFormat.Bmp);
+            var u = new uImpressao();
+            u.PopularLista();
+            var lista = Ambiente.Campo<ListBox>(u, "lstArquivos");
+            lista.ClearSelected();
+            lista.SelectedIndex = 0;
+            u.MoveItem(1);
+            Assert.Equal(new object[] { "b.bmp", "a.bmp" }, lista.Items.Cast<object>());
+            // The measurement is typed in the input box; message boxes are closed.
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    TextBox caixa = f.Controls.OfType<TextBox>().FirstOrDefault();
+                    if (caixa != null) { caixa.Text = "85"; f.AcceptButton.PerformClick(); }
+                    else f.Close();
+                }
+            };
+            t.Start();
+            Ambiente.Chamar(u, "btnCalibragem_Click");
+            t.Stop();
+            Assert.Equal(2.0, cfg.Calibragem, 3);
+        }
     }
 }
