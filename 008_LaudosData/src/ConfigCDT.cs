@@ -510,6 +510,7 @@ namespace LaudosData
       prefixoPadraoPesquisaEvol = Arquivo.LerString(Secao, "PrefixoPadraoPesquisaEvol", "");
       tocarAudioRegiao = Arquivo.LerString(Secao, "TocarAudioRegiao", "N") == "S";
       this.ClinicaSOdonto = Arquivo.LerString(Secao, "ClinicaSOdonto", "0");
+      PastaComum = Arquivo.LerString(Secao, "PastaComum", Funcoes.pastaCDT + "PastaComum");
       laudoWeb = Arquivo.LerString(Secao, "LaudoWeb", "N") == "S";
 
       // Remembered so that Salvar() with no arguments writes back to the same file.
@@ -585,6 +586,7 @@ namespace LaudosData
 
       Arquivo.SalvaString(Secao, "LaudoWeb", laudoWeb ? "S" : "N");
       Arquivo.SalvaString(Secao, "ClinicaSOdonto", this.ClinicaSOdonto);
+      Arquivo.SalvaString(Secao, "PastaComum", PastaComum);
 
       this.salvaOpcoes();
     }

@@ -35,8 +35,6 @@ static class Ambiente
             ico.Save(fs);
         ConfigCDT.ativo.Secao = "Config";
         ConfigCDT.ativo.Carregar(ini);
-        // Neither ConfigCDT nor its base reads PastaComum from the ini (see the README's CydaRia notes).
-        ConfigCDT.ativo.PastaComum = Path.Combine(raiz, "pastacomum");
         CydaRia.ctr.DiagXCTR.controlador.AtualizarTudo();
         return raiz;
     }

@@ -120,6 +120,25 @@ namespace CydaRia.Tests
         }
 
         [Fact]
+        public void ModeloDoCorteAbreNoEditorDeModelos()
+        {
+            string raiz = Remoto.Novo();
+            // What the eVol hand-over leaves: the patient folder (paci.xml, lic.xml) and the slice's template there.
+            ConfigCDT.ativo.PastaAvulsa = raiz + "/";
+            File.WriteAllText(Path.Combine(raiz, "paci.xml"), "<paciente><Codigo>001234</Codigo><Nome>Ana Lima</Nome></paciente>");
+            using (var w = new StreamWriter(Path.Combine(raiz, "lic.xml")))
+                new System.Xml.Serialization.XmlSerializer(typeof(GalteVan.quabetro.Licenca)).Serialize(w, new GalteVan.quabetro.Licenca());
+            new GalteVan.ZALLELOR.RelatorioCDTPST(raiz).Salvar(new RelatorioCDT { Nome = "corte", Largura = 100, Altura = 80, _NomeArquivo = raiz + "/corte_01.rel", Desenhos = new System.Collections.Generic.List<Desenho>() });
+            using (var f = FilmeTests.Exame(raiz))
+            {
+                Ambiente.Clica(f, "templateToolStripMenuItem_Click");
+                var editor = Application.OpenForms.OfType<frmEditorRelatorio>().Single();
+                editor.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+        }
+
+        [Fact]
         public void ModosDoEvolParamNaLicencaSemChave()
         {
             foreach (string modo in new[] { "direto", "evoldx@2018" })

@@ -31,7 +31,7 @@ namespace CydaRia.Tests
         }
 
         [Fact]
-        public void PastaDicomEscolhidaPorDuploClique()
+        public void PastaDicomEscolhidaPorDuploCliqueEImportada()
         {
             string raiz = Pasta();
             Directory.CreateDirectory(raiz + "/01");
@@ -45,7 +45,34 @@ namespace CydaRia.Tests
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 Assert.Equal(dirs[1].FullName, f.arg);
             }
+
+            // Importing a file brings its whole folder in as the next series ("03").
+            string serie = Pasta();
+            File.WriteAllText(serie + "/IM0001.dcm", "a");
+            File.WriteAllText(serie + "/IM0002.dcm", "b");
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+                if (dlg == null) return;
+                t.Stop();
+                Control[] todos = Todos(dlg);
+                todos.OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = serie + "/IM0001.dcm";
+                todos.OfType<Button>().First(b => b.Visible && b.DialogResult != DialogResult.Cancel && b.Enabled).PerformClick();
+            };
+            t.Start();
+            string pastaAtual = Environment.CurrentDirectory;   // Mono's file dialog moves it
+            using (var f = new frmPastasDicom(dirs, raiz + "/"))
+            {
+                Ambiente.Clica(f, "button1_Click");
+                Assert.Equal(3, Ambiente.Campo<RadGridView>(f, "grdPastas").Rows.Count);
+            }
+            Environment.CurrentDirectory = pastaAtual;
+            t.Dispose();
+            Assert.Equal(new[] { "IM0001.dcm", "IM0002.dcm" }, Directory.GetFiles(raiz + "/03").Select(Path.GetFileName).OrderBy(n => n).ToArray());
         }
+
+        static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
 
         [Fact]
         public void PainelMostraAsImagensDoAtendimento()

@@ -113,6 +113,42 @@ namespace CydaRia.Tests
     
 
         [Fact]
+        public void AchadoDesfeitoOuExcluidoSaiDoLaudo()
+        {
+            var reg = Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                var odonto = Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAodontograma");
+                var texto = Ambiente.Campo<RichTextBox>(f, "richTxtWord");
+                // A caries box drawn on the odontogram, then undone there.
+                var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
+                grd.Rows.First(r => ((Descricao)r.DataBoundItem).Referencia == "CA").IsSelected = true;
+                var caixa = new Desenho { Tipo = TipoDesenho.Quadro, X = 110, Y = 210, X2 = 130, Y2 = 230, Tag = "CA", Grupo = "1", Cor = Color.Red.ToArgb() };
+                odonto.desenhos.Add(caixa);
+                Ambiente.Chama(f, "cdtIAimagem_SoltaMouse", caixa, true);
+                Assert.Contains("Cárie", texto.Text);
+                Ambiente.Clica(f, "desfazerToolStripMenuItem_Click");
+                Assert.DoesNotContain(odonto.getDesenhos(), d => d.Tag == "CA");
+                Assert.DoesNotContain("Cárie", texto.Text);
+
+                // Typed, then deleted from the list of marked findings.
+                var teclado = Ambiente.Campo<TextBox>(f, "txtTeclado");
+                teclado.Text = "36/CA";
+                Ambiente.Chama(f, "txtTeclado_KeyDown", teclado, new KeyEventArgs(Keys.Enter));
+                Ambiente.Campo<RadGridView>(f, "grdMarcadas").Rows[0].IsSelected = true;
+                Ambiente.Clica(f, "excluirMarcaçãoToolStripMenuItem_Click");
+                Assert.DoesNotContain(odonto.getDesenhos(), d => d.Tag == "CA");
+                Assert.DoesNotContain("Cárie", texto.Text);
+                f.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+        }
+
+        [Fact]
         public void LayoutDaGaleriaViraPdfDoExame()
         {
             var reg = Exame();
@@ -138,6 +174,49 @@ namespace CydaRia.Tests
             Assert.StartsWith("%PDF", File.ReadAllText(pdf).Substring(0, 4));
         }
     
+
+        [Fact]
+        public void LayoutVisualizadoEditadoEImpresso()
+        {
+            var reg = Exame();
+            string impressao = ConfigCDT.ativo.CaminhoDados + "/Impressao";
+            var layout = new RelatorioCDT { Nome = "laudo", Largura = 100, Altura = 80, _NomeArquivo = impressao + "/laudo.rel" };
+            layout.Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Texto, Texto = "Laudo", X = 10, Y = 10, X2 = 60, Y2 = 20, Cor = Color.Black.ToArgb() } };
+            new GalteVan.ZALLELOR.RelatorioCDTPST(impressao).Salvar(layout);
+            using (var b = Figura(40, 30)) b.Save(impressao + "/laudo.jpg", System.Drawing.Imaging.ImageFormat.Png);
+            Ambiente.Mensagens();
+            var vistos = new List<string>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                // The preview is looked at and closed; the print dialog is answered OK (the default printer).
+                foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x is PrintPreviewDialog || x.GetType().Name == "DialogForm").ToList())
+                {
+                    vistos.Add(d.GetType().Name);
+                    if (d is PrintPreviewDialog) d.Close();
+                    else Todos(d).OfType<Button>().First(x => x.Visible && x.Enabled && x.DialogResult != DialogResult.Cancel).PerformClick();
+                }
+            };
+            t.Start();
+            using (var f = new frmLaudo())
+            {
+                f.SetaRegistro(reg);
+                f.Show();
+                Application.DoEvents();
+                Ambiente.Poe(Ambiente.Campo<CDTGaleria>(f, "cdtGaleria1"), "ultimoSelecionado", impressao + "/laudo.jpg");
+                Ambiente.Clica(f, "visualizarToolStripMenuItem_Click");
+                Ambiente.Clica(f, "imprimirToolStripMenuItem_Click");
+                Ambiente.Clica(f, "editarToolStripMenuItem1_Click");
+                var editor = Application.OpenForms.OfType<frmEditorRelatorio>().Single();
+                editor.Close();
+                f.Close();
+            }
+            t.Dispose();
+            Assert.Equal(new[] { "PrintPreviewDialog", "DialogForm" }, vistos);
+            Assert.Empty(Ambiente.Avisos);
+        }
+
+        static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
 
         [Fact]
         public void CheckListAbreUmaVezComOsAchados()
