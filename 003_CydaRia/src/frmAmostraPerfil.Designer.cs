@@ -119,7 +119,7 @@ namespace CydaRia
             this.txtPastaImg.Name = "txtPastaImg";
             this.txtPastaImg.Size = new System.Drawing.Size(175, 20);
             this.txtPastaImg.TabIndex = 19;
-            this.txtPastaImg.Text = "C:\\temp\\shof_fpd";
+            this.txtPastaImg.Text = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "shof_fpd");
             // 
             // label1
             // 
