@@ -440,6 +440,7 @@ namespace GalteVan
             {
 
                 imgOriginal = (Image)original.Clone();
+                if (imgOriginal.HorizontalResolution == 0 && imgOriginal is Bitmap semDpi) semDpi.SetResolution(96, 96);  // Mono reads a JPEG without density as 0 dpi (Windows: 96)
 
                 // The mean of the horizontal and vertical DPI is passed on to scale the drawings.
                 float v = (imgOriginal.HorizontalResolution + imgOriginal.VerticalResolution) / 2;

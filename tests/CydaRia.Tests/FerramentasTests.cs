@@ -129,7 +129,7 @@ namespace CydaRia.Tests
             Ambiente.Novo();
             Ambiente.Mensagens();
             string pasta = Pasta();
-            Figura(pasta + "/perfil1.jpg", 200, 200);
+            using (var b = new Bitmap(200, 200)) b.Save(pasta + "/perfil1.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);   // a JPEG as libgdiplus writes it: no density (0 dpi under Mono)
             using (var f = new frmAmostraPerfil())
             {
                 f.Show();
