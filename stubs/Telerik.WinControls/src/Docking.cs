@@ -209,6 +209,8 @@ namespace Telerik.WinControls.UI.Docking
             if (w.DockState == DockState.Hidden && w.Faixa != null)
             {
                 w.Faixa.TabPages.Insert(Math.Min(w.Posicao, w.Faixa.TabCount), w);
+                // Under Mono a page inserted at the selected index is selected but not shown: it is selected anew below.
+                if (w.Faixa.SelectedTab == w) w.Faixa.SelectedIndex = -1;
                 fora.Remove(w);
                 MudarEstado(w, w is DocumentWindow ? DockState.TabbedDocument : DockState.Docked);
                 PerformLayout();
@@ -261,9 +263,10 @@ namespace Telerik.WinControls.UI.Docking
             var tamanho = w.DefaultFloatingSize.IsEmpty ? w.Size : w.DefaultFloatingSize;
             Tirar(w);
             f.Bounds = lugar ?? new Rectangle(MousePosition, tamanho);
+            // Shown first: under Mono a page added to a strip not yet shown keeps its child controls unpainted.
+            f.Show();
             f.Faixa.TabPages.Add(w);
             f.FormClosing += (s, e) => { if (f.Tag != null && e.CloseReason != CloseReason.FormOwnerClosing) { e.Cancel = true; Encaixar(w); } };
-            f.Show();
             MudarEstado(w, DockState.Floating);
             Ativou(w);
         }
