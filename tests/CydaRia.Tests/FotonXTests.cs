@@ -123,11 +123,8 @@ namespace CydaRia.Tests
             new FuncionarioZALLELOR(cs).Insere(fun);
             ConfigCDT.ativo.UsuarioLogado = fun.ID;
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = LaudoTests.AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 // The first finding marked records who is writing the report.
                 var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
                 grd.Rows.First(r => ((Descricao)r.DataBoundItem).Referencia == "CA").IsSelected = true;

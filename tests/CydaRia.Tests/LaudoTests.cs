@@ -27,6 +27,27 @@ namespace CydaRia.Tests
         }
 
         /// <summary>An exam (code 1234) with its panoramic, an adult odontogram with tooth 36's region, and two descriptions.</summary>
+        /// <summary>The report editor shown with the exam, as frmPrincipal opens it.</summary>
+        internal static frmLaudo AbreLaudo(Atendimento_Agendamento reg)
+        {
+            var f = new frmLaudo();
+            f.SetaRegistro(reg);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>A one-text layout "laudo" (.rel with its thumbnail) in the data folder's Impressao; returns that folder.</summary>
+        static string LayoutLaudo()
+        {
+            string impressao = ConfigCDT.ativo.CaminhoDados + "/Impressao";
+            var layout = new RelatorioCDT { Nome = "laudo", Largura = 100, Altura = 80, _NomeArquivo = impressao + "/laudo.rel" };
+            layout.Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Texto, Texto = "Laudo", X = 10, Y = 10, X2 = 60, Y2 = 20, Cor = Color.Black.ToArgb() } };
+            new GalteVan.ZALLELOR.RelatorioCDTPST(impressao).Salvar(layout);
+            using (var b = Figura(40, 30)) b.Save(impressao + "/laudo.jpg", System.Drawing.Imaging.ImageFormat.Png);
+            return impressao;
+        }
+
         internal static Atendimento_Agendamento Exame()
         {
             string raiz = Ambiente.Novo();
@@ -62,11 +83,8 @@ namespace CydaRia.Tests
         {
             var reg = Exame();
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
                 Assert.Contains("Ana Lima", f.Text);
                 Assert.NotNull(Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAimagem").CaminhoImagem);
@@ -82,11 +100,8 @@ namespace CydaRia.Tests
         {
             var reg = Exame();
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
                 var carie = grd.Rows.Select(r => (Descricao)r.DataBoundItem).First(d => d.Referencia == "CA");
                 grd.Rows.First(r => r.DataBoundItem == carie).IsSelected = true;
@@ -117,11 +132,8 @@ namespace CydaRia.Tests
         {
             var reg = Exame();
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 var odonto = Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAodontograma");
                 var texto = Ambiente.Campo<RichTextBox>(f, "richTxtWord");
                 // A caries box drawn on the odontogram, then undone there.
@@ -152,17 +164,10 @@ namespace CydaRia.Tests
         public void LayoutDaGaleriaViraPdfDoExame()
         {
             var reg = Exame();
-            string impressao = ConfigCDT.ativo.CaminhoDados + "/Impressao";
-            var layout = new RelatorioCDT { Nome = "laudo", Largura = 100, Altura = 80, _NomeArquivo = impressao + "/laudo.rel" };
-            layout.Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Texto, Texto = "Laudo", X = 10, Y = 10, X2 = 60, Y2 = 20, Cor = Color.Black.ToArgb() } };
-            new GalteVan.ZALLELOR.RelatorioCDTPST(impressao).Salvar(layout);
-            using (var b = Figura(40, 30)) b.Save(impressao + "/laudo.jpg", System.Drawing.Imaging.ImageFormat.Png);
+            string impressao = LayoutLaudo();
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 Ambiente.Poe(Ambiente.Campo<CDTGaleria>(f, "cdtGaleria1"), "ultimoSelecionado", impressao + "/laudo.jpg");
                 // The PDF is then handed to the desktop's viewer, which this machine does not have.
                 try { Ambiente.Clica(f, "gerarPDFToolStripMenuItem_Click"); }
@@ -179,11 +184,7 @@ namespace CydaRia.Tests
         public void LayoutVisualizadoEditadoEImpresso()
         {
             var reg = Exame();
-            string impressao = ConfigCDT.ativo.CaminhoDados + "/Impressao";
-            var layout = new RelatorioCDT { Nome = "laudo", Largura = 100, Altura = 80, _NomeArquivo = impressao + "/laudo.rel" };
-            layout.Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Texto, Texto = "Laudo", X = 10, Y = 10, X2 = 60, Y2 = 20, Cor = Color.Black.ToArgb() } };
-            new GalteVan.ZALLELOR.RelatorioCDTPST(impressao).Salvar(layout);
-            using (var b = Figura(40, 30)) b.Save(impressao + "/laudo.jpg", System.Drawing.Imaging.ImageFormat.Png);
+            string impressao = LayoutLaudo();
             Ambiente.Mensagens();
             var vistos = new List<string>();
             var t = new Timer { Interval = 100 };
@@ -198,11 +199,8 @@ namespace CydaRia.Tests
                 }
             };
             t.Start();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 Ambiente.Poe(Ambiente.Campo<CDTGaleria>(f, "cdtGaleria1"), "ultimoSelecionado", impressao + "/laudo.jpg");
                 Ambiente.Clica(f, "visualizarToolStripMenuItem_Click");
                 Ambiente.Clica(f, "imprimirToolStripMenuItem_Click");
@@ -223,11 +221,8 @@ namespace CydaRia.Tests
         {
             var reg = Exame();
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 Ambiente.Clica(f, "checkListToolStripMenuItem_Click_1");
                 Ambiente.Clica(f, "checkListToolStripMenuItem_Click_1");
                 var listas = Application.OpenForms.OfType<frmCheckList>().ToList();
@@ -245,11 +240,8 @@ namespace CydaRia.Tests
         {
             var reg = Exame();
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 Ambiente.Clica(f, "menuItemPainelImg_Click");
                 // The viewer is built on another thread and shown when it is ready.
                 for (int i = 0; i < 100 && Ambiente.Campo<frmVisualizador>(f, "frmVisu") == null; i++)
@@ -271,11 +263,8 @@ namespace CydaRia.Tests
         {
             var reg = Exame();
             Ambiente.Mensagens();
-            using (var f = new frmLaudo())
+            using (var f = AbreLaudo(reg))
             {
-                f.SetaRegistro(reg);
-                f.Show();
-                Application.DoEvents();
                 var grd = Ambiente.Campo<RadGridView>(f, "grdDescricao");
                 // "+" needs every term in the name; "*" takes either term, in the name or the reference.
                 f.AbreLista("car+ie");
