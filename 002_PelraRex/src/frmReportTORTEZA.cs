@@ -356,6 +356,8 @@ namespace PelraRex
             graf.limparBufferImage();
             this.rel = new GalteVan.ZALLELOR.RelatorioCDTPST().Carregar(rel._NomeArquivo);
             this.salvaNomeRel = rel._NomeArquivo;
+            listaRel.Clear();
+            listaRel.Add(this.rel);
             // 0 means no colour was set. Color.FromArgb(0) would be fully transparent, so black is
             // used instead.
             if (rel.CorFundo == 0)

@@ -140,7 +140,7 @@ namespace fenveRia
                     // Exceptions escaping the viewer are swallowed, and the process just ends.
                     try
                     {
-                        rel1.getVisualizar(args[1]);
+                        Application.Run(rel1.getVisualizar(args[1]));
                     }
                     catch (Exception ex)
                     {
@@ -152,7 +152,7 @@ namespace fenveRia
                 {
                     try
                     {
-                        rel1.getImprimir(args[1]);
+                        Application.Run(rel1.getImprimir(args[1]));
                     }
                     catch (Exception ex)
                     {

@@ -38,6 +38,11 @@ public class TelasTests
         Assert.Equal(new[] { "capa", "laudo" }, tiles.Select(t => ((RelatorioTORTEZA)t.Tag).Nome).OrderBy(n => n));
         Ambiente.Chama(guia, "chkProtocolos_Click", tiles.First(t => ((RelatorioTORTEZA)t.Tag).Nome == "laudo"), EventArgs.Empty);
         Assert.Equal("laudo", Ambiente.Campo<RelatorioTORTEZA>(f, "rel").Nome);
+        // The picked layout is the one exported.
+        string jpg = Ambiente.Raiz + "/imagens/000123/123_laudo_trab.jpg";
+        File.Delete(jpg);
+        f.btnJPG_Click(null, EventArgs.Empty);
+        Assert.True(File.Exists(jpg));
         Ambiente.Campo<TrackBar>(f, "tbZoom").Value = 2;
         Assert.Equal("Zoom: 200%", Ambiente.Campo<Label>(f, "lblZoom").Text);
         Ambiente.Campo<Panel>(f, "panel1").Refresh();

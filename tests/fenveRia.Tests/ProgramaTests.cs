@@ -185,11 +185,17 @@ public class ProgramaTests
     }
 
     [Fact]
-    public void Visualizar_e_imprimir_mostram_a_previa_e_a_impressao()
+    public void Visualizar_e_imprimir_mostram_a_previa_e_a_impressao_e_a_janela_ate_ser_fechada()
     {
-        var previa = Ambiente.FechandoDialogos(() => Main("visualizar", Ambiente.Paciente, Ambiente.Layout("outros", "resumo")));
-        Assert.Contains(previa, d => d.StartsWith("PrintPreviewDialog"));
-        var impressao = Ambiente.FechandoDialogos(() => Main("imprimir", Ambiente.Paciente, Ambiente.Layout("outros", "resumo")));
-        Assert.NotEmpty(impressao);
+        foreach (string modo in new[] { "visualizar", "imprimir" })
+        {
+            var dialogos = new System.Collections.Generic.List<string>();
+            bool janela = false;
+            // The window that the mode returns stays open (its message loop) until the user closes it.
+            Ambiente.NaJanela<GalteVan.frmEditorRelatorio>(() => dialogos = Ambiente.FechandoDialogos(() => Main(modo, Ambiente.Paciente, Ambiente.Layout("outros", "resumo"))), f => janela = true);
+            Assert.True(janela, modo);
+            if (modo == "visualizar") Assert.Contains(dialogos, d => d.StartsWith("PrintPreviewDialog"));
+            else Assert.NotEmpty(dialogos);
+        }
     }
 }
