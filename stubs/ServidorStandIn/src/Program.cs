@@ -27,6 +27,7 @@ namespace ServidorStandIn
             }
             using (var s = Servidor.Iniciar(porta, pasta ?? PastaPadrao()))
             {
+                Tunel.Autoridade(s.Pasta);   // standin-ca.crt is there to trust before the first https request
                 Console.WriteLine("ServidorStandIn em 127.0.0.1:" + s.Porta + ", dados em " + s.Pasta);
                 Console.WriteLine("Serviços: " + string.Join(", ", s.NomesServicos()));
                 Thread.Sleep(Timeout.Infinite);

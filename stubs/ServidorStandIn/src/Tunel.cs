@@ -37,7 +37,8 @@ namespace ServidorStandIn
             rede = tls;
         }
 
-        static X509Certificate2 Certificado(string host, string pasta)
+        /// <summary>The stand-in's authority: read from standin-ca.pfx, or made once and published as standin-ca.crt (PEM).</summary>
+        public static void Autoridade(string pasta)
         {
             var random = new SecureRandom();
             lock (trava)
@@ -59,9 +60,16 @@ namespace ServidorStandIn
                         var novo = new Pkcs12StoreBuilder().Build();
                         novo.SetKeyEntry("ca", new AsymmetricKeyEntry(chaveCA.Private), new[] { new X509CertificateEntry(ca) });
                         using (var f = File.Create(arq)) novo.Save(f, new char[0], random);
-                        File.WriteAllBytes(Path.Combine(pasta, "standin-ca.crt"), ca.GetEncoded());
+                        File.WriteAllText(Path.Combine(pasta, "standin-ca.crt"), "-----BEGIN CERTIFICATE-----\n"
+                            + Convert.ToBase64String(ca.GetEncoded(), Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
                     }
                 }
+        }
+
+        static X509Certificate2 Certificado(string host, string pasta)
+        {
+            var random = new SecureRandom();
+            Autoridade(pasta);
             AsymmetricCipherKeyPair chaves = Chaves(random);
             BcCert cert = Emitir("CN=" + host, host, chaves.Public, chaveCA.Private, false, random);
             var store = new Pkcs12StoreBuilder().Build();
