@@ -30,7 +30,7 @@ namespace CydaRia
             this.lstItens.View = System.Windows.Forms.View.Details;
             this.ClientSize = new System.Drawing.Size(340, 520);
             this.Controls.Add(this.lstItens);
-            this.Name = "frmCheckList";
+            this.Name = "frmChecklist";
             this.Text = "CheckList";
             this.ResumeLayout(false);
         }

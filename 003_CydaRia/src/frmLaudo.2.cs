@@ -611,6 +611,8 @@ namespace CydaRia
             {
                 // Patients under 7 get odontogram variant 1. A missing or non-numeric age leaves
                 // variant 0.
+                // Visits from the local files carry the age as IDADE ("30a 1m") only.
+                if (registro.Atendimento1.ANOS == null) registro.Atendimento1.ANOS = Convert.ToInt32(registro.Atendimento1.IDADE.Split('a')[0]);
                 if (Convert.ToInt32(registro.Atendimento1.ANOS) < 7) rxOdonto = 1;
             }catch (Exception) { }
             carregaOdontograma(rxOdonto);
@@ -649,12 +651,16 @@ namespace CydaRia
 
             if (ConfigCDT.ativo.UsuarioLogado != 0)
             {
-                zallelorFunc = new FuncionarioLaudoZALLELOR();
-                List<FuncionarioLaudo> lst = zallelorFunc.listarPorAtendimento(registro.ATENDIMENTO.Value);
-                grdFuncLaudo.DataSource = lst;
-                // The staff-note window is brought forward only when the latest note has text.
-                if (lst.Count>0 && (lst.Last().OBSERVACAO ?? "") !="")
-                    radDock1.ActivateWindow(toolWindow4);
+                // Staff notes belong to FotonX visits only (local-file visits have no ATENDIMENTO).
+                if (ConfigCDT.ativo.FonteDados == "FotonX")
+                {
+                    zallelorFunc = new FuncionarioLaudoZALLELOR();
+                    List<FuncionarioLaudo> lst = zallelorFunc.listarPorAtendimento(registro.ATENDIMENTO.Value);
+                    grdFuncLaudo.DataSource = lst;
+                    // The staff-note window is brought forward only when the latest note has text.
+                    if (lst.Count>0 && (lst.Last().OBSERVACAO ?? "") !="")
+                        radDock1.ActivateWindow(toolWindow4);
+                }
             } else
             {
                 txtObs.Text = "Nenhum usuário logado!";

@@ -438,7 +438,7 @@ namespace CydaRia
         {
             foreach (Form item in Application.OpenForms)
             {
-                if (item.Name == "frmCheckList")
+                if (item.Name == "frmChecklist")
                 {
                     item.Activate();
                     return;

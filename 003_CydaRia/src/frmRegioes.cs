@@ -128,8 +128,8 @@ namespace CydaRia
                 grdDetalhes.DataSource = denteAtual.Detalhes.OrderBy(p => p.Nome);
             }
             // The whole region, with all its sub-regions, is written back to the file it was
-            // loaded from.
-            zallelor.Salvar(denteAtual);
+            // loaded from; a new region has none until it is saved under its name.
+            if (denteAtual._NomeArquivo != null) zallelor.Salvar(denteAtual);
         }
 
         private void btnFechar_Click(object sender, EventArgs e)

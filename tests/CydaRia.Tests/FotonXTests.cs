@@ -149,8 +149,10 @@ namespace CydaRia.Tests
         {
             LaudoTests.Exame();
             ConfigCDT.ativo.FonteDados = "FotonX";
-            ConfigCDT.ativo.UsuarioLogado = 0;
             string cs = ConfigCDT.ativo.ConexaoFB;
+            var fun = new Funcionario { NOME = "Radiologista " + rnd.Next(), ACESSO = "n" + rnd.Next(), SENHA = "x" };
+            new FuncionarioZALLELOR(cs).Insere(fun);
+            ConfigCDT.ativo.UsuarioLogado = fun.ID;
             DateTime dia = DiaUnico();
             var ag = NovoExame(dia);
             Ambiente.Mensagens();
@@ -163,11 +165,13 @@ namespace CydaRia.Tests
                 Application.DoEvents();
                 var aberto = new AtendimentoAgendamentoZALLELOR(cs, "FotonX").getItem(ag.ID);
                 Assert.Equal('L', aberto.LAUDO);
-                Assert.Equal(0, aberto.USUARIOLAUDO);
+                Assert.Equal(fun.ID, aberto.USUARIOLAUDO);
                 laudo.Close();
                 laudo.Dispose();
             }
-            Assert.Null(new AtendimentoAgendamentoZALLELOR(cs, "FotonX").getItem(ag.ID).LAUDO);
+            var liberado = new AtendimentoAgendamentoZALLELOR(cs, "FotonX").getItem(ag.ID);
+            Assert.Null(liberado.LAUDO);
+            Assert.Null(liberado.USUARIOLAUDO);
             Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
         }
     }

@@ -15,7 +15,7 @@ namespace CydaRia.Tests
     {
         static pq.Atendimento Visita(int id, string nome, DateTime dia)
         {
-            var a = new pq.Atendimento { ID = id, DATAATEND = dia, PACIENTE = id * 10 };
+            var a = new pq.Atendimento { ID = id, DATAATEND = dia, PACIENTE = id * 10, IDADE = "30a 1m" };
             a.Paciente.ID = id * 10;
             a.Paciente.NOME = nome;
             a.Indicacao.NOME = "Dr. X";
@@ -70,6 +70,7 @@ namespace CydaRia.Tests
         {
             LaudoTests.Exame();
             Visita(1234, "Ana Lima", DateTime.Now);
+            ConfigCDT.ativo.UsuarioLogado = 2;   // a user of the local files
             Ambiente.Mensagens();
             using (var f = new frmPrincipal())
             {
@@ -77,11 +78,15 @@ namespace CydaRia.Tests
                 var laudo = Application.OpenForms.OfType<frmLaudo>().Single();
                 Assert.Equal(1234, laudo.GetRegistro().SEQATEND);
                 Assert.Contains("Ana Lima", laudo.Text);
+                // An adult's exam opens on the adult chart, and Load runs to its end.
+                Assert.Equal("adulto", Ambiente.Campo<RadDropDownList>(laudo, "comboTipoOdonto").Text);
+                Assert.Equal(ConfigCDT.ativo.OrdemDentes, Ambiente.Campo<RadDropDownList>(laudo, "comboOrdem").Text);
                 // Asking again only brings the open report forward.
                 Ambiente.Chama(f, "grdAtendArquivo_CellDoubleClick", null, null);
                 Assert.Single(Application.OpenForms.OfType<frmLaudo>());
                 laudo.Close();
             }
+            ConfigCDT.ativo.UsuarioLogado = 0;
             Assert.Empty(Ambiente.Avisos);
         }
     }

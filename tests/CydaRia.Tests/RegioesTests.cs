@@ -22,19 +22,22 @@ namespace CydaRia.Tests
             {
                 f.Show();
                 Application.DoEvents();
-                Ambiente.Clica(f, "btnRegiaoNovo_Click");
-                Ambiente.Campo<TextBox>(f, "txtRegiaoNome").Text = "Dente 37";
-                Ambiente.Campo<TextBox>(f, "txtRegiaoAbrev").Text = "D37";
-                Ambiente.Campo<TextBox>(f, "txtOrdem").Text = "37";
-                // The sub-region is drawn and saved before the region itself.
-                Ambiente.Clica(f, "btnNovo_Click");
-                Ambiente.Campo<TextBox>(f, "txtNome").Text = "Mesial";
-                Ambiente.Campo<TextBox>(f, "txtAbreviado").Text = "M";
-                Ambiente.Campo<TextBox>(f, "txtOrdem2").Text = "1";
-                var tela = Ambiente.Campo<CDTImageAnnotation>(f, "cdtImageAnnotation1");
-                tela.getDesenhos().Add(new Desenho { Tipo = TipoDesenho.pincel, X = 10, Y = 10, X2 = 20, Y2 = 20, GrupoVisivel = "M" });
-                Ambiente.Clica(f, "btnSalvar_Click");
-                Ambiente.Clica(f, "btnRegiaoSalvar_Click");
+                // Two new regions in turn, each with a sub-region drawn and saved before the region itself.
+                foreach (var (nome, abrev, sub) in new[] { ("Dente 37", "37", "Mesial"), ("Dente 11", "11", "Incisal") })
+                {
+                    Ambiente.Clica(f, "btnRegiaoNovo_Click");
+                    Ambiente.Campo<TextBox>(f, "txtRegiaoNome").Text = nome;
+                    Ambiente.Campo<TextBox>(f, "txtRegiaoAbrev").Text = "D" + abrev;
+                    Ambiente.Campo<TextBox>(f, "txtOrdem").Text = abrev;
+                    Ambiente.Clica(f, "btnNovo_Click");
+                    Ambiente.Campo<TextBox>(f, "txtNome").Text = sub;
+                    Ambiente.Campo<TextBox>(f, "txtAbreviado").Text = sub.Substring(0, 1);
+                    Ambiente.Campo<TextBox>(f, "txtOrdem2").Text = "1";
+                    var tela = Ambiente.Campo<CDTImageAnnotation>(f, "cdtImageAnnotation1");
+                    tela.getDesenhos().Add(new Desenho { Tipo = TipoDesenho.pincel, X = 10, Y = 10, X2 = 20, Y2 = 20, GrupoVisivel = sub.Substring(0, 1) });
+                    Ambiente.Clica(f, "btnSalvar_Click");
+                    Ambiente.Clica(f, "btnRegiaoSalvar_Click");
+                }
                 f.Close();
             }
             Assert.Empty(Ambiente.Avisos);
@@ -43,6 +46,7 @@ namespace CydaRia.Tests
             Assert.Equal(37, nova.Ordem);
             Assert.Equal("Mesial", nova.Detalhes.Single().Nome);
             Assert.Single(nova.Detalhes.Single().Desenhos);
+            Assert.Equal("Incisal", regioes.Single(r => r.Abreviado == "D11").Detalhes.Single().Nome);
             Assert.Contains(regioes, r => r.Abreviado == "D36");
         }
     }

@@ -372,6 +372,8 @@ namespace Telerik.OpenAccess
                 object alvo = r.Propriedade.GetValue(e.Obj);
                 if (c == null || alvo == null || !c.Propriedade.CanWrite) continue;
                 object v = c.Propriedade.GetValue(e.Obj);
+                // A key the code changed (e.g. set to null) wins over the reference loaded with the record.
+                if (e.Foto != null && !Equals(e.Foto[r.Coluna], v)) continue;
                 if (v == null || v.Equals(Converter(null, c.Propriedade.PropertyType)) || v.Equals(0))
                     c.Propriedade.SetValue(e.Obj, Converter(mapas[r.Alvo].Chave.Propriedade.GetValue(alvo), c.Propriedade.PropertyType));
             }
