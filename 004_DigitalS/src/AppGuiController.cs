@@ -77,14 +77,14 @@ namespace DigitalS
             else if (sNomeMenu == "mnuPacientes")
                 new frmPaciente().Show(consultaFrm);
 
+            else if (sNomeMenu == "mnuGerarPDF")
+                new frmUsuario().Show(consultaFrm);
+
             else if (sNomeMenu == "mnuImprimir")
-            {
-                Frmprinc_AtendimentoSelecionado_Click(consultaFrm.seqAtend, null);
-                System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<frmDigitalS>(Application.OpenForms))?.mostrarImpressao();
-            }
+                new frmUsuario().Show(consultaFrm);
 
             else if (sNomeMenu == "mnuVisualizar")
-                Frmprinc_AtendimentoSelecionado_Click(consultaFrm.seqAtend, null);
+                new frmUsuario().Show(consultaFrm);
 
 
             else if (sNomeMenu == "mnuGrupos")

@@ -228,11 +228,5 @@ namespace DigitalS
             if (picFilme.Image != null) picFilme.Image.Dispose();
             picFilme.Image = img;
         }
-
-        /// <summary>Opens the film printing tab (row menu "Imprimir").</summary>
-        public void mostrarImpressao()
-        {
-            tabs.SelectedTab = tabImpressao;
-        }
     }
 }

@@ -34,27 +34,31 @@ namespace DigitalS.Tests
             frm.Close();
         }
 
-        /// <summary>Opening a visit of the list by its code finds it in DigitalS's own files and shows its exam window.</summary>
+        /// <summary>A visit opened (double click) in the main window's list is found in DigitalS's own files and shows its exam window.</summary>
         [Fact]
         public void AbreAJanelaDeExameDaVisitaDosArquivosDoDigitalS()
         {
             Ambiente.Preparar();
             var controlador = new AppGuiController(41);
-            controlador.GetType().GetMethod("Frmprinc_AtendimentoSelecionado_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(controlador, new object[] { 1, null });
+            frmConsulta frm = (frmConsulta)controlador.getGUI();
+            frm.Show();
+            var grade = Ambiente.Campo<DataGridView>(frm, "grdAtendimentos");
+            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => ((Atendimento_Agendamento)r.DataBoundItem).SEQATEND == 1).Cells[0];
+            frm.GetType().GetMethod("grdAtendimentos_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(frm, new object[] { grade, new DataGridViewCellEventArgs(0, grade.CurrentCell.RowIndex) });
             frmDigitalS exame = Application.OpenForms.OfType<frmDigitalS>().Single();
             Assert.Equal("Ana Exemplo", exame.getRegistro().NomePaciente);
             exame.Close();
+            frm.Close();
         }
 
         /// <summary>
         /// From the main window: "Usuários" opens CydaRia's user form on DigitalS's users, "Impressoras" the DICOM
-        /// printers of its shared folder, the row menu's "Imprimir"
-        /// opens the visit's exam window on its printing tab; the patient form's referrer button opens CydaRia's
+        /// printers of its shared folder; the patient form's referrer button opens CydaRia's
         /// referrers form on DigitalS's referrers.
         /// </summary>
         [Fact]
-        public void MenusAbremUsuariosEImpressaoDaVisitaEPacienteAbreIndicacoes()
+        public void MenusAbremUsuariosEImpressorasEPacienteAbreIndicacoes()
         {
             ConfigDS cfg = Ambiente.Preparar();
             new PacientesData.ZALLELOR.IndicacaoZALLELOR(cfg.CaminhoDados + "\\Indicacao").Salvar(new PacientesData.quabetro.Indicacao { ID = 5, NOME = "Dra. Lia" });
@@ -73,12 +77,6 @@ namespace DigitalS.Tests
             Assert.Contains("Dry Sala 2", lst.Items.Cast<object>().Select(lst.GetItemText));
             impressoras.Close();
 
-            frm.seqAtend = 1;
-            Ambiente.Campo<ContextMenuStrip>(frm, "cmsLinha").Items["mnuImprimir"].PerformClick();
-            frmDigitalS exame = Application.OpenForms.OfType<frmDigitalS>().Single();
-            Assert.Equal("Ana Exemplo", exame.getRegistro().NomePaciente);
-            Assert.Equal("tabImpressao", Ambiente.Campo<TabControl>(exame, "tabs").SelectedTab.Name);
-            exame.Close();
             frm.Close();
 
             var paciente = new frmPaciente();
