@@ -221,6 +221,8 @@ namespace DigitalS
                         atend.IDADE = calculaIdade(paci.DATANASC.Value);
 
                         ApaciZALLELOR.Salvar(atend);
+                        // The controller's visit list was read once: it reads the new visit too.
+                        DigitalSCTR.controlador.AtualizarTudo();
                     }
                 }
             }            

@@ -14,39 +14,39 @@ namespace DigitalS.Tests
     public class CadastrosTests
     {
         /// <summary>
-        /// Saving a patient writes it, renames the copies held by its own visits (not the visit whose ID is
-        /// the patient's), saves the photo and adds the visit of the chosen date.
+        /// A patient registered with a visit and edited in the same run: the patient and his visit (not the visit whose
+        /// ID is the patient's) take the new name, the photo is saved, the visit of the new date is added, and the
+        /// patient form lists his visits.
         /// </summary>
         [Fact]
         public void SalvaPacienteComFotoAtualizaSuasVisitasEAbreNova()
         {
             ConfigDS cfg = Ambiente.Preparar();
-            var atds = new AtendimentoZALLELOR(cfg.CaminhoDados + "\\Atendimento");
-            var outra = new PacientesData.quabetro.Atendimento { ID = 9100, PACIENTE = 1 };
-            outra.Paciente.NOME = "Outra Pessoa";
-            atds.Salvar(outra);
             var pacientes = new PacientesZALLELOR(cfg.CaminhoDados + "\\Paciente");
-            var p = new PacientesData.quabetro.Paciente { ID = 9100, NOME = "Carlos", SEXO = 'M', DATANASC = new DateTime(1980, 5, 1) };
-            pacientes.Salvar(p);
-            var sua = new PacientesData.quabetro.Atendimento { ID = 9101, PACIENTE = 9100, DATAATEND = new DateTime(2026, 1, 2) };
-            sua.Paciente.NOME = "Carlos";
-            atds.Salvar(sua);
-            DigitalS.ctr.DigitalSCTR.controlador.AtualizarTudo();
+            int id = pacientes.listar().Max(p => p.ID) + 1;
+            var outra = new PacientesData.quabetro.Atendimento { ID = id, PACIENTE = 1 };
+            outra.Paciente.NOME = "Outra Pessoa";
+            new AtendimentoZALLELOR(cfg.CaminhoDados + "\\Atendimento").Salvar(outra);
 
             var frm = new frmPaciente();
-            Ambiente.Campo<TextBox>(frm, "txtID").Text = "9100";
-            Ambiente.Campo<TextBox>(frm, "txtNome").Text = "Carlos Souza";
+            Ambiente.Campo<TextBox>(frm, "txtNome").Text = "Bruno Lima";
+            Ambiente.Campo<DateTimePicker>(frm, "dtpDataAtend").Value = new DateTime(2026, 1, 2, 9, 0, 0);
+            Ambiente.Chamar(frm, "btnSalvar_Click");
+            Ambiente.Campo<TextBox>(frm, "txtNome").Text = "Bruno Lima Souza";
             Ambiente.Campo<PictureBox>(frm, "pictureBox1").Image = new Bitmap(8, 8);
             Ambiente.Campo<OpenFileDialog>(frm, "openFileDialog1").FileName = "foto.jpg";
             Ambiente.Campo<DateTimePicker>(frm, "dtpDataAtend").Value = new DateTime(2026, 3, 4, 10, 0, 0);
             Ambiente.Chamar(frm, "btnSalvar_Click");
 
-            Assert.Equal("Carlos Souza", new PacientesZALLELOR(cfg.CaminhoDados + "\\Paciente").getItem(9100).NOME);
+            Assert.Equal(id + "", Ambiente.Campo<TextBox>(frm, "txtID").Text);
+            Assert.Equal("Bruno Lima Souza", new PacientesZALLELOR(cfg.CaminhoDados + "\\Paciente").getItem(id).NOME);
             var lidos = new AtendimentoZALLELOR(cfg.CaminhoDados + "\\Atendimento");
-            Assert.Equal("Carlos Souza", lidos.listar().Single(a => a.ID == 9101).Paciente.NOME);
-            Assert.Equal("Outra Pessoa", lidos.listar().Single(a => a.ID == 9100).Paciente.NOME);
-            Assert.Contains(lidos.listar(), a => a.PACIENTE == 9100 && a.DATAATEND == new DateTime(2026, 3, 4, 10, 0, 0));
-            Assert.True(File.Exists(cfg.CaminhoImagem("9100")));
+            Assert.Equal("Bruno Lima Souza", lidos.listar().Single(a => a.PACIENTE == id && a.DATAATEND == new DateTime(2026, 1, 2, 9, 0, 0)).Paciente.NOME);
+            Assert.Equal("Outra Pessoa", lidos.listar().Single(a => a.ID == id).Paciente.NOME);
+            Assert.Contains(lidos.listar(), a => a.PACIENTE == id && a.DATAATEND == new DateTime(2026, 3, 4, 10, 0, 0));
+            Assert.True(File.Exists(cfg.CaminhoImagem(id + "")));
+            frm.Popular(new PacientesZALLELOR(cfg.CaminhoDados + "\\Paciente").getItem(id));
+            Assert.Equal(2, ((System.Collections.IList)Ambiente.Campo<DataGridView>(frm, "grdAtendimentos").DataSource).Count);
         }
 
         /// <summary>A complement added in frmComplemento appears in the device form's complement list; a device is saved there.</summary>
