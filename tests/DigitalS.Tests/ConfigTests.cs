@@ -35,7 +35,6 @@ namespace DigitalS.Tests
             ConfigDS cfg = Ambiente.Preparar();
             string img = Path.Combine(cfg.CaminhoDados, "aquisicao", "radio.jpg");
             Directory.CreateDirectory(Path.GetDirectoryName(img));
-            Directory.CreateDirectory(Path.Combine(cfg.CaminhoDados, "base"));
             using (var b = new Bitmap(6, 6)) b.Save(img, System.Drawing.Imaging.ImageFormat.Jpeg);
             new BaseDadosZALLELOR().Compactar();
             Assert.True(File.Exists(Path.Combine(cfg.CaminhoDados, "digitals.bkp")));

@@ -140,14 +140,13 @@ namespace DigitalSData.ZALLELOR
             backup.NomeJPG = new List<string>();
             listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, ConfigDS.ativo.CaminhoAquisicao);
             listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, ConfigDS.ativo.CaminhoImpressao);
-            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, ConfigDS.ativo.CaminhoDados + @"\base");
+            listaImagens("jpg", backup.ImagensJPG, backup.NomeJPG, ConfigDS.ativo.CaminhoDados + @"\Base");
             backup.ImagensPNG = new List<Image>();
             backup.NomePNG = new List<string>();
             listaImagens("png", backup.ImagensPNG, backup.NomePNG, ConfigDS.ativo.CaminhoDados);
             BaseDadosZALLELOR bdZALLELOR = new BaseDadosZALLELOR();
-            // Only the folder part of nomeArq is used, so nomeArq must contain a backslash; the
-            // file name comes from the default in Salvar. For example c:\cdt\dados\x.bkp gives
-            // c:\cdt\dados.
+            // Only the folder part of nomeArq is used (Compactar() passes CaminhoDados\digitals.bkp);
+            // the file name comes from the default in Salvar.
             bdZALLELOR.setaCaminho(nomeArq.Substring(0, nomeArq.LastIndexOf('\\')));
             bdZALLELOR.Salvar(backup);
         }
