@@ -10,7 +10,8 @@ namespace DigitalS.Tests
     {
         /// <summary>
         /// DigitalS.exe started with "/cfg Teste" reads that section, seeds the sample data into its folders,
-        /// shows the splash and stops at the licence check (the licence server refuses this machine).
+        /// shows the splash and stops at the licence check (the licence server, reached through the proxy of
+        /// DigitalS.exe.config, refuses this machine).
         /// </summary>
         [Fact]
         public void IniciaComCfgSemeiaDadosEParaNaLicenca()
@@ -20,11 +21,13 @@ namespace DigitalS.Tests
             Directory.CreateDirectory(torteza);
             string dados = Path.Combine(home, "dadosTeste");
             File.WriteAllText(Path.Combine(torteza, "DigitalS.ini"), "[Config]\nFonteDados=Arquivo\n" + Ambiente.Ini(dados));
-            var info = new ProcessStartInfo("mono", "DigitalS.exe /cfg Teste")
-            {
-                WorkingDirectory = Path.Combine(Ambiente.Repositorio(), "004_DigitalS", "bin", "Debug"),
-                UseShellExecute = false
-            };
+            // DigitalS.exe runs from a folder of its own whose .config points the proxy at this test's stand-in.
+            Ambiente.Preparar();
+            string bin = Path.Combine(Ambiente.Repositorio(), "004_DigitalS", "bin", "Debug");
+            File.Copy(Path.Combine(bin, "DigitalS.exe"), Path.Combine(home, "DigitalS.exe"));
+            File.WriteAllText(Path.Combine(home, "DigitalS.exe.config"), File.ReadAllText(Path.Combine(bin, "DigitalS.exe.config")).Replace("127.0.0.1:18480", "127.0.0.1:" + Ambiente.Servidor.Porta));
+            var info = new ProcessStartInfo("mono", "DigitalS.exe /cfg Teste") { WorkingDirectory = home, UseShellExecute = false };
+            info.EnvironmentVariables["MONO_PATH"] = bin;
             info.EnvironmentVariables["HOME"] = home;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process p = Process.Start(info))
@@ -33,6 +36,7 @@ namespace DigitalS.Tests
             Assert.True(File.Exists(Path.Combine(dados, "Paciente", "1.pac")));
             Assert.Equal(9, Directory.GetFiles(Path.Combine(dados, "Grupo"), "*.gpo").Length);
             Assert.Contains("GerenciaLicencas Falhou", File.ReadAllText(Path.Combine(torteza, "DigitalSlog.log")));
+            Assert.Contains("gd.licencas.example", File.ReadAllText(Path.Combine(Ambiente.PastaServidor, "pedidos.log")));
         }
     }
 }
