@@ -180,6 +180,10 @@ namespace DigitalS
                     bmp.SetResolution(dpi, dpi);
                 }
                 bmp.Save(destino, System.Drawing.Imaging.ImageFormat.Bmp);
+                // libgdiplus writes 96 dpi into the header whatever SetResolution says: the pixels per
+                // metre (offsets 38 and 42) are written here, where uImpressao reads them.
+                byte[] ppm = BitConverter.GetBytes((int)Math.Round(bmp.HorizontalResolution / 0.0254));
+                using (FileStream f = File.OpenWrite(destino)) { f.Position = 38; f.Write(ppm, 0, 4); f.Write(ppm, 0, 4); }
             }
             return destino;
         }

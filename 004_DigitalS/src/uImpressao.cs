@@ -140,6 +140,17 @@ namespace DigitalS
         {
             montar(false, false);
         }
+        /// <summary>A queued BMP with the resolution its header gives (libgdiplus reads none from a BMP: 0).</summary>
+        private static Bitmap abrirFila(string arq)
+        {
+            Bitmap b = new Bitmap(arq);
+            byte[] h = new byte[46];
+            using (FileStream f = File.OpenRead(arq)) f.Read(h, 0, h.Length);
+            float dpi = (float)(BitConverter.ToInt32(h, 38) * 0.0254);
+            if (b.VerticalResolution == 0 && dpi > 0) b.SetResolution(dpi, dpi);
+            return b;
+        }
+
         /// <summary>
         /// Lays the selected files out on one sheet per pass until every file is placed. A file
         /// that does not fit stays in itens for the next sheet. With salvar, each sheet is written,
@@ -209,12 +220,12 @@ namespace DigitalS
                 // several files are selected without Aproveitar Filme.
                 if (lstOrientacao.SelectedIndex == 2 || (lstArquivos.SelectedItems.Count > 1 && !ckbAproveita.Checked))
                 {
-                    Bitmap _original = new Bitmap(itens[0]);
+                    Bitmap _original = abrirFila(itens[0]);
 
 
                     // An image reporting 96 dpi is treated as already at output resolution, so its
                     // ratio becomes 1. A 300 dpi image printed at 320 gets a ratio of about 1.067.
-                    if (_original.VerticalResolution == 96 || _original.VerticalResolution == 0)  // Mono reads no resolution from a BMP (0)
+                    if (_original.VerticalResolution == 96 || _original.VerticalResolution == 0)  // no resolution in the BMP's header (0)
                     {
                         _original.SetResolution(dpiSaida, dpiSaida);
                     }
@@ -292,7 +303,7 @@ namespace DigitalS
                     foreach (string item in itens)
                     {
 
-                        Bitmap _originalx = new Bitmap(item);
+                        Bitmap _originalx = abrirFila(item);
 
                         if (_originalx.VerticalResolution == 96 || _originalx.VerticalResolution == 0)
                         {

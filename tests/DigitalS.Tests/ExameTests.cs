@@ -67,15 +67,21 @@ namespace DigitalS.Tests
 
         /// <summary>
         /// The device list (frmListaAparelho) hands the open exam window the device's settings for the image's
-        /// complement; the image then goes to the film queue.
+        /// complement; "Fila" puts the image on the film queue, and the film lays it out at the device's resolution.
         /// </summary>
         [Fact]
         public void PerfilDoAparelhoEscolhidoNaListaEImagemNaFila()
         {
             ConfigDS cfg = Ambiente.Preparar();
+            string fila = Path.Combine(cfg.CaminhoImagens, "Fila-Protocolo7");
+            foreach (string f in Directory.GetFiles(fila)) File.Delete(f);
             var frm = new frmDigitalS();
             frm.PegaRegistro(Visita(4204));
-            using (var b = new Bitmap(20, 10)) b.Save(Path.GetFullPath(cfg.ImagensAtendimento(4204) + "pan.jpg"));
+            using (var b = new Bitmap(330, 330))
+            {
+                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White);
+                b.Save(Path.GetFullPath(cfg.ImagensAtendimento(4204) + "pan.jpg"));
+            }
             frm.listarImagens();
             frm.Show();
             var aparelho = new Aparelho { Id = 1, Nome = "Sensor", Imagens = { new AparelhoImagens { Complemento = "PAN", Resolucao = 300, Magnificacao = 10 } } };
@@ -86,8 +92,15 @@ namespace DigitalS.Tests
             lista.GetType().GetMethod("grdAparelhos_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { null, null });
             string arq = frm.Imagens().Single();
             Assert.Equal(300, frm.getAparelhoImagem(arq).Resolucao);
-            string bmp = frm.EnviarFila(arq);
-            Assert.Equal(Path.Combine(cfg.CaminhoImagens, "Fila-Protocolo7", "004204pan.bmp"), bmp);
+            Ambiente.Chamar(frm, "btnFila_Click");
+            Assert.True(File.Exists(Path.Combine(fila, "004204pan.bmp")));
+            // 330 px at 300 dpi + 10 % is one inch: on the film, dpiSaida pixels (times the calibration) wide.
+            var filme = (Bitmap)Ambiente.Campo<PictureBox>(frm, "picFilme").Image;
+            double polegada = Ambiente.Campo<int>(Ambiente.Campo<uImpressao>(frm, "impressao"), "dpiSaida") * cfg.Calibragem;
+            int maior = 0;
+            for (int y = 1; y < filme.Height - 1; y += 8)
+                for (int x = 0, n = 0; x < filme.Width; x++) maior = Math.Max(maior, n = filme.GetPixel(x, y).R > 128 ? n + 1 : 0);
+            Assert.InRange(maior, polegada - 3, polegada + 3);
             frm.Close();
         }
 
