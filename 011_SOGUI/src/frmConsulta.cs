@@ -95,6 +95,7 @@ namespace SOGUI
             {
                 Configuracoes cfg = Configuracoes.ativo;
                 int clinica = Convert.ToInt32(cfg.ClinicaSOdonto);
+                if (clinica == 0) clinica = cfg.LicencaAtiva.Id;  // no clinic set (DigitalS keeps none): the active licence's, as CydaRia's frmLogon
                 string servidor = SOdontoRemoto.getServer(clinica);
                 string prefixo = cfg.ImagensAtendimento(seqAtend);
                 using (WebClient w = new WebClient())

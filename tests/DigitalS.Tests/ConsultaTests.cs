@@ -133,8 +133,8 @@ namespace DigitalS.Tests
         public void SincronizaImagensComANuvemSO()
         {
             ConfigDS cfg = Ambiente.Preparar();
-            cfg.ClinicaSOdonto = "7";
-            cfg.ServidorSOdonto = "http://so7.clinica.example";
+            // The licence check leaves the clinic's licence active; DigitalS's settings name no clinic or server.
+            cfg.LicencaAtiva = new GalteVan.quabetro.Licenca { Id = 7 };
             string prefixo = cfg.ImagensAtendimento(77);
             File.WriteAllBytes(prefixo + "p1.jpg", new byte[] { 1, 2, 3 });
             var frm = new frmConsulta();
