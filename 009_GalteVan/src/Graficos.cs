@@ -2805,6 +2805,10 @@ namespace GalteVan
                     {
                         nomeArq = nomeArq.Replace("[sel" + i.ToString("000") + "]", selecao[i]);
                     }
+                    // The name came lowercased: off Windows a file named with capitals (the exam's "p0.JPG")
+                    // is only found by its own spelling.
+                    if (!File.Exists(nomeArq) && Directory.Exists(Path.GetDirectoryName(nomeArq)))
+                        nomeArq = Directory.GetFiles(Path.GetDirectoryName(nomeArq)).FirstOrDefault(f => string.Equals(Path.GetFileName(f), Path.GetFileName(nomeArq), StringComparison.OrdinalIgnoreCase)) ?? nomeArq;
                     // A missing "ftcad...pac.jpg" falls back to the patient's "ffr.jpg".
                     if (!File.Exists(nomeArq) && (nomeArq.Contains("ftcad") && nomeArq.Contains("pac.jpg")))
                     {
@@ -2832,7 +2836,7 @@ namespace GalteVan
                                     image = Funcoes.GetPdfThumbnail(nomeArq);
                                 else
                                 {
-                                    if (nomeArq.EndsWith(".jpg") || nomeArq.EndsWith(".png") || nomeArq.EndsWith(".bmp") || nomeArq.EndsWith(".gif"))
+                                    if (nomeArq.ToLower().EndsWith(".jpg") || nomeArq.ToLower().EndsWith(".png") || nomeArq.ToLower().EndsWith(".bmp") || nomeArq.ToLower().EndsWith(".gif"))
                                     {
                                         byte[] btImg = File.ReadAllBytes(nomeArq);
                                         // The file bytes are sharpened either always

@@ -37,12 +37,13 @@ namespace CydaRia.Tests
             return f;
         }
 
-        /// <summary>A one-text layout "laudo" (.rel with its thumbnail) in the data folder's Impressao; returns that folder.</summary>
+        /// <summary>A layout "laudo" (a 14 pt title over the exam's panoramic; .rel with its thumbnail) in the data folder's Impressao; returns that folder.</summary>
         static string LayoutLaudo()
         {
             string impressao = ConfigCDT.ativo.CaminhoDados + "/Impressao";
-            var layout = new RelatorioCDT { Nome = "laudo", Largura = 100, Altura = 80, _NomeArquivo = impressao + "/laudo.rel" };
-            layout.Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Texto, Texto = "Laudo", X = 10, Y = 10, X2 = 60, Y2 = 20, Cor = Color.Black.ToArgb() } };
+            var layout = new RelatorioCDT { Nome = "laudo", Largura = 100, Altura = 80, CorFundo = Color.White.ToArgb(), _NomeArquivo = impressao + "/laudo.rel" };
+            layout.Desenhos = new List<Desenho> { new Desenho { Tipo = TipoDesenho.Texto, Texto = "Laudo", X = 10, Y = 10, X2 = 200, Y2 = 40, Cor = Color.Black.ToArgb(), TamanhoFonte = 14 },
+                new Desenho { Tipo = TipoDesenho.Imagem, Texto = "[paciente]p0.JPG", X = 10, Y = 60, X2 = 360, Y2 = 290 } };
             new GalteVan.ZALLELOR.RelatorioCDTPST(impressao).Salvar(layout);
             using (var b = Figura(40, 30)) b.Save(impressao + "/laudo.jpg", System.Drawing.Imaging.ImageFormat.Png);
             return impressao;
@@ -199,6 +200,9 @@ namespace CydaRia.Tests
                 }
             };
             t.Start();
+            // CUPS-PDF (Out ${HOME}/PDF) writes to the home that /etc/passwd gives the user, whatever HOME says.
+            string saida = Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(c => c[0] == Environment.UserName)[5], "PDF");
+            string[] antes = Directory.Exists(saida) ? Directory.GetFiles(saida) : new string[0];
             using (var f = AbreLaudo(reg))
             {
                 Ambiente.Poe(Ambiente.Campo<CDTGaleria>(f, "cdtGaleria1"), "ultimoSelecionado", impressao + "/laudo.jpg");
@@ -212,6 +216,11 @@ namespace CydaRia.Tests
             t.Dispose();
             Assert.Equal(new[] { "PrintPreviewDialog", "DialogForm" }, vistos);
             Assert.Empty(Ambiente.Avisos);
+            // The printed page holds the layout's panoramic.
+            string impresso = "";
+            for (int i = 0; i < 50 && !impresso.Contains("%%EOF"); i++, System.Threading.Thread.Sleep(200))
+                impresso = Directory.Exists(saida) ? string.Concat(Directory.GetFiles(saida).Except(antes).Select(File.ReadAllText)) : "";
+            Assert.Contains("/Image", impresso);
         }
 
         static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
