@@ -11,7 +11,7 @@ namespace GalteVan
 {
     /// <summary>
     /// Editor of a report layout (.rel): the page in the annotation control, a tool list, the layout's group, and a panel
-    /// with the patient's images; Salvar writes the layout (to the new name when one was given).
+    /// with the patient's images; Salvar writes the layout (to the new name when one was given) and its picture.
     /// </summary>
     public partial class frmEditorRelatorio : Form
     {
@@ -88,6 +88,9 @@ namespace GalteVan
                 novoNome = null;
             }
             new RelatorioCDTPST().Salvar(rel);
+            // The layout galleries list a layout by its picture beside it (<name>.jpg), drawn from the saved file so
+            // the drawings being edited stay as they are.
+            FuncoesGraficas.GerarJPG(new RelatorioCDTPST().Carregar(rel._NomeArquivo), new Dictionary<string, string>(), 0, Path.ChangeExtension(rel._NomeArquivo, ".jpg"));
             lblMensagem.Text = "Salvo: " + Path.GetFileName(rel._NomeArquivo);
         }
 

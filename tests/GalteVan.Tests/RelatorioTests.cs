@@ -127,6 +127,13 @@ namespace GalteVan.Tests
                 Assert.Equal(2, salvo.IdGrupo);
                 Assert.Equal(2, new RelatorioCDTPST().Carregar(rel._NomeArquivo).Desenhos.Count);
             }
+            // The layout gallery lists the saved layout (by its thumbnail).
+            var gal = new TORTEZAGaleria();
+            using (Form f = Janela(gal))
+            {
+                gal.abrirPasta(pasta, "jpg", "");
+                Assert.Equal(new[] { "copia.jpg" }, ((Panel)gal.Controls.Find("panel1", true).Single()).Controls.OfType<Label>().Select(l => Path.GetFileName((string)l.Tag)).ToArray());
+            }
         }
     }
 }
