@@ -200,8 +200,8 @@ namespace CydaRia.Tests
                 }
             };
             t.Start();
-            // CUPS-PDF (Out ${HOME}/PDF) writes to the home that /etc/passwd gives the user, whatever HOME says.
-            string saida = Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(c => c[0] == Environment.UserName)[5], "PDF");
+            // The PDF queue (CUPS-PDF) writes its jobs to ~/PDF.
+            string saida = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             string[] antes = Directory.Exists(saida) ? Directory.GetFiles(saida) : new string[0];
             using (var f = AbreLaudo(reg))
             {

@@ -90,13 +90,12 @@ namespace GalteVan.Tests
             t.Dispose();
             Assert.Equal(2, paginas);
 
-            // CUPS-PDF (Out ${HOME}/PDF) writes to the home that /etc/passwd gives the user, whatever HOME says.
-            string saida = Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(c => c[0] == Environment.UserName)[5], "PDF");
+            // The PDF queue (CUPS-PDF) writes its jobs to ~/PDF.
+            string saida = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             int antes = Directory.Exists(saida) ? Directory.GetFiles(saida).Length : 0;
             // Mono's preview keeps its controller on the document, so printing goes through a new helper.
             h = new ImpressaoHelper();
             h.ImprimirAuto(Pagina(), Dicionario(), 1, PrinterSettings.InstalledPrinters[0]);
-            // The PDF queue writes the job there.
             for (int i = 0; i < 50 && (!Directory.Exists(saida) || Directory.GetFiles(saida).Length == antes); i++)
                 System.Threading.Thread.Sleep(200);
             Assert.True(Directory.GetFiles(saida).Length > antes, "o trabalho chegou à impressora");
