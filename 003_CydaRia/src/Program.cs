@@ -273,7 +273,9 @@ namespace CydaRia
             {
                 ArqLog.GeraLog(Application.ProductName, "log", e.StackTrace);
                 //Grava o LOG
-
+                MessageBox.Show("Erro ao iniciar: " + e.Message, "CydaRia");
+                if (splash != null) splash.Close();
+                return;
             }
             try
             {
