@@ -147,11 +147,13 @@ namespace CydaRia {
                     }
                 }
             } catch (Exception ex) {
-                // A file that cannot be decoded is deleted without a prompt, because a null sender
-                // skips the confirmation. btnDel_Click then opens the next file.
-                btnDel_Click(null, null);
+                // A file that cannot be decoded is offered for deletion, and the user confirms it.
+                // btnDel_Click then opens the next file.
                 ArqLog.GeraLog(ex);
+                cdtImageAnnotation1.setDesenhos(new List<Desenho>());
+                precisaSalvar = false;
                 MessageBox.Show("Erro ao abrir imagem: " + ex.Message);
+                btnDel_Click(this, null);
                 return;
             }
 
@@ -288,12 +290,9 @@ namespace CydaRia {
         private void SalvaImagem(string arquivo) {
             try {
                 try {
-                    // Waits until the old file is gone before writing the new one under the same
-                    // name.
-                    File.Delete(arquivo);
-
-                    while (File.Exists(arquivo))
-                        Thread.Sleep(250);
+                    // Writes the new image to a temporary file first, then waits until the old
+                    // file is gone before moving the new one in under the same name.
+                    var temporario = arquivo + ".tmp";
 
                     var original = cdtImageAnnotation1.getImagemOriginal();
 
@@ -301,9 +300,16 @@ namespace CydaRia {
                         using (Graphics g = Graphics.FromImage(bitmap)) {
                             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                             g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height));
-                            bitmap.Save(arquivo, ImageFormat.Jpeg);
+                            bitmap.Save(temporario, ImageFormat.Jpeg);
                         }
                     }
+
+                    File.Delete(arquivo);
+
+                    while (File.Exists(arquivo))
+                        Thread.Sleep(250);
+
+                    File.Move(temporario, arquivo);
 
 
                 } catch (Exception ex) {
