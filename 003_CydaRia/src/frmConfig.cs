@@ -706,10 +706,12 @@ namespace CydaRia
             }
             finally
             {
-                ((Microsoft.Office.Interop.Word._Document)oWordA.ActiveDocument).Close(ref readOnly, ref oMissing, ref oMissing);
+                if (oWordA.Documents.Count > 0)
+                    ((Microsoft.Office.Interop.Word._Document)oWordA.ActiveDocument).Close(ref readOnly, ref oMissing, ref oMissing);
                 ((Microsoft.Office.Interop.Word._Application)oWordA.Application).Quit(ref oMissing, ref oMissing, ref oMissing);
 
-                ((Microsoft.Office.Interop.Word._Document)oWordB.ActiveDocument).Close(ref readOnly, ref oMissing, ref oMissing);
+                if (oWordB.Documents.Count > 0)
+                    ((Microsoft.Office.Interop.Word._Document)oWordB.ActiveDocument).Close(ref readOnly, ref oMissing, ref oMissing);
                 ((Microsoft.Office.Interop.Word._Application)oWordB.Application).Quit(ref oMissing, ref oMissing, ref oMissing);
             }
 
