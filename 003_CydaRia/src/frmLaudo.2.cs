@@ -207,7 +207,7 @@ namespace CydaRia
                     // Pages are keyed by file name without extension. The .pt file sits beside the
                     // image, for example ...\001\001234_corte.jpg becomes 001234_corte.pt. Only a
                     // lowercase ".jpg" is replaced, which is why the path is lowered first.
-                    string keyTomo = Path.GetFileNameWithoutExtension(imagem);
+                    string keyTomo = Path.GetFileNameWithoutExtension(imagem.ToLower());
                     if (!paginasTomo.ContainsKey(keyTomo))
                     {
                         RelatorioCDT rel = new RelatorioCDT();
@@ -641,8 +641,11 @@ namespace CydaRia
             {
                 menuItemDocPaci.Enabled = true;
             }
-            grdDescricao.Rows[0].IsSelected = true;
-            grdDescricao_SelectionChanged(null, null);
+            if (grdDescricao.Rows.Count > 0)
+            {
+                grdDescricao.Rows[0].IsSelected = true;
+                grdDescricao_SelectionChanged(null, null);
+            }
 
             larguraAnterior = toolWindow1.Width;
 
