@@ -104,8 +104,8 @@ namespace CydaRia
                             // appears at most once among the marked ones.
                             descricoesAtuais.RemoveAll(p => p.Referencia == descriSel.Referencia);
                             DescricaoFerramenta ferramentaAtual = descriSel.Ferramentas.FirstOrDefault(f => f.Ferramenta == descriSel.FerramentaPadrao);
-                            ferramentaAtual.MostrarDente = ckbDente.Checked;
-                            ferramentaAtual.MostrarGeral = ckbGeral.Checked;
+                            if (ferramentaAtual != null) ferramentaAtual.MostrarDente = ckbDente.Checked;
+                            if (ferramentaAtual != null) ferramentaAtual.MostrarGeral = ckbGeral.Checked;
                             descricoesAtuais.Add(descriSel);
                             grdMarcadas.DataSource = descricoesAtuais.ToList(); ;
                         }
