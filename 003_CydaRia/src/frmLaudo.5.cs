@@ -135,10 +135,10 @@ namespace CydaRia
                                     // even when several tool types carry it.
                                     if (desc.NaoVinculaDente)
                                     {
-                                        if (!ref_.Contains(desc.Referencia))
+                                        if (!(";" + ref_).Contains(";" + desc.Referencia + ";"))
                                         {
                                             gera.Add(desc.Referencia + "; ; ;" + d.Tipo.ToString());
-                                            ref_ += desc.Referencia;
+                                            ref_ += desc.Referencia + ";";
                                         }
 
                                         if (desenhoSelecionado != null && desenhoSelecionado == d && tipoOdontograma != "tom")
@@ -205,7 +205,7 @@ namespace CydaRia
                                         if (regdenteMax != null)
                                         {
                                             #region region
-                                            if (!gera.Contains(desc.Referencia + ";" + regdenteMax.Nome + "; ;" + d.Tipo.ToString()))
+                                            if (!gera.Contains(desc.Referencia + ";" + (d.Estilo == "SC" && (regdenteMax.Prefixo ?? "") != "" ? regdenteMax.Prefixo + " " + regdenteMax.Nome : regdenteMax.Nome) + "; ;" + d.Tipo.ToString()))
                                             {
                                                 string label_regiao = regdenteMax.Nome;
                                                 // With style "SC" the prefix is prepended, for
@@ -365,7 +365,7 @@ namespace CydaRia
                                     // The key is zero-padded to six digits so string order follows
                                     // numeric order. A detail adds its parent's order, for example
                                     // 3 + 10 gives "000013".
-                                    sort.Add((t.Ordem + ordemMaior).ToString("000000") + ";" + r);
+                                    sort.Add(((t != null ? t.Ordem : 0) + ordemMaior).ToString("000000") + ";" + r);
                                 }
                                 sort.Sort();
                                 // This drops the key again and keeps only the fragment text.
@@ -466,7 +466,7 @@ namespace CydaRia
                         }
                     }
 
-                    sort.Add((t.Ordem + ordemMaior).ToString("000000") + ";" + r);
+                    sort.Add(((t != null ? t.Ordem : 0) + ordemMaior).ToString("000000") + ";" + r);
                 }
                 sort.Sort();
                 extrai = sort.Select(s => s.Split(';')[1]).ToArray();
