@@ -144,6 +144,11 @@ namespace CydaRia
                         if (rt.Descricoes != null)
                             descricoesAtuais = rt.Descricoes as List<Descricao>;
                     }
+                    else
+                    {
+                        rt = new RelatorioCDT();
+                        cdtIAodontograma.setDesenhos(rt.Desenhos);
+                    }
                 }
                 else if (System.IO.File.Exists(caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + tipoOdontograma + ".pt"))
                 {
@@ -602,7 +607,7 @@ namespace CydaRia
                         }
                         if (radDock1.ActiveWindow.Text == "Ferramentas")
                             btnPesquisa_Click(null, null);
-                        else
+                        else if (grdDescricao.SelectedRows.Count > 0)
                         {
                             Descricao d = (Descricao)grdDescricao.SelectedRows[0].DataBoundItem;
                             if (d.Referencia != "Mão Livre" && listaNumerado.Count > 0)
