@@ -142,7 +142,7 @@ namespace CydaRia
 
         /// <summary>
         /// Uploads the generated exam file, then registers the visit with the analysis service, and
-        /// can then open its page. An exception in either request ends the method silently, so the
+        /// can then open its page. An exception in either request ends the method with a message, so the
         /// page opens only after both succeed.
         /// </summary>
         private void EnviarAI(bool abrirPagina = true)
@@ -214,7 +214,7 @@ namespace CydaRia
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("Erro ao enviar para IA:\n" + ex.Message);
             }
 
         }
