@@ -60,6 +60,10 @@ namespace CydaRia
                 var info = new DirectoryInfo(Path.GetDirectoryName(fileimportar.FileName));
                 var files = info.GetFiles();
                 // pastaDicom must end with a backslash.
+                while (Directory.Exists(pastaDicom + $"{qntAtual.ToString("00")}\\"))
+                {
+                    qntAtual++;
+                }
                 var newDirDicom = pastaDicom + $"{qntAtual.ToString("00")}\\";
                 Directory.CreateDirectory(newDirDicom);
                 pnImportar.Visible = true;
