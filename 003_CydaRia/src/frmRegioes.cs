@@ -109,16 +109,18 @@ namespace CydaRia
                     // from Detalhes by the grid selection.
                     if (item == detalheAtual)
                     {
+                        var abreviadoAnterior = item.Abreviado;
                         item.Nome = txtNome.Text;
                         item.Abreviado = txtAbreviado.Text;
                         item.Ordem = int.Parse(txtOrdem2.Text);
                         item.DesativarAudio = ckbAudDesativado.Checked;
                         item.TextoAudio = txtAudio.Text;
                         // The list is rebuilt from the canvas, so it holds only strokes currently
-                        // tagged with the text in the abbreviation box.
+                        // tagged with the text in the abbreviation box or the previous abbreviation.
                         item.Desenhos = new List<Desenho>();
-                        var temp = cdtImageAnnotation1.getDesenhos().Where(d => d.GrupoVisivel == txtAbreviado.Text);
+                        var temp = cdtImageAnnotation1.getDesenhos().Where(d => d.GrupoVisivel == txtAbreviado.Text || (!string.IsNullOrEmpty(abreviadoAnterior) && d.GrupoVisivel == abreviadoAnterior));
                         item.Desenhos.AddRange(temp);
+                        item.Desenhos.ForEach(d => d.GrupoVisivel = txtAbreviado.Text);
                     }
                     else if(item.Desenhos.Any(d=>d.GrupoVisivel==null|| d.GrupoVisivel == ""))
                     {
@@ -222,7 +224,7 @@ namespace CydaRia
             List<Regiao> list = zallelor.listar();
             grdPesquisa.DataSource = list;
             // First() throws when the chart folder holds no region.
-            denteAtual = zallelor.listar().First();               
+            denteAtual = list.First();               
             cdtImageAnnotation1.abrir(LaudosData.ConfigCDT.ativo.CaminhoOdontograma + "\\" + comboTipo.Text + "\\imgMaior.png");
             cdtImageAnnotation1.EspessuraAtual = int.Parse(cmbEspessura.SelectedValue?.ToString() ?? "");
             cdtImageAnnotation1.CorAtual = btnCor.BackColor.ToArgb();
