@@ -139,6 +139,7 @@ namespace CydaRia
             panel2.Visible = false;
             txtId.Clear(); txtLogin.Clear(); txtSenha.Clear();
             pictureBox1.Image = null;
+            openFileDialog1.FileName = "";
         }
 
         private void btnSalvar_Click_1(object sender, EventArgs e)
