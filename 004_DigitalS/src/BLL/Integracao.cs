@@ -113,9 +113,8 @@ namespace DigitalS.BLL {
                 string Sql = string.Format(
                     @"
 use {0};
-exec sp_dropuser ‘digitals’;
-go
-exec sp_droplogin ‘digitals’;
+exec sp_dropuser 'digitals';
+exec sp_droplogin 'digitals';
 ",
                     banco);
                 this.comando = new OleDbCommand(Sql, this.cnn);
@@ -499,9 +498,9 @@ grant all on  {1} to digitals;
             string BancoDentista = "tPatCulIntDrIDFk";
             string BancoIdPaciente = "tPatSExtPatID";
 
-            // Version 4 and later use another instance, database and table. The third column name
-            // is only read back after the insert to build the folder, and in that layout it is
-            // PatientId.
+            // Version 4 and later use another instance, database and table. The folder is built
+            // from the primary key read back after the insert, and in that layout the third
+            // column name is PatientId.
             if (versao >= 4) {
                 BancoIni = "SIDEXIS_SQL";
                 BancoFim = "SIDEXIS";
@@ -558,7 +557,7 @@ grant all on  {1} to digitals;
 
             try {
                 //se chegar aqui, a pasta será criada
-                string novocodigo = this.getPrimaryKey(BancoDentista, BancoTabela, BancoIdPaciente);
+                string novocodigo = this.getPrimaryKey(BancoPrimaryKey, BancoTabela, BancoIdPaciente);
                 // Folder is root + "p_" + first four of the six-digit key + "\p_" + six-digit key.
                 // Key 1234 gives "p_0012\p_001234\", and key 1234567 gives "p_1234\p_1234567\". A
                 // non-numeric key throws FormatException, which the catch below logs. The root
@@ -569,7 +568,7 @@ grant all on  {1} to digitals;
                 }
             } catch (Exception Erro) {
                 try {
-                    string novocodigo = this.getPrimaryKey(BancoDentista, BancoTabela, BancoIdPaciente);
+                    string novocodigo = this.getPrimaryKey(BancoPrimaryKey, BancoTabela, BancoIdPaciente);
                     ArqLog.GeraLog(Application.ProductName, "Log", "Novo codigo: " + novocodigo);
                 } catch (Exception) {
                     // nada
@@ -613,7 +612,13 @@ grant all on  {1} to digitals;
         // PLANMECA
         public void ExportarPlanmeca() {
             // gerar data de nascimento
-            string myPlanmecaDataNasc = this.FormatDateTime("yyyyMMdd", atd.Atendimento1.Paciente1.DATANASC.Value);
+            string myPlanmecaDataNasc;
+            try {
+                myPlanmecaDataNasc = this.FormatDateTime("yyyyMMdd", atd.Atendimento1.Paciente1.DATANASC.Value);
+            } catch (Exception e) {
+                MessageBox.Show("Não foi possível abrir o paciente: " + e.Message);
+                return;
+            }
 
 
 
