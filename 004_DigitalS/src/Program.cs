@@ -42,6 +42,10 @@ namespace DigitalS
                 ProcessStartInfo startInfo = new ProcessStartInfo(Assembly.GetExecutingAssembly().CodeBase);
                 startInfo.UseShellExecute = true;
                 startInfo.Verb = "runas";
+                if (args.Length > 2 && args[1].ToLower() == "/cfg")
+                {
+                    startInfo.Arguments = "/cfg \"" + args[2] + "\"";
+                }
                 try
                 {
                     Process.Start(startInfo);
