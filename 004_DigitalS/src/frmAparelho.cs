@@ -160,7 +160,8 @@ namespace DigitalS
             }
             catch
             {
-
+                MessageBox.Show("Erro ao tentar salvar!");
+                return;
             }
             // Only a checked box writes the default; an unchecked box leaves the stored default as
             // it is.
