@@ -136,7 +136,8 @@ namespace DigitalS
 
             paci.NOME = txtNome.Text;
             // Stores the first letter of the chosen sex, which Popular compares against 'M'.
-            paci.SEXO = Convert.ToChar(cmbSexo.Text[0]);
+            if (cmbSexo.Text != "")
+                paci.SEXO = Convert.ToChar(cmbSexo.Text[0]);
             paci.DATANASC = dateDatanasc.Value;
             if (cmbIndicacao.SelectedValue != null)
                 paci.DENTISTA = int.Parse(cmbIndicacao.SelectedValue.ToString());
@@ -215,7 +216,7 @@ namespace DigitalS
                         atend.Paciente.NOME = paci.NOME;
                         atend.Paciente.SEXO = paci.SEXO;
 
-                        atend.Indicacao.NOME = cmbIndicacao.SelectedText;
+                        atend.Indicacao.NOME = cmbIndicacao.Text;
                         atend.Paciente.DATANASC = paci.DATANASC;
                         atend.DATAATEND = this.dtpDataAtend.Value;
                         atend.IDADE = calculaIdade(paci.DATANASC.Value);
@@ -296,6 +297,8 @@ namespace DigitalS
 
             if (dia < 0 && mes == 0)
                 mes = 11; //o ultimo aniversario não foi esse mes
+            else if (dia < 0)
+                mes--;
 
             totalIdade = ano + "a " + mes + "m";
 
@@ -305,6 +308,8 @@ namespace DigitalS
         private void btnAbrir_Click(object sender, EventArgs e)
         {
             quabetro.Atendimento dAtend = null;
+            if (this.grdAtendimentos.CurrentRow == null)
+                return;
             {                
                 dAtend = new PacientesData.ZALLELOR.AtendimentoZALLELOR(ConfigDS.ativo.CaminhoDados + @"\Atendimento").PesquisaCodigoPaciente(Convert.ToInt32(this.grdAtendimentos.CurrentRow.Cells[0].Value).ToString()).FirstOrDefault();
             }
