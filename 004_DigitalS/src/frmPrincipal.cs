@@ -210,8 +210,8 @@ namespace DigitalS
                         LaudosData.quabetro.Atendimento_Agendamento at = ((LaudosData.quabetro.Atendimento_Agendamento)this.grdAtendimento.SelectedRows[0].DataBoundItem);
                         this.grdServico.DataSource = this.zallelorAtenServ.listarPorAtendimento(at.ATENDIMENTO.Value);
                         this.grdContato.DataSource = this.zallelorPaciCont.listarPorPaciente(at.Atendimento1.PACIENTE.Value);
-                        if (at.Atendimento1.FormaEntregaExame1 != null) { this.txtFormEntrega.Text = at.Atendimento1.FormaEntregaExame1.DESCRICAO ?? ""; }
-                        if (at.Atendimento1 != null) { if (at.Atendimento1.PREVISAOENTREGA != null) { this.txtPrevEntrega.Text = at.Atendimento1.PREVISAOENTREGA.Value.ToShortDateString() ?? ""; } }
+                        if (at.Atendimento1.FormaEntregaExame1 != null) { this.txtFormEntrega.Text = at.Atendimento1.FormaEntregaExame1.DESCRICAO ?? ""; } else { this.txtFormEntrega.Text = ""; }
+                        if (at.Atendimento1 != null) { if (at.Atendimento1.PREVISAOENTREGA != null) { this.txtPrevEntrega.Text = at.Atendimento1.PREVISAOENTREGA.Value.ToShortDateString() ?? ""; } else { this.txtPrevEntrega.Text = ""; } }
 
                     }
                 }
@@ -268,10 +268,10 @@ namespace DigitalS
         }
 
         /// <summary>
-        /// Returns the age as "&lt;years&gt;a &lt;months&gt;m". The day of the month only matters
-        /// when the birth month equals the current month. For a birthday on day 20 of month 5,
-        /// checked on day 10 of month 3, the years drop by one and the months become (12 - 5) + 3 =
-        /// 10, giving "&lt;years&gt;a 10m". In the birth month with the birth day still ahead, the
+        /// Returns the age as "&lt;years&gt;a &lt;months&gt;m". When the birth day is still ahead
+        /// in the current month, the months drop by one. For a birthday on day 20 of month 5,
+        /// checked on day 10 of month 3, the years drop by one and the months become (12 - 5) + 3 -
+        /// 1 = 9, giving "&lt;years&gt;a 9m". In the birth month with the birth day still ahead, the
         /// years drop by one and the months are set to 11.
         /// </summary>
         private string calculaIdade(DateTime idade)
@@ -295,6 +295,10 @@ namespace DigitalS
             if (diaAtual < 0 && mesAtual == 0)
             {
                 mesAtual = 11;
+            }
+            else if (diaAtual < 0)
+            {
+                mesAtual--;
             }
             return (anoAtual.ToString() + "a " + mesAtual.ToString()) + "m";
         }
@@ -322,6 +326,7 @@ namespace DigitalS
                     // The patient photo is shown as a 70 x 100 thumbnail, and only when its file
                     // exists.
                     screenTip.MainTextLabel.Image = img.GetThumbnailImage(70, 100, null, new IntPtr());
+                    img.Dispose();
                     screenTip.MainTextLabel.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                     screenTip.CaptionLabel.Text = pac.NOME;
                     screenTip.EnableCustomSize = true;
