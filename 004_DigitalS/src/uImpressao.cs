@@ -166,8 +166,10 @@ namespace DigitalS
                 itens.Add(pastaFilaProt + item);
             }
 
-            while (itens.Count > 0)
+            bool folhaCalibragem = modoCalibragem;
+            while (itens.Count > 0 || folhaCalibragem)
             {
+                folhaCalibragem = false;
 
                 // Holds the files placed on the current sheet only. ExcluirImpressos and the
                 // result message both read it.
@@ -218,7 +220,7 @@ namespace DigitalS
 
                 // Orientation is chosen from the first image when set to Automático, or when
                 // several files are selected without Aproveitar Filme.
-                if (lstOrientacao.SelectedIndex == 2 || (lstArquivos.SelectedItems.Count > 1 && !ckbAproveita.Checked))
+                if (itens.Count > 0 && (lstOrientacao.SelectedIndex == 2 || (lstArquivos.SelectedItems.Count > 1 && !ckbAproveita.Checked)))
                 {
                     Bitmap _original = abrirFila(itens[0]);
 
@@ -254,7 +256,7 @@ namespace DigitalS
 
                     _original.Dispose();
                 }
-                else
+                else if (lstOrientacao.SelectedIndex != 2)
                 {
                     orientacaoSugerida = lstOrientacao.SelectedIndex;
                 }
@@ -318,14 +320,14 @@ namespace DigitalS
 
                         //Posicionamento
 
-                        if (lstAlinhamento.SelectedIndex == 1)//Centro
+                        if (lstAlinhamento.SelectedIndex == 1 && altLinha == 0)//Centro
                         {
                             posXImagem = Convert.ToSingle(((largura * dpiSaida) - largImg) / 2);
                         }
 
-                        if (lstAlinhamento.SelectedIndex == 2)//Direita
+                        if (lstAlinhamento.SelectedIndex == 2 && altLinha == 0)//Direita
                         {
-                            posXImagem = Convert.ToSingle(((largura * dpiSaida)) - largImg);
+                            posXImagem = Convert.ToSingle(xparr1.Width - (margDir * dpiSaida) - largImg);
                         }
 
                         if (lstAlinhamentoH.SelectedIndex == 1)//Centro
@@ -333,9 +335,9 @@ namespace DigitalS
                             posYImagem = Convert.ToSingle(((altura * dpiSaida) - altImg) / 2);
                         }
 
-                        if (lstAlinhamentoH.SelectedIndex == 2)//Inferior
+                        if (lstAlinhamentoH.SelectedIndex == 2 && listaExcluir.Count == 0)//Inferior
                         {
-                            posYImagem = Convert.ToSingle(((altura * dpiSaida)) - altImg);
+                            posYImagem = Convert.ToSingle(xparr1.Height - (margInf * dpiSaida) - altImg);
                         }
 
 
@@ -531,11 +533,12 @@ namespace DigitalS
             if (enviarDIcom())
             {
                 string resp = GalteVan.Funcoes.inputBox("Qual o valor aferido na impressão em milimetros?");
-                if (resp == "")
+                double medida;
+                if (resp == "" || !double.TryParse(resp, out medida))
                 {
                     return;
                 }
-                ConfigDS.ativo.Calibragem = (170 / Convert.ToDouble(resp));
+                ConfigDS.ativo.Calibragem = (170 / medida);
                 ConfigDS.ativo.Salvar();
             }
         }
