@@ -114,9 +114,9 @@ namespace IntegracaoPlanmeca
         public static bool StartDimaxis()
         {
             bool result;
-            // The 64-bit DxStart result is narrowed inside a checked block, so a value outside the
-            // int range throws OverflowException instead of wrapping.
-            int errNo = checked((int)Planmeca.DxStart());
+            // The native DxStart returns a 32-bit value, so only the low 32 bits of the declared
+            // 64-bit result are meaningful; the rest are discarded.
+            int errNo = unchecked((int)Planmeca.DxStart());
             if (errNo != 0)
             {
                 Interaction.MsgBox(Planmeca.PmbErrorStr(errNo), Microsoft.VisualBasic.MsgBoxStyle.OkOnly, "Failed to start Dimaxis");
