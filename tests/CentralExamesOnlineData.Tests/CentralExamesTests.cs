@@ -148,8 +148,8 @@ namespace CentralExamesOnlineData.Tests
             File.WriteAllText(app + "5/000/000124_1.jpg", "");
             var imgs = new ArquivosBLL().ListaImagensPaciente(app, 5, "000123", "jpg");
             Assert.Equal(new[] { "000123_1.jpg", "000123_2.jpg" }, imgs.Select(i => i.Nome).OrderBy(n => n));
-            // pasta inexistente: a mensagem do erro vem como único item
-            Assert.Single(new ArquivosBLL().ListaImagensPaciente(app, 6, "000123", "jpg"));
+            // pasta inexistente: nenhuma imagem
+            Assert.Empty(new ArquivosBLL().ListaImagensPaciente(app, 6, "000123", "jpg"));
         }
 
         [Fact]

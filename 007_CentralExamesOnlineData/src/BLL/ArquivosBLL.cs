@@ -25,11 +25,8 @@ namespace CentralExamesOnlineData.BLL
                 }
                 return imagens;
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-                ImagemLaudo img = new ImagemLaudo();
-                img.Nome = ex.Message;
-                imagens.Add(img);
                 return imagens;
             }
         }
