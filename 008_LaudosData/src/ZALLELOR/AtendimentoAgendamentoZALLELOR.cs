@@ -111,7 +111,7 @@ namespace LaudosData.ZALLELOR
 
         public List<quabetro.Atendimento_Agendamento> PesquisaCodigoPaciente(string paciente)
         {
-            if (Char.IsDigit(paciente[0]))
+            if ((paciente.Length > 0) && Char.IsDigit(paciente[0]))
             {
                 int paci = int.Parse(paciente);
                 if (this.fonteDados == "CefX")
@@ -482,17 +482,19 @@ namespace LaudosData.ZALLELOR
         private void PopularCDT2000(string caminho, string selecao)
         {
             listaAgendAtend.Clear();
-            OleDbConnection conn = new OleDbConnection();
-            conn.ConnectionString =
-                "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + caminho + "CDT2000.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<password>";
-            conn.Open();
-            string sql = "Select Pacientes.* , indicacoes.nomeIndicacao as NomeIndicacao from pacientes left join indicacoes on indicacoes.codigoindicacao=pacientes.codigoindicacao " + selecao;
-            string sql2 = "select * from pacientessistemas where CodigoSistema=2";
-            OleDbDataAdapter da = new OleDbDataAdapter(sql, conn);
             DataSet ds5 = new DataSet();
-            da.Fill(ds5, "Pacientes");
-            OleDbDataAdapter da2 = new OleDbDataAdapter(sql2, conn);
-            da2.Fill(ds5, "PacientesSistemas");
+            using (OleDbConnection conn = new OleDbConnection())
+            {
+                conn.ConnectionString =
+                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + caminho + "CDT2000.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<password>";
+                conn.Open();
+                string sql = "Select Pacientes.* , indicacoes.nomeIndicacao as NomeIndicacao from pacientes left join indicacoes on indicacoes.codigoindicacao=pacientes.codigoindicacao " + selecao;
+                string sql2 = "select * from pacientessistemas where CodigoSistema=2";
+                OleDbDataAdapter da = new OleDbDataAdapter(sql, conn);
+                da.Fill(ds5, "Pacientes");
+                OleDbDataAdapter da2 = new OleDbDataAdapter(sql2, conn);
+                da2.Fill(ds5, "PacientesSistemas");
+            }
 
 
             foreach (DataRow d in ds5.Tables["Pacientes"].Rows)
@@ -515,7 +517,8 @@ namespace LaudosData.ZALLELOR
                 }
                 catch (Exception e) { }
                 pr.Atendimento1.IDADE = d["Anos"]?.ToString() + "a " + d["Meses"]?.ToString() + "m";
-                pr.Atendimento1.INDICACAO = Convert.ToInt32(d["codigoIndicacao"]);
+                if (d["codigoIndicacao"] != DBNull.Value)
+                    pr.Atendimento1.INDICACAO = Convert.ToInt32(d["codigoIndicacao"]);
                 pr.Atendimento1.Indicacao1 = new Indicacao();
                 pr.Atendimento1.Indicacao1.NOME = d["NomeIndicacao"]?.ToString() ?? "";
 
@@ -547,19 +550,23 @@ namespace LaudosData.ZALLELOR
 
         public void AtualizaCDT2000(string caminho, int codigoPaciente, string situacao)
         {
-            System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection();
-            conn.ConnectionString =
-                "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + caminho + "CDT2000.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<password>";
-            conn.Open();
-            OleDbCommand cmd = new OleDbCommand(" insert into pacientesSistemas (codigopaciente,codigosistema, situacao) values (?, 2, ?);", conn);
-            cmd.Parameters.AddWithValue("codigopaciente", codigoPaciente);
-            cmd.Parameters.AddWithValue("situacao", situacao ?? "");
-            cmd.ExecuteNonQuery();
+            using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection())
+            {
+                conn.ConnectionString =
+                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + caminho + "CDT2000.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<password>";
+                conn.Open();
+                using (OleDbCommand cmd = new OleDbCommand(" insert into pacientesSistemas (codigopaciente,codigosistema, situacao) values (?, 2, ?);", conn))
+                using (OleDbCommand cmd2 = new OleDbCommand(" update pacientessistemas set situacao=? where codigopaciente=? and codigosistema=2;", conn))
+                {
+                    cmd.Parameters.AddWithValue("codigopaciente", codigoPaciente);
+                    cmd.Parameters.AddWithValue("situacao", situacao ?? "");
 
-            OleDbCommand cmd2 = new OleDbCommand(" update pacientessistemas set situacao=? where codigopaciente=? and codigosistema=2;", conn);
-            cmd2.Parameters.AddWithValue("situacao", situacao ?? "");
-            cmd2.Parameters.AddWithValue("codigopaciente", codigoPaciente);
-            cmd2.ExecuteNonQuery();
+                    cmd2.Parameters.AddWithValue("situacao", situacao ?? "");
+                    cmd2.Parameters.AddWithValue("codigopaciente", codigoPaciente);
+                    if (cmd2.ExecuteNonQuery() == 0)
+                        cmd.ExecuteNonQuery();
+                }
+            }
         }
 
     }
