@@ -48,6 +48,10 @@ namespace LaudosData.ZALLELOR
             foreach (FileInfo fi in ar)
             {
                 Descricao obj = (Descricao)Carregar(caminho+@"\"+fi.Name);
+                if (obj == null)
+                {
+                    continue;
+                }
                 obj.NomeArquivo = caminho + @"\" + fi.Name;
                 if (raiox)
                 {
