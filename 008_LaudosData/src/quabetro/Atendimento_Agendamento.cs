@@ -295,6 +295,7 @@ namespace LaudosData.quabetro
 			
 			d.Add("Codigo", this.SEQATEND + "");
 
+			if (this.Atendimento1.PREVISAOENTREGA != null)
 				d.Add("PrevEntrega", this.Atendimento1.PREVISAOENTREGA.Value.ToString("dd/MM/yyyy"));			
 
 
