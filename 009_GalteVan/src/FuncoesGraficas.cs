@@ -18,10 +18,12 @@ namespace GalteVan
 
         public static Image geraQR(string qr)
         {
-            // The bitmap side grows with the text length, for example 40 characters gives 216
-            // pixels. The renderer draws 8-pixel modules at a fixed size, so a long text can be
-            // clipped by the canvas or leave blank margin.
+            // The bitmap side is taken from the symbol: 8-pixel modules plus a two-module quiet
+            // zone on each side. If encoding fails, the side still grows with the text length.
             var tam = Convert.ToInt32(5.4 * qr.Length);
+            QrCode qrCode;
+            if (new QrEncoder(ErrorCorrectionLevel.M).TryEncode(qr ?? "", out qrCode))
+                tam = (qrCode.Matrix.Width + 4) * 8;
             var bmp = new Bitmap(tam, tam);
 
            
@@ -30,7 +32,6 @@ namespace GalteVan
             // On that path the Graphics is not disposed.
             try
             {
-                QrCode qrCode = new QrEncoder(ErrorCorrectionLevel.M).Encode(qr ?? "");
                 new GraphicsRenderer(new FixedModuleSize(8, QuietZoneModules.Two), Brushes.Black, Brushes.White).Draw(g, qrCode.Matrix);
                 g.Dispose();
             }
