@@ -17,6 +17,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Management;
@@ -1011,7 +1012,7 @@ namespace GalteVan
                     if ((original.Texto ?? "") != "")
                     {
                         if (!original.Texto.ToLower().EndsWith(".pla"))
-                            desenharSubrelatorio(g, des.X, des.Y, original, _escala, des);
+                            desenharSubrelatorio(g, des.X - MargemX, des.Y - MargemY, original, _escala, des);
                     }
                 }
             }
@@ -1714,8 +1715,8 @@ namespace GalteVan
             _retorno = _retorno.Replace(Funcoes.pastaTORTEZA + "imagens/base/", prefixoImagemAtendimento);
             if ((Configuracoes.ativo.CaminhoDados ?? "") != "")
             {
-                _retorno = _retorno.Replace(Configuracoes.ativo.CaminhoDados + "\\base\\", prefixoImagemAtendimento);
-                _retorno = _retorno.Replace(Configuracoes.ativo.CaminhoDados + "/base/", prefixoImagemAtendimento);
+                _retorno = _retorno.Replace(Configuracoes.ativo.CaminhoDados.ToLower() + "\\base\\", prefixoImagemAtendimento);
+                _retorno = _retorno.Replace(Configuracoes.ativo.CaminhoDados.ToLower() + "/base/", prefixoImagemAtendimento);
             }
             _retorno = _retorno.Replace("[tema]", this.caminhoTema);
 
@@ -1985,7 +1986,7 @@ namespace GalteVan
                         {
                             if (suby.Texto.ToLower().EndsWith(".pla") || suby.Texto.ToLower().EndsWith(".pt"))
                             {
-                                desenharSubrelatorio(g, xAux, yAux, suby, zoom, suby, raz);
+                                desenharSubrelatorio(g, xAux - MargemX, yAux - MargemY, suby, zoom, suby, raz);
                             }
                         }
                 }
@@ -2005,10 +2006,10 @@ namespace GalteVan
                                 string[] sP = linha.Split(',');
                                 Desenho des = new Desenho();
                                 des.Tipo = (TipoDesenho)Convert.ToInt32(sP[0].Replace(sX, ""));
-                                des.X = (int)(Convert.ToDouble(sP[1].Replace(".", ",")) * zoom / 100);
-                                des.Y = (int)(Convert.ToDouble(sP[2].Replace(".", ",")) * zoom / 100);
-                                des.X2 = (int)(Convert.ToDouble(sP[3].Replace(".", ",")) * zoom / 100);
-                                des.Y2 = (int)(Convert.ToDouble(sP[4].Replace(".", ",")) * zoom / 100);
+                                des.X = (int)(Convert.ToDouble(sP[1], CultureInfo.InvariantCulture) * zoom / 100);
+                                des.Y = (int)(Convert.ToDouble(sP[2], CultureInfo.InvariantCulture) * zoom / 100);
+                                des.X2 = (int)(Convert.ToDouble(sP[3], CultureInfo.InvariantCulture) * zoom / 100);
+                                des.Y2 = (int)(Convert.ToDouble(sP[4], CultureInfo.InvariantCulture) * zoom / 100);
                                 des.Cor = Color.Red.ToArgb();
                                 des.Texto = sP[8] ?? "";
                                 desenhos.Add(des);
@@ -2019,10 +2020,10 @@ namespace GalteVan
                                 // for example, 96 px gives 25 mm.
                                 int alturaReferidaPx = (int)(xAux / 96.0 * 25.4);
                                 int larguraReferidaPx = (int)(yAux / 96.0 * 25.4);
-                                des2.X = (int)(alturaReferidaPx*1.13 * zoom / 100 + (Convert.ToDouble(sP[1].Replace(".", ",")) / 2 * zoom / 100));
-                                des2.Y = (int)(larguraReferidaPx*1.13 * zoom / 100   + (Convert.ToDouble(sP[2].Replace(".", ",")) / 2 * zoom / 100));
-                                des2.X2 = (int)(alturaReferidaPx*1.13 * zoom / 100   + (Convert.ToDouble(sP[3].Replace(".", ",")) / 2 * zoom / 100));
-                                des2.Y2 = (int)(larguraReferidaPx*1.13 * zoom / 100   + (Convert.ToDouble(sP[4].Replace(".", ",")) / 2 * zoom / 100));
+                                des2.X = (int)(alturaReferidaPx*1.13 * zoom / 100 + (Convert.ToDouble(sP[1], CultureInfo.InvariantCulture) / 2 * zoom / 100));
+                                des2.Y = (int)(larguraReferidaPx*1.13 * zoom / 100   + (Convert.ToDouble(sP[2], CultureInfo.InvariantCulture) / 2 * zoom / 100));
+                                des2.X2 = (int)(alturaReferidaPx*1.13 * zoom / 100   + (Convert.ToDouble(sP[3], CultureInfo.InvariantCulture) / 2 * zoom / 100));
+                                des2.Y2 = (int)(larguraReferidaPx*1.13 * zoom / 100   + (Convert.ToDouble(sP[4], CultureInfo.InvariantCulture) / 2 * zoom / 100));
                                 paraGravar.Add(des2);
                                 // The list of overlays built so far is redrawn for each DX line,
                                 // so earlier overlays are drawn again on every pass.
@@ -2397,6 +2398,15 @@ namespace GalteVan
                         {
                             Console.Write(ex);
                         };
+                        if (qrCode == null && !File.Exists(nArquivoTraduzido) && (nArquivoTraduzido.Contains("ftcad") && nArquivoTraduzido.Contains("pac.jpg")))
+                        {
+                            nArquivoTraduzido = TraduzTagsImagens("[paciente]ffr.jpg");
+                        }
+                        if (qrCode == null && !File.Exists(nArquivoTraduzido) && (caminhoBaseComplemento ?? "") != "")
+                        {
+                            nArquivoTraduzido = nArquivoTraduzido.Replace(this.prefixoImagemAtendimento, this.caminhoBaseComplemento);
+                            nArquivoTraduzido = nArquivoTraduzido.Replace("[paciente]", this.caminhoBaseComplemento);
+                        }
                         // A file stream and image are opened only when no code image was
                         // generated. Otherwise the generated image is wrapped directly.
                         using (FileStream stm = (qrCode == null ? File.Open(nArquivoTraduzido, FileMode.Open, FileAccess.Read, FileShare.ReadWrite) : null))
@@ -3212,9 +3222,7 @@ namespace GalteVan
                         }
                         else if (tempLocal.StartsWith("Weight"))
                         {
-                            // '.' is replaced by ',' before parsing, so the weight is read with a
-                            // comma decimal separator.
-                            iObj.Espessura = Convert.ToInt32(double.Parse(tempLocal.Split('=')[1].Replace(".", ",").Trim()));
+                            iObj.Espessura = Convert.ToInt32(double.Parse(tempLocal.Split('=')[1].Trim(), CultureInfo.InvariantCulture));
                         }
                         else if (tempLocal.StartsWith("mmLeft"))
                         {
