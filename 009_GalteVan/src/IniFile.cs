@@ -89,9 +89,9 @@ namespace GalteVan {
       return temp.ToString();
     }
 
-    public Int32 LerInteiro(string Section, string Key, Int32 padrao) { return Convert.ToInt32(LerString(Section, Key, padrao.ToString())); }
+    public Int32 LerInteiro(string Section, string Key, Int32 padrao) { string valor = LerString(Section, Key, padrao.ToString()); return String.IsNullOrEmpty(valor) ? padrao : Convert.ToInt32(valor); }
 
-    public double LerDuplo(string Section, string Key, double padrao) { return Convert.ToDouble(LerString(Section, Key, padrao.ToString())); }
+    public double LerDuplo(string Section, string Key, double padrao) { string valor = LerString(Section, Key, padrao.ToString()); return String.IsNullOrEmpty(valor) ? padrao : Convert.ToDouble(valor); }
 
     public DateTime LerDataBrasil(string Section, string Key, DateTime padrao) { return DateTime.ParseExact(LerString(Section, Key, padrao.ToString("dd/MM/yyyy")), "dd/MM/yyyy", null); }
 
