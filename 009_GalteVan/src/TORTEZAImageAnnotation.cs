@@ -1369,7 +1369,7 @@ namespace GalteVan
                 {
                     if (item.X >= ancx && item.Y >= ancy && item.X2 <= lX && item.Y2 <= lY)
                         selecionados.Add(item);
-                    if (item.X2 >= ancx && item.Y2 >= ancy && item.X <= lX && item.Y <= lY)
+                    else if (item.X2 >= ancx && item.Y2 >= ancy && item.X <= lX && item.Y <= lY)
                         selecionados.Add(item);
                 }
                 if (des != null && !des.Igual(desInicial))
@@ -1857,6 +1857,7 @@ namespace GalteVan
         {
             if (selecionados == null)
             {
+                if (des == null) return;
                 copia = (Desenho)des.clone(false);
                 Clipboard.SetData("Desenho", copia);
             }
@@ -2035,7 +2036,8 @@ namespace GalteVan
                                 else
                                     img.Save(arquivo, ImageFormat.Jpeg);
                             }
-                            img.Save(arquivo, ImageFormat.Jpeg);
+                            else
+                                img.Save(arquivo, ImageFormat.Jpeg);
                             fs.Dispose();
                             img2.Dispose();
                         }
