@@ -77,6 +77,11 @@ namespace GalteVan
         private void FrmPreview_FormClosing(object sender, FormClosingEventArgs e)
         {
             Funcoes.SalvarPosicaoJanela(frmPreview, "evoldx", "");
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                frmPreview.Hide();
+            }
         }
 
         /// <summary>
@@ -92,7 +97,7 @@ namespace GalteVan
             {
                 img = listaAvulsa[listaAvulsa.Count-1];
 
-                for (int i = 0; i < qtdColunas; i++)
+                for (int i = 0; i < qtdColunas && !adicionado; i++)
                 {
                     if (i == 0)
                     {
