@@ -54,7 +54,7 @@ namespace GalteVan
             wordWnd = FindWindow("Opusapp", nomeJanela);
             if (wordWnd != 0)
                 SetParent(wordWnd, pnlWord.Handle.ToInt32());
-            SetWindowPos(wordWnd, pnlWord.Handle.ToInt32(), 0, 0, pnlWord.Bounds.Width, pnlWord.Bounds.Height, SWP_HIDEWINDOW);
+            SetWindowPos(wordWnd, pnlWord.Handle.ToInt32(), 0, 0, pnlWord.Bounds.Width, pnlWord.Bounds.Height, SWP_SHOWWINDOW);
 
             // The last eight system-menu entries are removed, counting from the end so each
             // removal leaves lower positions unchanged. With 10 items, positions 9 down to 2 go
