@@ -94,8 +94,10 @@ namespace GalteVan.ZALLELOR
             if ((grupo._NomeArquivo ?? "") == "")
                 grupo._NomeArquivo = "[dados]" + Path.DirectorySeparatorChar + grupo.Nome + ".gpo";
 
-            // The saved group is never added to the in-memory list.
+            // The saved group is added to the in-memory list when it is not already there.
             base.Salvar(grupo, grupo._NomeArquivo);
+            if (!lista.Contains(grupo))
+                lista.Add(grupo);
             
         }
 
