@@ -114,10 +114,9 @@ namespace GalteVan.ZALLELOR
             {
                 pos++;
                 pos1++;
-                // A segment is taken every fourth point; the four points before the last one are
-                // also taken when the list has more than 3 points. Segments do not share
-                // endpoints.
-                if (pos1 == 4 || (pos == pontos.Count && pontos.Count > 3))
+                // A segment ends at every third point after the first; consecutive segments share
+                // an endpoint.
+                if (pos >= 4 && (pos - 1) % 3 == 0)
                 {
                     for (Int32 i = 0; i <= 20; i++)
                     {
@@ -145,7 +144,7 @@ namespace GalteVan.ZALLELOR
             List<Point> pontos = new List<Point>();
             foreach (Desenho o in listaObjetos)
             {
-                if (o.Pontos != null)
+                if (o.Pontos != null && o.Pontos.Count > 3)
                 {
                     pontos = new List<Point>();
                     pontos = o.Pontos;
@@ -158,8 +157,8 @@ namespace GalteVan.ZALLELOR
                         p.Add(pontos[c]);
                     }
 
-                    // Centre of the bounding box of the segment starts; a curve with fewer than 4
-                    // points leaves p empty and Max throws.
+                    // Centre of the bounding box of the segment starts; curves with fewer than 4
+                    // points are skipped above.
                     Point ponto2 = new Point(Convert.ToInt32((p.Max(x => x.X) + p.Min(x => x.X)) / 2), Convert.ToInt32((p.Max(y => y.Y) + p.Min(y => y.Y)) / 2));
 
                     // Tests winding from the first point's quadrant relative to the centre and the
@@ -225,7 +224,7 @@ namespace GalteVan.ZALLELOR
             List<Point> pontos = new List<Point>();
             foreach (Desenho o in listaObjetos)
             {
-                if (o.Pontos != null)
+                if (o.Pontos != null && o.Pontos.Count > 3)
                 {
                     pontos = new List<Point>();
                     pontos = o.Pontos;
