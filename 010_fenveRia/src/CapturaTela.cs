@@ -230,8 +230,8 @@ namespace fenveRia
             this.VideoCapture1.Audio_Enhancer_Enabled = false;
             this.VideoCapture1.Audio_OutputDevice = "Default DirectSound Device";
             this.VideoCapture1.Audio_PCM_Converter = null;
-            this.VideoCapture1.Audio_PlayAudio = true;
-            this.VideoCapture1.Audio_RecordAudio = true;
+            this.VideoCapture1.Audio_PlayAudio = false;
+            this.VideoCapture1.Audio_RecordAudio = false;
             this.VideoCapture1.Audio_Sample_Grabber_Enabled = false;
             this.VideoCapture1.Audio_VUMeter_Enabled = false;
             this.VideoCapture1.Audio_VUMeter_Pro_Enabled = false;
