@@ -66,11 +66,11 @@ namespace SOGUI
                     string url = _Config.ServidorSOdonto + @"/p/getfile.aspx?atd=" + SeqAtend.ToString() +
                              @"&cmp=" + complemento + @"&err+S";
                     using (WebClient client = new WebClient())
-                    using (MemoryStream ms =
-                        new MemoryStream(client.DownloadData(url)))
                     {
-                        // The returned image keeps using the MemoryStream, which is disposed on
-                        // return here.
+                        MemoryStream ms =
+                        new MemoryStream(client.DownloadData(url));
+                        // The returned image keeps using the MemoryStream, so it is left open
+                        // for the image's lifetime.
                         return Image.FromStream(ms);
                     }
                 }
