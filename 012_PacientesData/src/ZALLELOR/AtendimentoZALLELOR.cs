@@ -66,16 +66,19 @@ namespace PacientesData.ZALLELOR
             lista.Clear();
             OleDbConnection con = new OleDbConnection();
             con.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+caminho+"CDT2000.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<password>";
-            con.Open();
-            String SQLCON = "Select Pacientes.* , indicacoes.nomeIndicacao as NomeIndicacao from pacientes left join indicacoes on indicacoes.codigoindicacao=pacientes.codigoindicacao " + selecao;
-
-            string pasta = "select * from pacientessistemas where CodigoSistema=2";
-            OleDbDataAdapter da = new OleDbDataAdapter(SQLCON, con);
             DataSet dpac = new DataSet();
-            da.Fill(dpac,"Pacientes");
+            using (con)
+            {
+                con.Open();
+                String SQLCON = "Select Pacientes.* , indicacoes.nomeIndicacao as NomeIndicacao from pacientes left join indicacoes on indicacoes.codigoindicacao=pacientes.codigoindicacao " + selecao;
 
-            OleDbDataAdapter dac2 = new OleDbDataAdapter(pasta, con);
-            dac2.Fill(dpac, "PacientesSistemas");
+                string pasta = "select * from pacientessistemas where CodigoSistema=2";
+                OleDbDataAdapter da = new OleDbDataAdapter(SQLCON, con);
+                da.Fill(dpac,"Pacientes");
+
+                OleDbDataAdapter dac2 = new OleDbDataAdapter(pasta, con);
+                dac2.Fill(dpac, "PacientesSistemas");
+            }
 
            
             foreach (DataRow r in dpac.Tables["Pacientes"].Rows)
@@ -98,7 +101,8 @@ namespace PacientesData.ZALLELOR
                 }
                 catch (Exception e) { }
                 a.IDADE = r["Anos"]?.ToString() + "a " + r["Meses"]?.ToString() + "m";
-                a.INDICACAO = Convert.ToInt32(r["codigoIndicacao"]);
+                if (r["codigoIndicacao"] != DBNull.Value)
+                    a.INDICACAO = Convert.ToInt32(r["codigoIndicacao"]);
                 a.Indicacao = new PacientesData.quabetro.Indicacao();
                 a.Indicacao.NOME = r["NomeIndicacao"]?.ToString() ?? "";
                 try
@@ -124,16 +128,23 @@ namespace PacientesData.ZALLELOR
 
         public void AtualizaCDT2000(string caminho, int codigoPaciente, string situacao)
         {
-            OleDbConnection con = new OleDbConnection();
-            con.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + caminho + "CDT2000.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<password>";
-            con.Open();
-            OleDbCommand command2 = new OleDbCommand(" insert into pacientesSistemas (codigopaciente,codigosistema, situacao) values (" + codigoPaciente.ToString() + ", 2, ?);", con);
-            command2.Parameters.AddWithValue("@situacao", situacao ?? "");
-            command2.ExecuteNonQuery();
-
-            OleDbCommand command3 = new OleDbCommand(" update pacientessistemas set situacao=? where codigopaciente=" + codigoPaciente.ToString() + " and codigosistema=2;", con);
-            command3.Parameters.AddWithValue("@situacao", situacao ?? "");
-            command3.ExecuteNonQuery();
+            using (OleDbConnection con = new OleDbConnection())
+            {
+                con.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + caminho + "CDT2000.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<password>";
+                con.Open();
+                using (OleDbCommand command3 = new OleDbCommand(" update pacientessistemas set situacao=? where codigopaciente=" + codigoPaciente.ToString() + " and codigosistema=2;", con))
+                {
+                    command3.Parameters.AddWithValue("@situacao", situacao ?? "");
+                    if (command3.ExecuteNonQuery() == 0)
+                    {
+                        using (OleDbCommand command2 = new OleDbCommand(" insert into pacientesSistemas (codigopaciente,codigosistema, situacao) values (" + codigoPaciente.ToString() + ", 2, ?);", con))
+                        {
+                            command2.Parameters.AddWithValue("@situacao", situacao ?? "");
+                            command2.ExecuteNonQuery();
+                        }
+                    }
+                }
+            }
         }
 
         public List<Atendimento> listaPorPaciente(int CodigoPaciente)
@@ -147,7 +158,7 @@ namespace PacientesData.ZALLELOR
 
         public List<Atendimento> PesquisaCodigoPaciente(string paciente)
         {
-             if (Char.IsDigit(paciente[0]))
+             if ((paciente.Length > 0) && Char.IsDigit(paciente[0]))
              {
                  int paci = int.Parse(paciente);
                  if (isCDT2000)
@@ -334,6 +345,10 @@ namespace PacientesData.ZALLELOR
                 {
 
                     FXARQ042 f42 = ed.FXARQ042.Where(p => p.SEQATEND == id).FirstOrDefault();
+                    if (f42 == null)
+                    {
+                        return null;
+                    }
                     FXARQ039 f39 = ed.FXARQ039.Where(p => p.ID == f42.ATENDIMENTO).FirstOrDefault();
                     if (f39 != null)
                     {
@@ -349,6 +364,7 @@ namespace PacientesData.ZALLELOR
                 }
                 catch
                 {
+                    return null;
                 }
             }
             else
