@@ -740,6 +740,8 @@ namespace CydaRia
 
             if (dias < 0 && meses == 0)
                 meses = 11;
+            else if (dias < 0)
+                meses--;
 
             return (anos.ToString() + "a " + meses.ToString() + "m");
         }
@@ -774,6 +776,7 @@ namespace CydaRia
 
                         Image orig = new Bitmap(ConfigCDT.ativo.CaminhoImagem(paciente.ID.ToString() ?? "").Replace('\\', Path.DirectorySeparatorChar));
                         screenTip.MainTextLabel.Image = orig.GetThumbnailImage(70, 100, null, IntPtr.Zero);
+                        orig.Dispose();
                         screenTip.MainTextLabel.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                         screenTip.CaptionLabel.Text = paciente.NOME;
                         screenTip.EnableCustomSize = true;
