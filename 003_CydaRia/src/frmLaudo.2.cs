@@ -741,10 +741,10 @@ namespace CydaRia
                         d.Tipo = (TipoDesenho)(Convert.ToInt32(temp[0].Replace("DX=", "")));
                         int xMin = xFoto;
                         int yMin = yFoto;
-                        double limiteX1 = Convert.ToDouble(temp[1].Replace(".", ","))/25.4*96.0/2;
-                        double limiteY1 = Convert.ToDouble(temp[2].Replace(".", ",")) / 25.4 * 96.0 / 2;
-                        double limiteX2 = Convert.ToDouble(temp[3].Replace(".", ",")) / 25.4 * 96.0 / 2;
-                        double limiteY2 = Convert.ToDouble(temp[4].Replace(".", ",")) / 25.4 * 96.0 / 2;
+                        double limiteX1 = Convert.ToDouble(temp[1], CultureInfo.InvariantCulture)/25.4*96.0/2;
+                        double limiteY1 = Convert.ToDouble(temp[2], CultureInfo.InvariantCulture) / 25.4 * 96.0 / 2;
+                        double limiteX2 = Convert.ToDouble(temp[3], CultureInfo.InvariantCulture) / 25.4 * 96.0 / 2;
+                        double limiteY2 = Convert.ToDouble(temp[4], CultureInfo.InvariantCulture) / 25.4 * 96.0 / 2;
 
                         d.X = xMin + ((int)(limiteX1 * zoom / 100));
                         d.Y = yMin + ((int)(limiteY1 * zoom / 100));
