@@ -571,9 +571,9 @@ namespace CydaRia
                 else
                 if (ckbListAtual.GetItemChecked(2))
                 {
-                    // The description must have a tool whose Ferramenta equals FerramentaPadrao.
-                    // Otherwise FirstOrDefault returns null and reading Texto throws.
-                    cdtIAtomo.TextoReferencia = des.Ferramentas.Where(f => f.Ferramenta == des.FerramentaPadrao).FirstOrDefault().Texto;
+                    // The text of the tool whose Ferramenta equals FerramentaPadrao; empty when the
+                    // description has no such tool.
+                    cdtIAtomo.TextoReferencia = des.Ferramentas.Where(f => f.Ferramenta == des.FerramentaPadrao).FirstOrDefault()?.Texto ?? "";
                     tipo = "Texto";
                 }
                 else
