@@ -38,6 +38,9 @@ namespace GalteVan.Tests
             Assert.Equal(42, ini.LerInteiro("S", "n", 0));
             Assert.Equal(new DateTime(2020, 2, 29), ini.LerDataBrasil("S", "d", DateTime.Today));
             Assert.Throws<FormatException>(() => { ini.SalvaString("S", "x", "abc"); ini.LerInteiro("S", "x", 0); });
+            // A key present with an empty value reads as the default.
+            ini.SalvaString("S", "vazio", "");
+            Assert.Equal(7, ini.LerInteiro("S", "vazio", 7));
         }
 
         [Fact]
