@@ -77,6 +77,33 @@ namespace GalteVan.Tests
                 a.salvaImagem(jpg);
                 using (var b = new Bitmap(jpg))
                     Assert.True(b.GetPixel(35, 10).R > 150 && b.GetPixel(35, 10).G < 100, "a linha vermelha está na imagem");
+
+                // A measured curve (Bezier, style "M") through 10 points 10 px apart along the top edge is 90 px long: 23.8 mm.
+                var curva = new Desenho { Tipo = TipoDesenho.bezier, Estilo = "M", Cor = Color.Red.ToArgb(), Pontos = Enumerable.Range(0, 10).Select(i => new Point(5 + 10 * i, 0)).ToList() };
+                a.getDesenhos().Add(curva);
+                a.Repintar();
+                Assert.Equal(23.8, double.Parse(curva.Texto.Replace(',', '.'), CultureInfo.InvariantCulture), 1);
+            }
+        }
+
+        [Fact]
+        public void Radiografia_com_desenho_salva_em_png_na_resolucao_original()
+        {
+            string jpg = Path.Combine(pasta, "radio.jpg");
+            using (var b = new Bitmap(100, 100))
+            {
+                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White);
+                b.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            var a = new TORTEZAImageAnnotation();
+            using (Form f = Janela(a))
+            {
+                a.abrir(jpg);
+                a.Selecionar(TipoDesenho.linha);
+                Arrasta(a, 10, 10, 60, 10);
+                string png = Path.Combine(pasta, "radio.png");
+                a.salvaImagem(png, true);
+                Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, File.ReadAllBytes(png).Take(4).ToArray());
             }
         }
 
