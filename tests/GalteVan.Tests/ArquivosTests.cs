@@ -92,6 +92,10 @@ namespace GalteVan.Tests
             string link = "http://qr-share.example/w/p/?cli=clinica01&pac=000012&c=ffr.jpg";
             using (var qr = (Bitmap)FuncoesGraficas.geraQR(link))
                 Assert.Equal(link, leitor.Decode(qr)?.Text);
+            // A 39-character link needs a larger symbol than its length alone would give room for.
+            string curto = "http://qr-share.example/w/p/?pac=000012";
+            using (var qr = (Bitmap)FuncoesGraficas.geraQR(curto))
+                Assert.Equal(curto, leitor.Decode(qr)?.Text);
 
             // A report image named [codigobarra] is the Code 39 of the appointment code.
             var rel = new RelatorioTORTEZA { Largura = 100, Altura = 50, Resolucao = 96, CorFundo = Color.White.ToArgb() };
