@@ -65,6 +65,8 @@ namespace PacientesData.Tests
             // '%' separa palavras que devem aparecer todas no nome
             Assert.Equal(2, lido.PesquisaCodigoPaciente("joao%silva").Count);
             Assert.Empty(lido.PesquisaCodigoPaciente("joao%pereira"));
+            // uma pesquisa vazia lista todos pelo nome
+            Assert.Equal(3, lido.PesquisaCodigoPaciente("").Count);
         }
 
         [Fact]
