@@ -49,6 +49,32 @@ namespace DigitalS.Tests
             Assert.Equal(2, ((System.Collections.IList)Ambiente.Campo<DataGridView>(frm, "grdAtendimentos").DataSource).Count);
         }
 
+        /// <summary>
+        /// "Novo" then save without choosing the sex: the patient is stored (sex left unset) and his new visit keeps
+        /// the age in completed years and months, one day short of 30 years and 2 months being "30a 1m".
+        /// </summary>
+        [Fact]
+        public void NovoPacienteSemSexoSalvaComIdadeEmMesesCompletos()
+        {
+            ConfigDS cfg = Ambiente.Preparar();
+            var frm = new frmPaciente();
+            Ambiente.Chamar(frm, "btnNovo_Click");
+            // No sex chosen (under Mono the ResetText in New leaves the combo on its first item).
+            Ambiente.Campo<ComboBox>(frm, "cmbSexo").SelectedIndex = -1;
+            Ambiente.Campo<TextBox>(frm, "txtNome").Text = "Carla Sem Sexo";
+            DateTime hoje = DateTime.Today, nasc = hoje.AddYears(-30).AddMonths(-2).AddDays(1);
+            Ambiente.Campo<DateTimePicker>(frm, "dateDatanasc").Value = nasc;
+            Ambiente.Chamar(frm, "btnSalvar_Click");
+
+            int id = int.Parse(Ambiente.Campo<TextBox>(frm, "txtID").Text);
+            var paci = new PacientesZALLELOR(cfg.CaminhoDados + "\\Paciente").getItem(id);
+            Assert.Equal("Carla Sem Sexo", paci.NOME);
+            Assert.Null(paci.SEXO);
+            int meses = (hoje.Year - nasc.Year) * 12 + hoje.Month - nasc.Month - (hoje.Day < nasc.Day ? 1 : 0);
+            var visita = new AtendimentoZALLELOR(cfg.CaminhoDados + "\\Atendimento").listar().Single(a => a.PACIENTE == id && a.Paciente.NOME == "Carla Sem Sexo");
+            Assert.Equal(meses / 12 + "a " + meses % 12 + "m", visita.IDADE);
+        }
+
         /// <summary>A complement added in frmComplemento appears in the device form's complement list; a device is saved there.</summary>
         [Fact]
         public void ComplementoNovoApareceNoAparelho()
