@@ -106,7 +106,7 @@ namespace DigitalS.Tests
 
         /// <summary>
         /// Film printing: the queued image is laid out on the film, sent to the DICOM printer (DicomDP.exe
-        /// stand-in), taken off the queue, and sent again.
+        /// stand-in), taken off the queue, and sent again; aligned to the bottom, an image is printed at the film's foot.
         /// </summary>
         [Fact]
         public void ImprimeFilmeNaImpressoraDicomETiraDaFila()
@@ -132,10 +132,21 @@ namespace DigitalS.Tests
             Ambiente.Chamar(u, "btnReenviar_Click");
             t.Stop();
             Assert.Equal(enviados + 1, Directory.GetFiles(Path.Combine(Ambiente.Raiz, "DicomDP"), "*_filmeds.bmp").Length);
+            // Aligned to the bottom (Inferior): a white image is placed at the foot of the film and leaves the queue.
+            using (var b = new Bitmap(300, 200)) { using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White); b.Save(Path.Combine(fila, "t2.bmp"), ImageFormat.Bmp); }
+            u.PopularLista();
+            Ambiente.Campo<ListBox>(u, "lstAlinhamentoH").SelectedIndex = 2;
+            t.Start();
+            u.imprimeDicom();
+            t.Stop();
+            Assert.False(File.Exists(Path.Combine(fila, "t2.bmp")));
+            using (var filme = new Bitmap(Directory.GetFiles(Path.Combine(Ambiente.Raiz, "DicomDP"), "*_filmeds.bmp").Max()))
+                Assert.True(filme.GetPixel(100, filme.Height - 20).R > 128);
         }
         /// <summary>
         /// Calibration prints the calibration sheet, asks for the measured millimetres (answered 85) and keeps
-        /// 170/85 in the settings; "Abaixo" moves the selected queue entry one place down.
+        /// 170/85 in the settings, which an answer that is no number ("85mm") leaves as it is; "Abaixo" moves the
+        /// selected queue entry one place down.
         /// </summary>
         [Fact]
         public void CalibraOFilmeEMudaAOrdemDaFila()
@@ -154,16 +165,23 @@ namespace DigitalS.Tests
             u.MoveItem(1);
             Assert.Equal(new object[] { "b.bmp", "a.bmp" }, lista.Items.Cast<object>());
             // The measurement is typed in the input box; message boxes are closed.
+            string resposta = "85";
             var t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     TextBox caixa = f.Controls.OfType<TextBox>().FirstOrDefault();
-                    if (caixa != null) { caixa.Text = "85"; f.AcceptButton.PerformClick(); }
+                    if (caixa != null) { caixa.Text = resposta; f.AcceptButton.PerformClick(); }
                     else f.Close();
                 }
             };
+            t.Start();
+            Ambiente.Chamar(u, "btnCalibragem_Click");
+            t.Stop();
+            Assert.Equal(2.0, cfg.Calibragem, 3);
+            // A measurement typed with its unit ("85mm") is no number: the calibration is kept.
+            resposta = "85mm";
             t.Start();
             Ambiente.Chamar(u, "btnCalibragem_Click");
             t.Stop();
