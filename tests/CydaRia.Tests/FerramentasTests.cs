@@ -68,8 +68,16 @@ namespace CydaRia.Tests
                 Assert.Equal(3, Ambiente.Campo<RadGridView>(f, "grdPastas").Rows.Count);
             }
             Environment.CurrentDirectory = pastaAtual;
-            t.Dispose();
             Assert.Equal(new[] { "IM0001.dcm", "IM0002.dcm" }, Directory.GetFiles(raiz + "/03").Select(Path.GetFileName).OrderBy(n => n).ToArray());
+
+            // With a gap in the numbering (02 gone), the next import skips the taken 03 and goes into 04.
+            Directory.Delete(raiz + "/02");
+            t.Start();
+            using (var f = new frmPastasDicom(new DirectoryInfo(raiz).GetDirectories(), raiz + "/"))
+                Ambiente.Clica(f, "button1_Click");
+            Environment.CurrentDirectory = pastaAtual;
+            t.Dispose();
+            Assert.Equal(2, Directory.GetFiles(raiz + "/04").Length);
         }
 
         static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
@@ -149,6 +157,44 @@ namespace CydaRia.Tests
             Assert.Equal(19, File.ReadAllLines(pasta + "/perfil1_pts.csv").Length);
             Assert.Equal("1;2;150;160", File.ReadAllText(pasta + "/perfil1_rec.txt"));
             Assert.Empty(Ambiente.Avisos);
+        }
+
+        [Fact]
+        public void AmostraPerfilSoApagaImagemIlegivelSeConfirmado()
+        {
+            Ambiente.Novo();
+            Ambiente.Mensagens();
+            string pasta = Pasta();
+            // The form walks the folder in the order it is listed: the first file a picture, the second unreadable.
+            File.WriteAllText(pasta + "/a.jpg", "");
+            File.WriteAllText(pasta + "/b.jpg", "");
+            var ordem = Directory.EnumerateFiles(pasta, "*.jpg").ToList();
+            Figura(ordem[0], 200, 200);
+            File.WriteAllBytes(ordem[1], new byte[] { 1, 2, 3, 4 });
+            // The error is acknowledged, then the removal refused.
+            Ambiente.Respostas.Enqueue(DialogResult.OK);
+            Ambiente.Respostas.Enqueue(DialogResult.No);
+            using (var f = new frmAmostraPerfil())
+            {
+                f.Show();
+                Ambiente.Campo<TextBox>(f, "txtPastaImg").Text = pasta;
+                Ambiente.Clica(f, "btnLoad_Click");
+                var tela = Ambiente.Campo<CDTImageAnnotation>(f, "cdtImageAnnotation1");
+                for (int i = 0; i < 19; i++)
+                {
+                    var ponto = new Desenho { Tipo = TipoDesenho.LinhaLivre, X = i * 5, Y = i * 3, X2 = i * 5, Y2 = i * 3 };
+                    tela.getDesenhos().Add(ponto);
+                    Ambiente.Chama(f, "cdtImageAnnotation1_FerramentaCriada", ponto);
+                }
+                tela.getDesenhos().Add(new Desenho { Tipo = TipoDesenho.Quadro, X = 1, Y = 2, X2 = 150, Y2 = 160 });
+                Ambiente.Clica(f, "btnProximo_Click");
+                f.Close();
+            }
+            Assert.True(File.Exists(ordem[1]));
+            Assert.Contains(Ambiente.Avisos, a => a.Contains("Deseja remover"));
+            // The first picture's marks are not written for the unreadable one.
+            Assert.True(File.Exists(ordem[0].Replace(".jpg", "_pts.csv")));
+            Assert.False(File.Exists(ordem[1].Replace(".jpg", "_pts.csv")));
         }
     }
 }
