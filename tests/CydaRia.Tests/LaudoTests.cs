@@ -223,6 +223,28 @@ namespace CydaRia.Tests
             Assert.Contains("/Image", impresso);
         }
 
+        [Fact]
+        public void CorteJaAbertoSoltoDeNovoGuardaOsDesenhos()
+        {
+            var reg = Exame();
+            string pasta = ConfigCDT.ativo.CaminhoImagens + "/001";
+            using (var b = Figura(200, 100)) b.Save(pasta + "/001234_Corte_01trab.jpg", System.Drawing.Imaging.ImageFormat.Png);
+            Ambiente.Mensagens();
+            using (var f = AbreLaudo(reg))
+            {
+                // A box drawn on the open slice, then the same slice (capitals in its name) dropped on the view again.
+                var tomo = Ambiente.Campo<CDTImageAnnotation>(f, "cdtIAtomo");
+                tomo.getDesenhos().Add(new Desenho { Tipo = TipoDesenho.Quadro, X = 10, Y = 10, X2 = 50, Y2 = 40, Tag = "CA" });
+                Ambiente.Poe(f, "editouLaudo", true);
+                Ambiente.Chama(f, "AtualizaTomo", pasta + "/001234_Corte_01trab.jpg");
+                var rel = new GalteVan.ZALLELOR.RelatorioCDTPST(pasta).Carregar(pasta + "/001234_corte_01trab.pt");
+                Assert.Contains(rel.Desenhos, d => d.Tag == "CA");
+                Assert.Contains(tomo.getDesenhos(), d => d.Tag == "CA");
+                f.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+        }
+
         static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
 
         [Fact]
