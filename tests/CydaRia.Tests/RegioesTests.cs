@@ -49,5 +49,26 @@ namespace CydaRia.Tests
             Assert.Equal("Incisal", regioes.Single(r => r.Abreviado == "D11").Detalhes.Single().Nome);
             Assert.Contains(regioes, r => r.Abreviado == "D36");
         }
+
+        [Fact]
+        public void SiglaDaSubRegiaoTrocadaGuardaOsTracos()
+        {
+            LaudoTests.Exame();
+            Ambiente.Mensagens();
+            using (var f = new frmRegioes())
+            {
+                f.Show();
+                Application.DoEvents();
+                // Tooth 36's occlusal face (two strokes) renamed from "O" to "OC".
+                Ambiente.Campo<Telerik.WinControls.UI.RadGridView>(f, "grdDetalhes").Rows[0].IsSelected = true;
+                Ambiente.Campo<TextBox>(f, "txtAbreviado").Text = "OC";
+                Ambiente.Clica(f, "btnSalvar_Click");
+                f.Close();
+            }
+            Assert.Empty(Ambiente.Avisos);
+            var oclusal = new RegiaoZALLELOR(ConfigCDT.ativo.CaminhoOdontograma + "/adulto").listar().Single(r => r.Abreviado == "D36").Detalhes.Single();
+            Assert.Equal("OC", oclusal.Abreviado);
+            Assert.Equal(2, oclusal.Desenhos.Count);
+        }
     }
 }
