@@ -64,6 +64,14 @@ namespace CydaRia.Tests
                 string id2 = Ambiente.Campo<TextBox>(f, "txtId").Text;
                 Assert.NotEqual(id, id2);
                 Assert.False(File.Exists(ConfigCDT.ativo.CaminhoDados + "/Usuario/" + id2 + ".JPG"));
+
+                // Nor does one saved after a photo was picked and dropped by New.
+                dlg.FileName = foto;
+                Ambiente.Chama(f, "openFileDialog1_FileOk", dlg, new System.ComponentModel.CancelEventArgs());
+                Ambiente.Clica(f, "btnNovo_Click");
+                Ambiente.Campo<TextBox>(f, "txtLogin").Text = "davi";
+                Ambiente.Clica(f, "btnSalvar_Click_1");
+                Assert.False(File.Exists(ConfigCDT.ativo.CaminhoDados + "/Usuario/" + Ambiente.Campo<TextBox>(f, "txtId").Text + ".JPG"));
             }
         }
 
