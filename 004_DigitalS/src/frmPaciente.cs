@@ -260,7 +260,7 @@ namespace DigitalS
         public void atualizarIndicacoes()
         {
             // Setting DataSource resets the combo's text, so the typed text is saved first and
-            // restored at 248.
+            // restored after it.
             string index = cmbIndicacao.Text;
 
             PacientesData.ZALLELOR.IndicacaoZALLELOR indZALLELOR = new IndicacaoZALLELOR(ConfigDS.ativo.CaminhoDados + @"\Indicacao");
@@ -286,7 +286,7 @@ namespace DigitalS
                 ano--; //aniversario esse ano
             }
 
-            // Must run before the check at 271, which sets mes to 11; both test mes == 0. Example:
+            // Must run before the check below, which sets mes to 11; both test mes == 0. Example:
             // born 20 March 2000, today 10 March 2024 gives dia -10, mes 0, ano 24, so the result
             // is "23a 11m".
             if (dia < 0 && mes == 0)

@@ -646,7 +646,7 @@ namespace GalteVan
         {
 
             // Undoing with the medida tool steps the colour cycle back one, wrapping from 0 to the
-            // last entry. This mirrors the advance at 855.
+            // last entry. This mirrors the advance in MouseDown.
             if (ferramentaSelecionada == TipoDesenho.medida && this.listaCores != null && this.listaCores.Count > 0)
                 this.indexListaCores = this.indexListaCores == 0 ? this.listaCores.Count - 1 : this.indexListaCores - 1;
             Graficos.Desfazer d = desenhos.UltimaAcao();
@@ -715,7 +715,7 @@ namespace GalteVan
             if (e.Button == MouseButtons.Right || (e.Button == MouseButtons.Left && ferramentaSelecionada == TipoDesenho.selecionar))
             {
                 // In the pan branch ancx and ancy hold raw picture-box pixels (e.X, e.Y), not
-                // image units. MouseMove uses them that way at 936, and they are not updated
+                // image units. MouseMove uses them that way, and they are not updated
                 // during a pan.
                 ancx = e.X;
                 ancy = e.Y;
@@ -847,7 +847,7 @@ namespace GalteVan
                         {
                             gravdes = des;
                             desenhos.UltimoDesenho = desenhos.Item.IndexOf(des);
-                            // Together with the restore at 787, this keeps the current drawing
+                            // Together with the restore below, this keeps the current drawing
                             // last only while selecionar runs. It then goes back to the index
                             // saved in UltimoDesenho, so stacking order does not change.
                             desenhos.Item.Remove(des);//traz o desenho selecionado para frente
@@ -1013,7 +1013,7 @@ namespace GalteVan
                 else
                     modoBezier = false;
                 desenhos.Add(des);
-                // Two-point tools raise FerramentaCriada on MouseUp at 1369, after their end point
+                // Two-point tools raise FerramentaCriada on MouseUp, after their end point
                 // is known. Other tools raise it here at once.
                 if (!des.PontoInicialFinal())
                     if (FerramentaCriada != null)
@@ -1188,7 +1188,7 @@ namespace GalteVan
                             }
                             // X held keeps the vertical position, so the drag is horizontal only.
                             // Z held keeps the horizontal position. Each key also turns off
-                            // snapping on its own axis at 1055 and 1061.
+                            // snapping on its own axis above.
                             if (xPress)
                             {
                                 laY = des.Y;
@@ -1538,12 +1538,12 @@ namespace GalteVan
                     FerramentaCriada(des);
             }
             // Shapes whose type name contains "seta" get no undo record here. A new medida is
-            // recorded as "adicionou", so undoing it raises FerramentaRemovida at 607.
+            // recorded as "adicionou", so undoing it raises FerramentaRemovida in desfazer.
             if (des != null && desInicial != null && !des.Igual(desInicial))
                 if (!des.Tipo.ToString().Contains("seta"))
                     desenhos.setAcaoDesenho(des.Tipo == TipoDesenho.medida ? "adicionou" : "modificou", desInicial);
             // Bezier drawing and editing do not raise SoltaMouse on release. Finishing a curve by
-            // double-click raises it at 1909.
+            // double-click raises it in picImagem_DoubleClick.
             if (SoltaMouse != null && !editandoBezier && !modoBezier)
             {
 
@@ -1993,7 +1993,7 @@ namespace GalteVan
         public void salvaImagem(string arquivo, bool dpiOriginal)
         {
             // The drawings are drawn at zoom 100 onto the full-resolution file. The earlier zoom
-            // is restored at 1829 even when saving fails, because the catch swallows the error.
+            // is restored at the end even when saving fails, because the catch swallows the error.
             float zoomAux = desenhos.Zoom;
             try
             {
@@ -2155,7 +2155,7 @@ namespace GalteVan
 
         public void DisposeImages()
         {
-            // After this, all three images are null, and Zoom returns early at 1727.
+            // After this, all three images are null, and the Zoom setter returns early.
             picImagem.Image.Dispose();
             picImagem.Image = null;
             imgOriginal.Dispose();
