@@ -239,8 +239,7 @@ namespace CydaRia
                         // The folder is the first three digits of the six-digit code, so SEQATEND
                         // 1234 gives folder "001" and file 001234tom.pt.
                         string CaminhoArqRel = caminhoImagens + @"\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + "tom.pt";
-                        RelatorioCDT rel = new RelatorioCDT();
-                        rel = zallelorRel.Carregar(CaminhoArqRel);
+                        RelatorioCDT rel = zallelorRel.Carregar(CaminhoArqRel);
 
                         // A report with no file name has not been saved before, so it gets its
                         // name, path and tag here.

@@ -29,8 +29,7 @@ namespace CydaRia
             List<LaudosData.Descricao> lstDentesAfetados = new List<LaudosData.Descricao>();
             string resultado = "";
             string resultadoDenteGeral = "";
-            var lista = new List<Desenho>();
-            lista = cdtIAodontograma.getDesenhos();
+            var lista = cdtIAodontograma.getDesenhos();
             var regiao = regZALLELOR.listar();
             var gera = new List<string>();
             var ref_ = "";

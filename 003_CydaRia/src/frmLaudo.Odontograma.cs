@@ -134,7 +134,6 @@ namespace CydaRia
                     string odt = caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + "tom.pt";
                     if (System.IO.File.Exists(odt))
                     {
-                        rt = new RelatorioCDT();
                         rt = zallelorRel.Carregar(odt);
                         // The tomographic chart's drawings are marked "auto" only when none
                         // already are. This keeps any mix that was saved earlier.
@@ -167,7 +166,6 @@ namespace CydaRia
                 // under the same name when the form closes.
                 if (System.IO.File.Exists(caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + "p0" + tipoOdontograma + ".pt"))
                 {
-                    rt = new RelatorioCDT();
                     rt = zallelorRel.Carregar(caminhoImagens + "\\" + registro.SEQATEND.ToString("000000").Substring(0, 3) + "\\" + registro.SEQATEND.ToString("000000") + "p0" + tipoOdontograma + ".pt");
                     cdtIAimagem.setDesenhos(rt.Desenhos);
                 }

@@ -864,8 +864,7 @@ namespace GalteVan
             Font f = new Font("Arial", 8);
             foreach (Desenho original in lista)
             {
-                Desenho des = new Desenho();
-                des = original.clone(false);
+                Desenho des = original.clone(false);
                 des.X = mX + Convert.ToInt32(original.X * escala / 100);
                 des.X2 = mX + Convert.ToInt32(original.X2 * escala / 100);
                 des.Y = mY + Convert.ToInt32(original.Y * escala / 100);
@@ -914,8 +913,7 @@ namespace GalteVan
             }
             foreach (Desenho original in oLista)
             {
-                Desenho des = new Desenho();
-                des = original.clone(false);
+                Desenho des = original.clone(false);
                 des.X = mX + MargemX + Convert.ToInt32(original.X * _escala / 100);
                 des.X2 = mX + MargemX + Convert.ToInt32(original.X2 * _escala / 100);
                 des.Y = mY + MargemY + Convert.ToInt32(original.Y * _escala / 100);
@@ -1050,8 +1048,7 @@ namespace GalteVan
         {
             if (des != null && des.Tipo != TipoDesenho.pincel)
             {
-                Desenho escalado = new Desenho();
-                escalado = des.clone(false);
+                Desenho escalado = des.clone(false);
                 escalado.X = this.MargemX + Convert.ToInt32(des.X * zoom / 100);
                 escalado.X2 = this.MargemX + Convert.ToInt32(des.X2 * zoom / 100);
                 escalado.Y = this.MargemY + Convert.ToInt32(des.Y * zoom / 100);
@@ -2127,8 +2124,7 @@ namespace GalteVan
                     brushPaginaBase = PdfSharp.Drawing.XBrushes.Black;
                 else if (this.Cor == 0xFFFFFF)
                     brushPaginaBase = PdfSharp.Drawing.XBrushes.White;
-                PdfSharp.Pdf.PdfPage page = new PdfSharp.Pdf.PdfPage();
-                page = s_document.AddPage();
+                PdfSharp.Pdf.PdfPage page = s_document.AddPage();
                 // Orientation is set before width and height, so the explicit size given
                 // afterwards is the one kept.
                 if(rTORTEZAAtual.Largura>rTORTEZAAtual.Altura)

@@ -146,7 +146,6 @@ namespace GalteVan.ZALLELOR
             {
                 if (o.Pontos != null && o.Pontos.Count > 3)
                 {
-                    pontos = new List<Point>();
                     pontos = o.Pontos;
 
                     List<Point> p = new List<Point>();
@@ -226,7 +225,6 @@ namespace GalteVan.ZALLELOR
             {
                 if (o.Pontos != null && o.Pontos.Count > 3)
                 {
-                    pontos = new List<Point>();
                     pontos = o.Pontos;
 
                     List<Point> p = new List<Point>();
