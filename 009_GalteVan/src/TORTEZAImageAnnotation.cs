@@ -885,7 +885,7 @@ namespace GalteVan
                 {
                     // desInicial is the state before the drag. MouseUp compares against it and
                     // records it for undo as "modificou".
-                    desInicial = (Desenho)des.clone(false);
+                    desInicial = des.clone(false);
                     if (FerramentaClicada != null)
                         FerramentaClicada(des);
                     pontaSelecionada = desenhos.PontaSelecionada;
@@ -1019,7 +1019,7 @@ namespace GalteVan
                     if (FerramentaCriada != null)
                         FerramentaCriada(des);
                 picImagem.Invalidate();
-                desInicial = (Desenho)des.clone(false);
+                desInicial = des.clone(false);
             }
 
         }
@@ -1858,7 +1858,7 @@ namespace GalteVan
             if (selecionados == null)
             {
                 if (des == null) return;
-                copia = (Desenho)des.clone(false);
+                copia = des.clone(false);
                 Clipboard.SetData("Desenho", copia);
             }
             else
@@ -1874,7 +1874,7 @@ namespace GalteVan
             {
                 foreach (Desenho item in selecionados)
                 {
-                    copia = (Desenho)item.clone(false);
+                    copia = item.clone(false);
                     // Pasted items move 30 units right and all share one new group number, which
                     // is advanced once after the paste.
                     copia.X += 30;
@@ -1894,7 +1894,7 @@ namespace GalteVan
                     desenhos.Add(copia);
                     // The list keeps the pasted object, and copia becomes a separate clone of it
                     // for the next paste.
-                    copia = (Desenho)copia.clone(false);
+                    copia = copia.clone(false);
                 }
                 else
                     return;
