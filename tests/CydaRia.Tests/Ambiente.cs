@@ -115,6 +115,24 @@ static class Ambiente
         throw new MissingMethodException(o.GetType().Name, metodo);
     }
 
+    public static System.Windows.Forms.Control[] Todos(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
+
+    /// <summary>A timer (for the caller to start) that answers Mono's file dialog with the path as soon as it shows.</summary>
+    public static System.Windows.Forms.Timer RespondeArquivo(string caminho)
+    {
+        var t = new System.Windows.Forms.Timer { Interval = 100 };
+        t.Tick += (s, e) =>
+        {
+            var dlg = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+            if (dlg == null) return;
+            t.Stop();
+            var todos = Todos(dlg);
+            todos.OfType<System.Windows.Forms.ComboBox>().First(c => c.Visible && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = caminho;
+            todos.OfType<System.Windows.Forms.Button>().First(b => b.Visible && b.DialogResult != System.Windows.Forms.DialogResult.Cancel && b.Enabled).PerformClick();
+        };
+        return t;
+    }
+
     /// <summary>Clicks a handler with no sender, as the forms' own code does.</summary>
     public static void Clica(object form, string handler)
     {

@@ -55,16 +55,7 @@ namespace CydaRia.Tests
                 d.SaveAs(pdf, Word.WdSaveFormat.wdFormatPDF);
 
                 // The certificate is picked in the file dialog, which is answered as soon as it shows.
-                var t = new Timer { Interval = 100 };
-                t.Tick += (s, e) =>
-                {
-                    Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
-                    if (dlg == null) return;
-                    t.Stop();
-                    Control[] todos = Todos(dlg);
-                    todos.OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = pfx;
-                    todos.OfType<Button>().First(b => b.Visible && b.DialogResult != DialogResult.Cancel && b.Enabled).PerformClick();
-                };
+                var t = Ambiente.RespondeArquivo(pfx);
                 t.Start();
                 string pastaAtual = Environment.CurrentDirectory;   // Mono's file dialog moves it (the test's .config is found from it)
                 Ambiente.Clica(f, "assinarPDFToolStripMenuItem_Click");
@@ -83,7 +74,5 @@ namespace CydaRia.Tests
                 Assert.True(cms.GetSignerInfos().GetSigners().Cast<SignerInformation>().Single().Verify(cert));
             }
         }
-
-        static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
     }
 }

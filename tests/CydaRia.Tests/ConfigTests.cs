@@ -35,16 +35,7 @@ namespace CydaRia.Tests
 
             // Restoring the backup, picked in the file dialog, brings back the user deleted since.
             foreach (string u in Directory.GetFiles(usr)) File.Delete(u);
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
-                if (dlg == null) return;
-                t.Stop();
-                Control[] todos = Todos(dlg);
-                todos.OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = bkp;
-                todos.OfType<Button>().First(b => b.Visible && b.DialogResult != DialogResult.Cancel && b.Enabled).PerformClick();
-            };
+            var t = Ambiente.RespondeArquivo(bkp);
             t.Start();
             string pastaAtual = System.Environment.CurrentDirectory;   // Mono's file dialog moves it
             using (var f = new frmConfig())
@@ -54,7 +45,5 @@ namespace CydaRia.Tests
             Assert.Contains(new LaudosData.ZALLELOR.UsuarioZALLELOR(usr).listar(), u => u.Login == "ana");
             Assert.DoesNotContain(Ambiente.Avisos, a => a.Contains("Erro"));
         }
-
-        static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
     }
 }

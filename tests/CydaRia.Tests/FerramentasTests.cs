@@ -50,16 +50,7 @@ namespace CydaRia.Tests
             string serie = Pasta();
             File.WriteAllText(serie + "/IM0001.dcm", "a");
             File.WriteAllText(serie + "/IM0002.dcm", "b");
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
-                if (dlg == null) return;
-                t.Stop();
-                Control[] todos = Todos(dlg);
-                todos.OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = serie + "/IM0001.dcm";
-                todos.OfType<Button>().First(b => b.Visible && b.DialogResult != DialogResult.Cancel && b.Enabled).PerformClick();
-            };
+            var t = Ambiente.RespondeArquivo(serie + "/IM0001.dcm");
             t.Start();
             string pastaAtual = Environment.CurrentDirectory;   // Mono's file dialog moves it
             using (var f = new frmPastasDicom(dirs, raiz + "/"))
@@ -79,8 +70,6 @@ namespace CydaRia.Tests
             t.Dispose();
             Assert.Equal(2, Directory.GetFiles(raiz + "/04").Length);
         }
-
-        static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
 
         [Fact]
         public void PainelMostraAsImagensDoAtendimento()
@@ -140,18 +129,7 @@ namespace CydaRia.Tests
             using (var b = new Bitmap(200, 200)) b.Save(pasta + "/perfil1.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);   // a JPEG as libgdiplus writes it: no density (0 dpi under Mono)
             using (var f = new frmAmostraPerfil())
             {
-                f.Show();
-                Ambiente.Campo<TextBox>(f, "txtPastaImg").Text = pasta;
-                Ambiente.Clica(f, "btnLoad_Click");
-                var tela = Ambiente.Campo<CDTImageAnnotation>(f, "cdtImageAnnotation1");
-                for (int i = 0; i < 19; i++)
-                {
-                    var ponto = new Desenho { Tipo = TipoDesenho.LinhaLivre, X = i * 5, Y = i * 3, X2 = i * 5, Y2 = i * 3 };
-                    tela.getDesenhos().Add(ponto);
-                    Ambiente.Chama(f, "cdtImageAnnotation1_FerramentaCriada", ponto);
-                }
-                var quadro = new Desenho { Tipo = TipoDesenho.Quadro, X = 1, Y = 2, X2 = 150, Y2 = 160 };
-                tela.getDesenhos().Add(quadro);
+                MarcaPrimeiraImagem(f, pasta);
                 Ambiente.Clica(f, "btnSalvar_Click");
             }
             Assert.Equal(19, File.ReadAllLines(pasta + "/perfil1_pts.csv").Length);
@@ -176,17 +154,7 @@ namespace CydaRia.Tests
             Ambiente.Respostas.Enqueue(DialogResult.No);
             using (var f = new frmAmostraPerfil())
             {
-                f.Show();
-                Ambiente.Campo<TextBox>(f, "txtPastaImg").Text = pasta;
-                Ambiente.Clica(f, "btnLoad_Click");
-                var tela = Ambiente.Campo<CDTImageAnnotation>(f, "cdtImageAnnotation1");
-                for (int i = 0; i < 19; i++)
-                {
-                    var ponto = new Desenho { Tipo = TipoDesenho.LinhaLivre, X = i * 5, Y = i * 3, X2 = i * 5, Y2 = i * 3 };
-                    tela.getDesenhos().Add(ponto);
-                    Ambiente.Chama(f, "cdtImageAnnotation1_FerramentaCriada", ponto);
-                }
-                tela.getDesenhos().Add(new Desenho { Tipo = TipoDesenho.Quadro, X = 1, Y = 2, X2 = 150, Y2 = 160 });
+                MarcaPrimeiraImagem(f, pasta);
                 Ambiente.Clica(f, "btnProximo_Click");
                 f.Close();
             }
@@ -195,6 +163,22 @@ namespace CydaRia.Tests
             // The first picture's marks are not written for the unreadable one.
             Assert.True(File.Exists(ordem[0].Replace(".jpg", "_pts.csv")));
             Assert.False(File.Exists(ordem[1].Replace(".jpg", "_pts.csv")));
+        }
+
+        /// <summary>Opens the folder in the profile sample form and marks its first image whole: 19 points and the frame.</summary>
+        static void MarcaPrimeiraImagem(frmAmostraPerfil f, string pasta)
+        {
+            f.Show();
+            Ambiente.Campo<TextBox>(f, "txtPastaImg").Text = pasta;
+            Ambiente.Clica(f, "btnLoad_Click");
+            var tela = Ambiente.Campo<CDTImageAnnotation>(f, "cdtImageAnnotation1");
+            for (int i = 0; i < 19; i++)
+            {
+                var ponto = new Desenho { Tipo = TipoDesenho.LinhaLivre, X = i * 5, Y = i * 3, X2 = i * 5, Y2 = i * 3 };
+                tela.getDesenhos().Add(ponto);
+                Ambiente.Chama(f, "cdtImageAnnotation1_FerramentaCriada", ponto);
+            }
+            tela.getDesenhos().Add(new Desenho { Tipo = TipoDesenho.Quadro, X = 1, Y = 2, X2 = 150, Y2 = 160 });
         }
     }
 }

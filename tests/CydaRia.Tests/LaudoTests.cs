@@ -196,7 +196,7 @@ namespace CydaRia.Tests
                 {
                     vistos.Add(d.GetType().Name);
                     if (d is PrintPreviewDialog) d.Close();
-                    else Todos(d).OfType<Button>().First(x => x.Visible && x.Enabled && x.DialogResult != DialogResult.Cancel).PerformClick();
+                    else Ambiente.Todos(d).OfType<Button>().First(x => x.Visible && x.Enabled && x.DialogResult != DialogResult.Cancel).PerformClick();
                 }
             };
             t.Start();
@@ -244,8 +244,6 @@ namespace CydaRia.Tests
             }
             Assert.Empty(Ambiente.Avisos);
         }
-
-        static Control[] Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x))).ToArray();
 
         [Fact]
         public void CheckListAbreUmaVezComOsAchados()
