@@ -140,7 +140,7 @@ namespace CydaRia.Tests
             Remoto.Iniciar();
             Remoto.Novo("Central Diagnóstico");
             Clinica cli = Profissional(out UsuariosWeb usr);
-            int seq = new Random().Next(100000, 999999);
+            int seq = new Random(Guid.NewGuid().GetHashCode()).Next(100000, 999999);
             Laudos(Laudo(1, cli.Id, seq, "Pendente"), Laudo(2, cli.Id, seq + 1, "Concluído", usr.Id), Laudo(3, cli.Id + 1, seq + 2, "Pendente"));
             using (var f = Principal(usr))
             {
@@ -174,7 +174,7 @@ namespace CydaRia.Tests
             Remoto.Iniciar();
             Remoto.Novo("Central Diagnóstico");
             Clinica cli = Profissional(out UsuariosWeb usr);
-            int seq = new Random().Next(100000, 999999);
+            int seq = new Random(Guid.NewGuid().GetHashCode()).Next(100000, 999999);
             Laudos(Laudo(5, cli.Id, seq, "Concluído", usr.Id), Laudo(6, cli.Id, seq + 1, "Concluído", usr.Id));
             using (var f = Principal(usr))
             {
@@ -183,11 +183,12 @@ namespace CydaRia.Tests
                 Assert.Equal(2, grd.Rows.Count);
                 grd.SelectAll();
                 Ambiente.Clica(f, "baixarImagensToolStripMenuItem_Click");
+                // the folder is the clinic's under the user's CDT folder, so an earlier run may have left other visits' images in it
                 string pasta = Path.Combine(Funcoes.pastaCDT, "Remoto", cli.Id.ToString(), seq.ToString("000000").Substring(0, 3));
-                for (int i = 0; i < 100 && (!Directory.Exists(pasta) || Directory.GetFiles(pasta).Length < 2); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                string[] baixadas = { Path.Combine(pasta, seq.ToString("000000") + "p0.jpg"), Path.Combine(pasta, (seq + 1).ToString("000000") + "p0.jpg") };
+                for (int i = 0; i < 100 && !baixadas.All(File.Exists); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                 Assert.True(Ambiente.Avisos.Count == 0, string.Join(" | ", Ambiente.Avisos));
-                Assert.Equal(new[] { seq.ToString("000000") + "p0.jpg", (seq + 1).ToString("000000") + "p0.jpg" },
-                    Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+                Assert.All(baixadas, a => Assert.True(File.Exists(a), a));
 
                 grd.Rows[0].IsSelected = true;
                 var at = (br.com.zennenorClienteZALLELOR.Atendimentolaudo)grd.SelectedRows[0].DataBoundItem;
