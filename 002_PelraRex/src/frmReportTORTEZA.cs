@@ -271,6 +271,8 @@ namespace PelraRex
             // removed entirely.
             nome = nome.ToLower().Replace(".rel.rel", "");
             nome = nome.ToLower().Replace(".rel.xml", ".rel");
+            // The layout named here is the one template mode reloads, as for a layout chosen in the list.
+            this.salvaNomeRel = nome;
             if (File.Exists(nome))
             {
                 try
@@ -1058,7 +1060,7 @@ namespace PelraRex
             }
             else
             {
-                // Template mode reloads the layout last chosen in the list, not the current rel.
+                // Template mode reloads the layout last chosen in the list or by setRelatorio, not the current rel.
                 rel = new GalteVan.ZALLELOR.RelatorioCDTPST().Carregar(this.salvaNomeRel);
                 return rel._NomeArquivo;
             }
@@ -1066,7 +1068,8 @@ namespace PelraRex
         }
         private void chkUsarTemplate_CheckedChanged(object sender, EventArgs e)
         {
-            atualizaRelatorioAtual();
+            // With no layout loaded yet, the choice applies once one is.
+            if (rel != null) atualizaRelatorioAtual();
         }
 
         private void btnCydaria_Click(object sender, EventArgs e)

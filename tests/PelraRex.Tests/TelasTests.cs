@@ -58,9 +58,11 @@ public class TelasTests
         copia._NomeArquivo = Ambiente.Paciente + "/resumo.rel";
         new RelatorioCDTPST().Salvar(copia);
         var f = Tela();
-        f.setRelatorio(modelo);
-        Ambiente.Chama(f, "uGuiaRelatorios1_Selecionado", Ambiente.Campo<RelatorioTORTEZA>(f, "rel"));
         var template = Ambiente.Campo<CheckBox>(f, "chkUsarTemplate");
+        // Before a layout is loaded the choice only waits for one.
+        template.Checked = true;
+        template.Checked = false;
+        f.setRelatorio(modelo);
         template.Checked = true;
         Assert.Equal(3, Ambiente.Campo<RelatorioTORTEZA>(f, "rel").Desenhos.Count);
         template.Checked = false;
