@@ -1334,10 +1334,11 @@ namespace PelraRex
                 }
 
                 // Each layout needs a drawing "[slide]<n>" naming a slide of the template, e.g.
-                // "[slide]3". The marker is removed from the in-memory layout so it is not drawn
-                // as text.
+                // "[slide]3". The marker is taken out of the in-memory layout while its slide is
+                // filled, so it is not drawn as text, and put back afterwards for the next export.
                 var desenhoSlide = item.Desenhos.FirstOrDefault(d => d.Texto != null && d.Texto.StartsWith("[slide]"));
                 int index = int.Parse(desenhoSlide.Texto.Replace("[slide]",""));
+                int posicaoSlide = item.Desenhos.IndexOf(desenhoSlide);
                 item.Desenhos.Remove(desenhoSlide);
                 
                 // PowerPoint's Slides collection is 1-based.
@@ -1394,6 +1395,7 @@ namespace PelraRex
                         }
                     }
                 }
+                item.Desenhos.Insert(posicaoSlide, desenhoSlide);
             }
             iPres.SaveAs(pastaSaida, Microsoft.Office.Interop.PowerPoint.PpSaveAsFileType.ppSaveAsDefault, Microsoft.Office.Core.MsoTriState.msoTrue);
 

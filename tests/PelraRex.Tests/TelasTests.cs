@@ -71,6 +71,36 @@ public class TelasTests
     }
 
     [Fact]
+    public void Ppt_sobre_o_modelo_da_pasta_sai_de_novo_a_cada_clique()
+    {
+        // A group (outside the listed ones) whose layout names slide 1 of the group's modelo.pptx.
+        string grupo = Path.GetDirectoryName(Ambiente.Paciente) + "/slides/";
+        Directory.CreateDirectory(grupo);
+        var rel = new RelatorioCDTPST().Carregar(Ambiente.Layout("outros", "resumo") + ".rel");
+        rel.Desenhos.Add(new Desenho { Id = 4, Tipo = TipoDesenho.texto, Texto = "[slide]1", X = 20, Y = 450, X2 = 200, Y2 = 480, Estilo = "" });
+        rel._NomeArquivo = grupo + "resumo.rel";
+        new RelatorioCDTPST().Salvar(rel);
+        using (var zip = System.IO.Compression.ZipFile.Open(grupo + "modelo.pptx", System.IO.Compression.ZipArchiveMode.Create))
+            zip.CreateEntry("ppt/slides/slide1.xml");
+        var f = Tela();
+        f.gerarGrupo = true;
+        f.setRelatorio(grupo + "resumo.rel");
+        string pptx = Ambiente.Paciente + "/Maria Teste_SLIDES.pptx";
+        for (int i = 0; i < 2; i++)
+        {
+            File.Delete(pptx);
+            // Opening the written file is the desktop's work: where it has no opener the attempt fails after it.
+            try { f.btnPPTnew_Click(null, EventArgs.Empty); } catch (System.ComponentModel.Win32Exception) { }
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(pptx))
+            {
+                string xml = new StreamReader(zip.GetEntry("apresentacao.xml").Open()).ReadToEnd();
+                Assert.Contains("Paciente: Maria Teste", xml);
+                Assert.DoesNotContain("[slide]", xml);
+            }
+        }
+    }
+
+    [Fact]
     public void CydaRia_recebe_o_atendimento_e_e_aberto()
     {
         var f = Tela();
