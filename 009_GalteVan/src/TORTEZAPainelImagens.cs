@@ -538,7 +538,9 @@ namespace GalteVan
 
         private void excluirToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Deletes the file from disk, then reloads so the grid no longer lists it.
+            // Deletes the file from disk, then reloads so the grid no longer lists it. An empty
+            // slot has no file, so nothing is deleted.
+            if (ArquivoSelecionado == "") return;
             System.IO.File.Delete(Path.GetFullPath(grdPainel.CurrentRow.Cells[grdPainel.CurrentCell.ColumnIndex - 10].Value != null ? grdPainel.CurrentRow.Cells[grdPainel.CurrentCell.ColumnIndex - 10].Value.ToString() : ""));
             atualizarControles();
         }

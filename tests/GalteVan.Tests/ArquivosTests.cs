@@ -43,6 +43,15 @@ namespace GalteVan.Tests
                 string[] listados = grd.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
                     .Select(c => c.Value as string).Where(v => v != null && v.EndsWith(".jpg")).Select(Path.GetFileName).OrderBy(n => n).ToArray();
                 Assert.Equal(new[] { "000001ffr.jpg", "000001pan.jpg" }, listados);
+                // "Excluir" on the empty slot of a row with one image deletes nothing; on an image, that file.
+                painel.abrirPasta(pasta, "jpg", "");
+                ToolStripItem excluir = ((DataGridView)painel.Controls.Find("grdPainel", true).Single()).ContextMenuStrip.Items[0];
+                grd.CurrentCell = grd.Rows[1].Cells[12];
+                excluir.PerformClick();
+                Assert.Equal(3, Directory.GetFiles(pasta, "*.jpg").Length);
+                grd.CurrentCell = grd.Rows[1].Cells[11];
+                excluir.PerformClick();
+                Assert.Equal(2, Directory.GetFiles(pasta, "*.jpg").Length);
             }
         }
 
