@@ -54,11 +54,12 @@ namespace CydaRia
         private void FrmLaudo_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closed is unhooked before Stop so that closing the form on purpose does not run
-            // Connection_Closed.
+            // Connection_Closed. A connection already down is not stopped: Stop would wait for
+            // the reconnect loop running in its Closed, which ends once the form is disposed.
             if (connection != null)
             {
                 connection.Closed -= Connection_Closed;
-                connection.Stop();
+                if (connection.State != ConnectionState.Disconnected) connection.Stop();
             }
         }
 

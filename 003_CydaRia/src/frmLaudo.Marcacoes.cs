@@ -562,10 +562,16 @@ namespace CydaRia
             while (connection.State != ConnectionState.Connected)//Verifica a conexão a cada 30 segundos caso ela seja fechada anteriormente.
             {
                 System.Threading.Thread.Sleep(30000);
+                // A report closed in the meantime is not reconnected.
+                if (IsDisposed) return;
                 // The connection is restarted only when fully Disconnected. While it is Connecting
-                // or Reconnecting, the loop keeps waiting.
+                // or Reconnecting, the loop keeps waiting. The loop then ends: a new connection that
+                // fails to start raises its own Closed.
                 if (connection.State == ConnectionState.Disconnected)
+                {
                     IniciaLaudoFalado();
+                    return;
+                }
             }
         }
 

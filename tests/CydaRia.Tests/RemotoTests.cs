@@ -286,6 +286,32 @@ namespace CydaRia.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void LaudoComOHubForaDoArFechaSemEsperar()
+        {
+            string raiz = Remoto.Novo();
+            ConfigCDT.ativo.ServerIB = "127.0.0.1";
+            // A hub that refuses every start, counting them.
+            int partidas = 0;
+            var hub = new HttpListener();
+            hub.Prefixes.Add("http://127.0.0.1:8089/");
+            hub.Start();
+            new System.Threading.Thread(() => { try { while (true) { var c = hub.GetContext(); System.Threading.Interlocked.Increment(ref partidas); c.Response.StatusCode = 503; c.Response.Close(); } } catch (Exception) { } }) { IsBackground = true }.Start();
+            using (var f = FilmeTests.Exame(raiz))
+            {
+                Ambiente.Clica(f, "laudoFaladoToolStripMenuItem_Click");
+                var conexao = Ambiente.Campo<Microsoft.AspNet.SignalR.Client.HubConnection>(f, "connection");
+                for (int i = 0; i < 100 && (partidas == 0 || conexao.State != Microsoft.AspNet.SignalR.Client.ConnectionState.Disconnected); i++) System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(1, partidas);
+                // Closing does not wait for the loop that waits 30 seconds to start again.
+                var relogio = System.Diagnostics.Stopwatch.StartNew();
+                f.Close();
+                Assert.True(relogio.Elapsed.TotalSeconds < 5);
+            }
+            hub.Stop();
+        }
     }
 }
 
