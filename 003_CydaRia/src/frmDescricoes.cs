@@ -140,7 +140,13 @@ namespace CydaRia
             f.Texto = txtTexto.Text;
             f.Espessura = (int)numEspessura.Value;
             atual.Grupo = ckbGrupos.CheckedItems.Cast<GrupoDescricao>().Select(g => g.Id).ToList();
-            zallelor.Salvar(atual, atual.NomeArquivo);
+            try { zallelor.Salvar(atual, atual.NomeArquivo); }
+            catch (Exception ex)
+            {
+                lblMsg.ForeColor = Color.Red;
+                lblMsg.Text = "Erro ao salvar: " + ex.Message;
+                return;
+            }
 
             // The report editor reloads its list so the change is seen at once.
             foreach (Form frm in Application.OpenForms)

@@ -44,6 +44,11 @@ namespace CydaRia.Tests
                 Ambiente.Campo<ComboBox>(d, "cmbFerramenta").Text = "circulo";
                 Ambiente.Campo<TextBox>(d, "txtTexto").Text = "Lesão periapical";
                 Ambiente.Campo<CheckedListBox>(d, "ckbGrupos").SetItemChecked(0, true);
+                // A description that cannot be written (its folder is gone) is not shown as saved.
+                Directory.Move(rx, rx + " fora");
+                Ambiente.Clica(d, "btnSalvar_Click");
+                Assert.StartsWith("Erro ao salvar", Ambiente.Campo<Label>(d, "lblMsg").Text);
+                Directory.Move(rx + " fora", rx);
                 Ambiente.Clica(d, "btnSalvar_Click");
             }
             var lidas = new DescricaoZALLELOR();

@@ -112,7 +112,8 @@ namespace LaudosData.ZALLELOR
                 fmt.Serialize(stream,VERSION);
                 fmt.Serialize(stream, descricao);
             }
-            catch { return; }
+            // A description that could not be written reaches the caller as the error.
+            catch { throw; }
             finally
             {
                 if (stream != null)
