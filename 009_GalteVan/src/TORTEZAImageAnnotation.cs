@@ -1993,7 +1993,7 @@ namespace GalteVan
         public void salvaImagem(string arquivo, bool dpiOriginal)
         {
             // The drawings are drawn at zoom 100 onto the full-resolution file. The earlier zoom
-            // is restored at the end even when saving fails, because the catch swallows the error.
+            // is restored at the end even when saving fails: the catch shows the error and goes on.
             float zoomAux = desenhos.Zoom;
             try
             {
@@ -2048,7 +2048,10 @@ namespace GalteVan
 
             }
 
-            catch (Exception) { }
+            catch (Exception er)
+            {
+                MessageBox.Show("Erro ao salvar imagem: \n\n" + er.Message, Configuracoes.ativo.PrefixoAPP);
+            }
             desenhos.Zoom = zoomAux;
             GC.Collect();
             GC.WaitForPendingFinalizers();

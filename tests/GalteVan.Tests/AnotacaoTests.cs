@@ -104,6 +104,9 @@ namespace GalteVan.Tests
                 string png = Path.Combine(pasta, "radio.png");
                 a.salvaImagem(png, true);
                 Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, File.ReadAllBytes(png).Take(4).ToArray());
+                // A save that fails (its folder is gone) is reported, not passed over.
+                var avisos = Ambiente.FechandoDialogos(() => a.salvaImagem(Path.Combine(pasta, "fora", "radio.png"), true));
+                Assert.Contains(avisos, m => m.Contains("Erro ao salvar imagem"));
             }
         }
 
