@@ -1176,8 +1176,9 @@ namespace PelraRex
             {
                 br.com.cdtsoftware.wsClientesSoapClient ws = new br.com.cdtsoftware.wsClientesSoapClient();
                 br.com.cdtsoftware.SegurancaClientes seguranca = new br.com.cdtsoftware.SegurancaClientes();
-                seguranca.Usuario = "usuario_servico";
-                seguranca.Senha = "SENHA_DO_SERVICO";
+                // The service account is the host's setting, beside the service's endpoint in its .config.
+                seguranca.Usuario = System.Configuration.ConfigurationManager.AppSettings["wsClientesUsuario"];
+                seguranca.Senha = System.Configuration.ConfigurationManager.AppSettings["wsClientesSenha"];
 
                 String strNome = dicionario["Codigo"] + "_fb.gif";
                 FileInfo ifile = new FileInfo(filename);
