@@ -1130,6 +1130,8 @@ namespace PelraRex
                         rel.Desenhos.Where(d => d.Tipo == TipoDesenho.Imagem).ToList().ForEach(d => { d.Texto = d.Texto.Replace(i.ToString("00"), (i + 1).ToString("00")); });
                         Image image = this.Exportar(ImageFormat.Jpeg, true);
                         encoder.AddFrame(image);
+                        // AddFrame has encoded the frame, so its full-size bitmap is released.
+                        image.Dispose();
                         frm.setValor((int)((i + 1) * valor));
                     }
                     encoder.Finish();
