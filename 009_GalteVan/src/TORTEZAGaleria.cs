@@ -185,6 +185,8 @@ using System.ComponentModel;
             {
               lblBotao.Image = img_1.GetThumbnailImage(larguraImagem, Convert.ToInt32(alturaImagem * (img_1.Height / (float)img_1.Width)), null, IntPtr.Zero);
             }
+            // The thumbnail is a new image, so the full-size copy is released too.
+            img_1.Dispose();
           }
         }
 
