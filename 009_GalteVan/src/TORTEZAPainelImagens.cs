@@ -541,7 +541,7 @@ namespace GalteVan
             // Deletes the file from disk, then reloads so the grid no longer lists it. An empty
             // slot has no file, so nothing is deleted.
             if (ArquivoSelecionado == "") return;
-            System.IO.File.Delete(Path.GetFullPath(grdPainel.CurrentRow.Cells[grdPainel.CurrentCell.ColumnIndex - 10].Value != null ? grdPainel.CurrentRow.Cells[grdPainel.CurrentCell.ColumnIndex - 10].Value.ToString() : ""));
+            System.IO.File.Delete(Path.GetFullPath(ArquivoSelecionado));
             atualizarControles();
         }
 

@@ -45,7 +45,7 @@ namespace GalteVan.Tests
                 Assert.Equal(new[] { "000001ffr.jpg", "000001pan.jpg" }, listados);
                 // "Excluir" on the empty slot of a row with one image deletes nothing; on an image, that file.
                 painel.abrirPasta(pasta, "jpg", "");
-                ToolStripItem excluir = ((DataGridView)painel.Controls.Find("grdPainel", true).Single()).ContextMenuStrip.Items[0];
+                ToolStripItem excluir = grd.ContextMenuStrip.Items[0];
                 grd.CurrentCell = grd.Rows[1].Cells[12];
                 excluir.PerformClick();
                 Assert.Equal(3, Directory.GetFiles(pasta, "*.jpg").Length);
