@@ -112,8 +112,8 @@ namespace LaudosData.ZALLELOR
                 fmt.Serialize(stream,VERSION);
                 fmt.Serialize(stream, descricao);
             }
-            // A description that could not be written reaches the caller as the error.
-            catch { throw; }
+            // No catch: a description that could not be written reaches the caller as the error,
+            // and the stream is closed either way.
             finally
             {
                 if (stream != null)
